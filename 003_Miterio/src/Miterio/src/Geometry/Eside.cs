@@ -1,0 +1,4 @@
+namespace Miterio.Geometry
+{
+    public enum Eside { Left, Right, Center }
+}

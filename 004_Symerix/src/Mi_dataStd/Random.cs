@@ -1,0 +1,4 @@
+namespace Symerix.Statistics
+{
+    public enum EcolType { Enumber, Eenum, Etext }
+}

@@ -1,0 +1,4 @@
+namespace Symerix.Geometry
+{
+    public enum Eside { Left, Right, Center }
+}

@@ -1,0 +1,4 @@
+namespace Symerix.Html
+{
+    public enum Echarset { EcsNone, EcsUtf8, EcsUtf16LE, EcsUnicode, EcsShiftJIS }
+}

@@ -1,0 +1,11 @@
+namespace CalroNix
+{
+	/// <summary>
+	/// ページコントロールインターフェース
+	/// </summary>
+	internal interface IPage
+	{
+		void UiToData();
+		void DataToUi();
+	}
+}

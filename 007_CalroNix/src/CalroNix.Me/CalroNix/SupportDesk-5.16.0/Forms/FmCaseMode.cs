@@ -1,0 +1,11 @@
+namespace CalroNix.Forms
+{
+	/// <summary>
+	/// ケースのモード
+	/// </summary>
+	public enum EfmCaseMode
+	{
+		CaseCopy,
+		CounterCopy,
+	}
+}

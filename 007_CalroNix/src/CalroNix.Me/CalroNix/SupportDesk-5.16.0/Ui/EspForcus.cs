@@ -1,0 +1,9 @@
+namespace CalroNix
+{
+	public enum EspForcus
+	{
+		None,
+		Simple,
+		Red,
+	}
+}

@@ -1,0 +1,8 @@
+namespace CalroNix.Forms;
+public partial class FmRefrese : Form
+{
+    public FmRefrese()
+    {
+        InitializeComponent();
+    }
+}

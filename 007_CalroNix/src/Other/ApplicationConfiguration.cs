@@ -1,0 +1,16 @@
+namespace CalroNix;
+
+static class ApplicationConfiguration
+{
+    /// <summary>
+    ///  Initializes the application configuration.
+    /// </summary>
+    public static void Initialize()
+    {
+        // To customize application configuration such as set high DPI settings or default font,
+        // see https://aka.ms/applicationconfiguration.
+        global::System.Windows.Forms.Application.EnableVisualStyles();
+        global::System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+        global::System.Windows.Forms.Application.SetHighDpiMode(global::System.Windows.Forms.HighDpiMode.DpiUnawareGdiScaled);
+    }
+}

@@ -1,0 +1,223 @@
+namespace CalroNix.Forms;
+
+partial class FmTaupa
+{
+    /// <summary>
+    /// 必要なデザイナー変数です。
+    /// </summary>
+    private System.ComponentModel.IContainer components = null;
+
+    /// <summary>
+    /// 使用中のリソースをすべてクリーンアップします。
+    /// </summary>
+    /// <param name="disposing">マネージド リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    #region Windows フォーム デザイナーで生成されたコード
+
+    /// <summary>
+    /// デザイナー サポートに必要なメソッドです。このメソッドの内容を
+    /// コード エディターで変更しないでください。
+    /// </summary>
+    private void InitializeComponent()
+    {
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FmTaupa));
+        this.buttonInit = new System.Windows.Forms.Button();
+        this.fpSpread = new FarPoint.Win.Spread.FpSpread(FarPoint.Win.Spread.LegacyBehaviors.None, resources.GetObject("resource1"));
+        this.fpSpread_Sheet1 = this.fpSpread.GetSheet(0);
+        this.buttonDelete = new System.Windows.Forms.Button();
+        this.buttonAdd = new System.Windows.Forms.Button();
+        this.panelBottom = new System.Windows.Forms.Panel();
+        this.buttonCancel = new System.Windows.Forms.Button();
+        this.buttonOk = new System.Windows.Forms.Button();
+        this.labelRef = new System.Windows.Forms.Label();
+        this.labelNenseido = new System.Windows.Forms.Label();
+        this.lblNote = new System.Windows.Forms.Label();
+        this.lblRef2 = new System.Windows.Forms.Label();
+        ((System.ComponentModel.ISupportInitialize)(this.fpSpread)).BeginInit();
+        this.panelBottom.SuspendLayout();
+        this.SuspendLayout();
+        // 
+        // buttonInit
+        // 
+        this.buttonInit.BackColor = System.Drawing.SystemColors.Control;
+        this.buttonInit.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+        this.buttonInit.Location = new System.Drawing.Point(174, 12);
+        this.buttonInit.Name = "buttonInit";
+        this.buttonInit.Size = new System.Drawing.Size(96, 25);
+        this.buttonInit.TabIndex = 10;
+        this.buttonInit.Text = "初期値に戻す";
+        this.buttonInit.UseVisualStyleBackColor = false;
+        this.buttonInit.Click += new System.EventHandler(this.buttonInit_Click);
+        // 
+        // fpSpread
+        // 
+        this.fpSpread.AccessibleDescription = "Book1, Sheet1, Row 0, Column 0";
+        this.fpSpread.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 11F);
+        this.fpSpread.Location = new System.Drawing.Point(12, 58);
+        this.fpSpread.Name = "fpSpread";
+        this.fpSpread.Size = new System.Drawing.Size(200, 100);
+        this.fpSpread.TabIndex = 6;
+        this.fpSpread.ClipboardPasting += new FarPoint.Win.Spread.ClipboardPastingEventHandler(this.fpSpread_ClipboardPasting);
+        this.fpSpread.ClipboardPasted += new FarPoint.Win.Spread.ClipboardPastedEventHandler(this.fpSpread_ClipboardPasted);
+        this.fpSpread.Change += new FarPoint.Win.Spread.ChangeEventHandler(this.fpSpread_Change);
+        this.fpSpread.EnterCell += new FarPoint.Win.Spread.EnterCellEventHandler(this.fpSpread_EnterCell);
+        this.fpSpread.CellDoubleClick += new FarPoint.Win.Spread.CellClickEventHandler(this.fpSpread_CellDoubleClick);
+        this.fpSpread.KeyDown += new System.Windows.Forms.KeyEventHandler(this.fpSpread_KeyDown);
+        // 
+        // buttonDelete
+        // 
+        this.buttonDelete.BackColor = System.Drawing.SystemColors.Control;
+        this.buttonDelete.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+        this.buttonDelete.Image = ((System.Drawing.Image)(resources.GetObject("buttonDelete.Image")));
+        this.buttonDelete.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.buttonDelete.Location = new System.Drawing.Point(93, 12);
+        this.buttonDelete.Name = "buttonDelete";
+        this.buttonDelete.Size = new System.Drawing.Size(75, 25);
+        this.buttonDelete.TabIndex = 9;
+        this.buttonDelete.Text = "        削除";
+        this.buttonDelete.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.buttonDelete.UseVisualStyleBackColor = false;
+        this.buttonDelete.Click += new System.EventHandler(this.buttonDelete_Click);
+        // 
+        // buttonAdd
+        // 
+        this.buttonAdd.BackColor = System.Drawing.SystemColors.Control;
+        this.buttonAdd.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+        this.buttonAdd.Image = ((System.Drawing.Image)(resources.GetObject("buttonAdd.Image")));
+        this.buttonAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.buttonAdd.Location = new System.Drawing.Point(12, 12);
+        this.buttonAdd.Name = "buttonAdd";
+        this.buttonAdd.Size = new System.Drawing.Size(75, 25);
+        this.buttonAdd.TabIndex = 8;
+        this.buttonAdd.Text = "        追加";
+        this.buttonAdd.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.buttonAdd.UseVisualStyleBackColor = false;
+        this.buttonAdd.Click += new System.EventHandler(this.buttonAdd_Click);
+        // 
+        // panelBottom
+        // 
+        this.panelBottom.BackColor = System.Drawing.SystemColors.ControlLight;
+        this.panelBottom.Controls.Add(this.buttonCancel);
+        this.panelBottom.Controls.Add(this.buttonOk);
+        this.panelBottom.Location = new System.Drawing.Point(12, 217);
+        this.panelBottom.Name = "panelBottom";
+        this.panelBottom.Size = new System.Drawing.Size(400, 40);
+        this.panelBottom.TabIndex = 7;
+        // 
+        // buttonCancel
+        // 
+        this.buttonCancel.BackColor = System.Drawing.SystemColors.Control;
+        this.buttonCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.buttonCancel.Location = new System.Drawing.Point(291, 8);
+        this.buttonCancel.Name = "buttonCancel";
+        this.buttonCancel.Size = new System.Drawing.Size(96, 23);
+        this.buttonCancel.TabIndex = 2;
+        this.buttonCancel.Text = "キャンセル";
+        this.buttonCancel.UseVisualStyleBackColor = false;
+        this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
+        // 
+        // buttonOk
+        // 
+        this.buttonOk.BackColor = System.Drawing.SystemColors.Control;
+        this.buttonOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.buttonOk.Location = new System.Drawing.Point(147, 8);
+        this.buttonOk.Name = "buttonOk";
+        this.buttonOk.Size = new System.Drawing.Size(96, 23);
+        this.buttonOk.TabIndex = 1;
+        this.buttonOk.Text = "OK";
+        this.buttonOk.UseVisualStyleBackColor = false;
+        this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
+        // 
+        // labelRef
+        // 
+        this.labelRef.AutoSize = true;
+        this.labelRef.Location = new System.Drawing.Point(12, 171);
+        this.labelRef.Name = "labelRef";
+        this.labelRef.Size = new System.Drawing.Size(271, 15);
+        this.labelRef.TabIndex = 11;
+        this.labelRef.Text = "「道路土工・切土工・斜面安定工指針」平成21年度版";
+        // 
+        // labelNenseido
+        // 
+        this.labelNenseido.AutoSize = true;
+        this.labelNenseido.Location = new System.Drawing.Point(12, 192);
+        this.labelNenseido.Name = "labelNenseido";
+        this.labelNenseido.Size = new System.Drawing.Size(100, 15);
+        this.labelNenseido.TabIndex = 12;
+        this.labelNenseido.Text = "粘性土 τpa = 0.8c";
+        // 
+        // lblNote
+        // 
+        this.lblNote.AutoSize = true;
+        this.lblNote.ForeColor = System.Drawing.Color.DarkRed;
+        this.lblNote.Location = new System.Drawing.Point(12, 40);
+        this.lblNote.Name = "lblNote";
+        this.lblNote.Size = new System.Drawing.Size(226, 15);
+        this.lblNote.TabIndex = 21;
+        this.lblNote.Text = "値の編集は、メニューの \"部材(P)\"から行います";
+        // 
+        // lblRef2
+        // 
+        this.lblRef2.AutoSize = true;
+        this.lblRef2.Location = new System.Drawing.Point(227, 192);
+        this.lblRef2.Name = "lblRef2";
+        this.lblRef2.Size = new System.Drawing.Size(99, 15);
+        this.lblRef2.TabIndex = 22;
+        this.lblRef2.Text = "(社)日本道路協会";
+        // 
+        // FmTaupa
+        // 
+        this.AcceptButton = this.buttonOk;
+        this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+        this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
+        this.CancelButton = this.buttonCancel;
+        this.ClientSize = new System.Drawing.Size(338, 476);
+        this.ControlBox = false;
+        this.Controls.Add(this.lblRef2);
+        this.Controls.Add(this.lblNote);
+        this.Controls.Add(this.labelNenseido);
+        this.Controls.Add(this.labelRef);
+        this.Controls.Add(this.buttonInit);
+        this.Controls.Add(this.fpSpread);
+        this.Controls.Add(this.buttonDelete);
+        this.Controls.Add(this.buttonAdd);
+        this.Controls.Add(this.panelBottom);
+        this.MaximizeBox = false;
+        this.MaximumSize = new System.Drawing.Size(354, 600);
+        this.MinimizeBox = false;
+        this.MinimumSize = new System.Drawing.Size(354, 300);
+        this.Name = "FmTaupa";
+        this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+        this.Text = "FmTaupa";
+        this.Shown += new System.EventHandler(this.FmTaupa_Shown);
+        this.Resize += new System.EventHandler(this.FmTaupa_Resize);
+        ((System.ComponentModel.ISupportInitialize)(this.fpSpread)).EndInit();
+        this.panelBottom.ResumeLayout(false);
+        this.ResumeLayout(false);
+        this.PerformLayout();
+    }
+
+    #endregion
+
+    private System.Windows.Forms.Button buttonInit;
+    private FarPoint.Win.Spread.FpSpread fpSpread;
+    private FarPoint.Win.Spread.SheetView fpSpread_Sheet1;
+    private System.Windows.Forms.Button buttonDelete;
+    private System.Windows.Forms.Button buttonAdd;
+    private System.Windows.Forms.Panel panelBottom;
+    private System.Windows.Forms.Button buttonCancel;
+    private System.Windows.Forms.Button buttonOk;
+    private System.Windows.Forms.Label labelRef;
+    private System.Windows.Forms.Label labelNenseido;
+    private System.Windows.Forms.Label lblNote;
+    private System.Windows.Forms.Label lblRef2;
+}

@@ -1,0 +1,10 @@
+namespace ElroRex.CtRemoval
+{
+
+    public enum ErockKind
+    {
+        軟岩,
+        中硬岩,
+        硬岩
+    }
+}
