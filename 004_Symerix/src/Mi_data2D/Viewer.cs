@@ -7,12 +7,12 @@ namespace Symerix.Draw
     public enum EBackground { Black, White }
     public enum EDetailLevel { Coarse, Standard, Fine }
     public enum EmapfncKind { EmfLinear, EmfkLog10 }
-    public enum EdashStyle { Solid, Dash, Dot, DashDot, DashDotDot, Custom }
+    public enum EdashStyle { Solid, Dash, Dot, DashDot, DashDotDot, Custom, None }
     public enum ElineCap { Butt, Round, Square }
     public enum ElineJoin { Miter, Round, Bevel }
     public enum Ealignment { Near, Center, Far }
     public enum EsmoothingMode
-    { Default, HighSpeed, HighQuality, None, AntiAlias }
+    { Default, HighSpeed, HighQuality, None, AntiAlias, Invalid }
     public enum EtextRenderingMode
     {
         SystemDefault,
@@ -20,7 +20,9 @@ namespace Symerix.Draw
         SingleBitPerPixel,
         AntiAliasGridFit,
         AntiAlias,
-        ClearTypeGridFit
+        ClearTypeGridFit,
+        Invalid,
+        Default
     }
     public enum Emark { Circle, Squere, Triangle, Diamond, Rtriangle, Cross, Plus, Star, None }
     public interface IFontWidth

@@ -1,5 +1,5 @@
 using System.Drawing.Drawing2D;
-using Symerix.Check;
+
 using Symerix.Geometry;
 
 namespace Symerix.Graph

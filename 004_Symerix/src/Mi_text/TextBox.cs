@@ -1,4 +1,4 @@
-using Symerix.Drawing;
+using Symerix.Draw;
 
 namespace Symerix.Text
 {

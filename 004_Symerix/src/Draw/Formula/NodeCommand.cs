@@ -63,7 +63,7 @@ namespace Symerix.Formula
 		/// <summary>描画と描画範囲の計算</summary>
 		/// <param name="ctx">描画オブジェクト</param>
 		/// <param name="flgDraw">true:描画する、false:スルーする</param>
-		public Draw.Range2D Draw(Render ctx, bool flgDraw)
+		public Range2D Draw(Render ctx, bool flgDraw)
 		{
 			switch (Name)
 			{

@@ -29,7 +29,7 @@ namespace Symerix.Formula
 		/// <summary>描画と描画範囲の計算</summary>
 		/// <param name="ctx">描画オブジェクト</param>
 		/// <param name="flgDraw">true:描画する、false:スルーする</param>
-		public Symerix.Draw.Range2D Draw(Render ctx, bool flgDraw)
+		public Range2D Draw(Render ctx, bool flgDraw)
 		{
 			// 描画時のみ
 			if (flgDraw)
@@ -79,7 +79,7 @@ namespace Symerix.Formula
 					}
 				}
 			}
-			return new Draw.Range2D(ctx.Cursor.X, ctx.Cursor.Y, ctx.Cursor.X, ctx.Cursor.Y);
+			return new Range2D(ctx.Cursor.X, ctx.Cursor.Y, ctx.Cursor.X, ctx.Cursor.Y);
 		}
 	}
 }

@@ -43,9 +43,9 @@ namespace Symerix.Formula
 		/// <summary>描画と描画範囲の計算</summary>
 		/// <param name="ctx">描画オブジェクト</param>
 		/// <param name="flgDraw">true:描画する、false:スルーする</param>
-		public Draw.Range2D Draw(Render ctx, bool flgDraw)
+		public Range2D Draw(Render ctx, bool flgDraw)
 		{
-			Draw.Range2D rr = null;
+			Range2D rr = null;
 
 			foreach (var item in Child)
 			{

@@ -47,7 +47,7 @@ namespace Symerix.Formula
 		/// <summary>描画と描画範囲の計算</summary>
 		/// <param name="ctx">描画オブジェクト</param>
 		/// <param name="flgDraw">true:描画する、false:スルーする</param>
-		public Draw.Range2D Draw(Render ctx, bool flgDraw)
+		public Range2D Draw(Render ctx, bool flgDraw)
 		{
 			switch (Kind)
 			{
@@ -67,7 +67,7 @@ namespace Symerix.Formula
 		/// <summary>右肩上がりタグを描画</summary>
 		/// <param name="ctx">描画オブジェクト</param>
 		/// <param name="flgDraw">true:描画する、false:スルーする</param>
-		private Draw.Range2D drawSuperScript(Render ctx, bool flgDraw)
+		private Range2D drawSuperScript(Render ctx, bool flgDraw)
 		{
 			// 描画状態を保存
 			ctx.Push();
@@ -101,7 +101,7 @@ namespace Symerix.Formula
 		/// <summary>右肩下がりタグを描画</summary>
 		/// <param name="ctx">描画オブジェクト</param>
 		/// <param name="flgDraw">true:描画する、false:スルーする</param>
-		private Draw.Range2D drawSubScript(Render ctx, bool flgDraw)
+		private Range2D drawSubScript(Render ctx, bool flgDraw)
 		{
 			// 描画状態を保存
 			ctx.Push();

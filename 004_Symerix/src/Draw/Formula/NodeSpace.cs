@@ -30,13 +30,13 @@ namespace Symerix.Formula
 		/// <summary>描画と描画範囲の計算</summary>
 		/// <param name="ctx">描画オブジェクト</param>
 		/// <param name="flgDraw">true:描画する、false:スルーする</param>
-		public Draw.Range2D Draw(Render ctx, bool flgDraw)
+		public Range2D Draw(Render ctx, bool flgDraw)
 		{
 			// カーソルを指定分だけ送る
 
 			var dx = ctx.Canvas.MeasureString("0").Width * Number / 4f;
 
-			Symerix.Draw.Range2D rr = new Symerix.Draw.Range2D(ctx.Cursor.X, ctx.Cursor.Y, ctx.Cursor.X + dx, ctx.Cursor.Y);
+			Range2D rr = new Range2D(ctx.Cursor.X, ctx.Cursor.Y, ctx.Cursor.X + dx, ctx.Cursor.Y);
 			ctx.CursorFoward(dx);
 			return rr;
 		}

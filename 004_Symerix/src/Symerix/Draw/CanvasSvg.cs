@@ -80,10 +80,10 @@ namespace Symerix.Draw
 			if( pc.Alpha != 1.0 ){
 				Code.Write(" stroke-opacity=\"" + pc.Alpha.ToString() + "\"" );
 			}
-			if( this.Pen.DashStyle != Epen.Solid ){
+			if( this.Pen.DashStyle != EdashStyle.Solid ){
 				Code.Write(" stroke-dasharray=\"" + this.Pen.DashString() + "\"" );
 			}
-			if( this.Pen.LineCap != ElineCap.Flat ){
+			if( this.Pen.LineCap != ElineCap.Butt ){
 				Code.Write(" stroke-linecap=\"" + this.Pen.LineCapString() + "\"" );
 			}
 			Code.WriteLine(" />");

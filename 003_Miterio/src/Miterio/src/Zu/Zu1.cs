@@ -1,6 +1,6 @@
 using System;
 using Geometry = Miterio.Geometry;
-using MapfncPD = Miterio.Draw.MapfncPD;
+using MapfncPD = Miterio.Draw.Imapfnc2;
 
 namespace Miterio.Zu
 {

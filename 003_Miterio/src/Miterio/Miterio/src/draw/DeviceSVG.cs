@@ -35,6 +35,15 @@ namespace Miterio.Draw
       return (m_file != null);
     }
 
+    public override Size2F MeasureString(string str)
+    {
+      // SVG はフォント計測ができないので、文字サイズ(CharSize)から求める
+      string[] lines = str.Split('\n');
+      int maxLen = 0;
+      foreach (var sLine in lines) maxLen = Math.Max(maxLen, sLine.Length);
+      return new Size2F(CharSize.Width * maxLen, CharSize.Height * lines.Length);
+    }
+
     public bool BeginDraw(ResourceInfo res, string fpath, float width, float height)
     {
       try
@@ -544,7 +553,7 @@ namespace Miterio.Draw
       {
         m_file.Write(" stroke-opacity=\"" + color.Alpha.ToString() + "\"");
       }
-      if (pen.LineCap != ElineCap.Flat)
+      if (pen.LineCap != ElineCap.Butt)
       {
         m_file.Write(" stroke-linecap=\"" + resinfo.Pens[m_penNo].LineCapString() + "\"");
       }
