@@ -114,7 +114,7 @@ namespace BraleLio
 			};
 			DW.DocProperties docProperties = new DW.DocProperties()
 			{ Id = (UInt32Value)1U, Name = Filename };
-			DW.Graphic graphic = new DW.Graphic();
+			DoD.Graphic graphic = new DoD.Graphic();
 			DoD.GraphicData graphicData = new DoD.GraphicData()
 			{ Uri = "http://schemas.openxmlformats.org/drawingml/2006/picture" };
 			DPC.Picture picture = new DPC.Picture();

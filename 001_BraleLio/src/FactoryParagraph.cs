@@ -59,9 +59,11 @@ namespace BraleLio
 		{
 			FlashRun();
 			ParagraphProperties ppro = Properties.Build(sec);
-			m_para.PrependChild(ppro);
+			m_para.ReplaceChild(ppro, m_paraPropHandle);
 			m_para.AppendChild(m_run.Create());
-			return (Paragraph)m_para.Clone();
+			var par = (Paragraph)m_para.Clone();
+			Clear();
+			return par;
 		}
 
 		//Paragraphインスタンス作成後，クリア．属性を引き継げる

@@ -223,7 +223,7 @@ namespace BraleLio
                 case Symerix.Text.EverticalAlignment.Top: 
                     wcell.VerticalAlignment = TableVerticalAlignmentValues.Top; 
                     break;
-                case Symerix.Text.EverticalAlignment.Middle:
+                case Symerix.Text.EverticalAlignment.Center:
                     wcell.VerticalAlignment = TableVerticalAlignmentValues.Center; 
                     break;
                 case Symerix.Text.EverticalAlignment.Bottom:

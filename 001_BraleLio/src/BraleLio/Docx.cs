@@ -4,7 +4,7 @@ using System.Linq;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Symerix;
-using Dir = Symerix.App.Dir;
+using Dir = Symerix.Dir;
 
 namespace BraleLio
 {

@@ -27,13 +27,13 @@ namespace SeltaTro
 			{
 				case EborderStyle.None:
 					return XLBorderStyleValues.None;
-				case EborderStyle.Thin:
+				case EborderStyle.Hair:
 					return XLBorderStyleValues.Hair;
-				case EborderStyle.Double:
+				case EborderStyle.Thin:
 					return XLBorderStyleValues.Thin;
-				case EborderStyle.Thick:
+				case EborderStyle.Medium:
 					return XLBorderStyleValues.Medium;
-				case EborderStyle.MediumDash:
+				case EborderStyle.Thick:
 					return XLBorderStyleValues.Thick;
 				default:
 					throw new System.Exception("SeltaTro.Document.CnvBorderKind");
@@ -257,17 +257,17 @@ namespace SeltaTro
 				case EverticalAlignment.None:
 					break;
 			}
-			if(mcell.Border[(int)Eside.Upeer] != EborderStyle.None) {
-				xcell.Style.Border.TopBorder = CnvBorderKind(mcell.Border[(int)Eside.Upeer]);
+			if(mcell.Border[(int)Eborder.Top] != EborderStyle.None) {
+				xcell.Style.Border.TopBorder = CnvBorderKind(mcell.Border[(int)Eborder.Top]);
 			}
-			if(mcell.Border[(int)Eside.Lower] != EborderStyle.None) {
-				xcell.Style.Border.BottomBorder = CnvBorderKind(mcell.Border[(int)Eside.Lower]);
+			if(mcell.Border[(int)Eborder.Bottom] != EborderStyle.None) {
+				xcell.Style.Border.BottomBorder = CnvBorderKind(mcell.Border[(int)Eborder.Bottom]);
 			}
-			if(mcell.Border[(int)Eside.Left] != EborderStyle.None) {
-				xcell.Style.Border.LeftBorder = CnvBorderKind(mcell.Border[(int)Eside.Left]);
+			if(mcell.Border[(int)Eborder.Left] != EborderStyle.None) {
+				xcell.Style.Border.LeftBorder = CnvBorderKind(mcell.Border[(int)Eborder.Left]);
 			}
-			if(mcell.Border[(int)Eside.Right] != EborderStyle.None) {
-				xcell.Style.Border.RightBorder = CnvBorderKind(mcell.Border[(int)Eside.Right]);
+			if(mcell.Border[(int)Eborder.Right] != EborderStyle.None) {
+				xcell.Style.Border.RightBorder = CnvBorderKind(mcell.Border[(int)Eborder.Right]);
 			}
 			if(mcell.BackColor != null) {
 				var fc = XLColor.FromArgb((int)mcell.BackColor.Value.ARGB);
