@@ -1928,7 +1928,7 @@ namespace CalroNix.Forms
             //Dialogが表示されているかもしれない
             m_flow.EventHandlerStageClicked(
                 sender,
-                new EventArgsClicked { StageId = (int)EStage.除去工, CommandId = (int)ECommand.ファイル });
+                new EventArgsClicked { StageId = (int)EStage.対策工設計, CommandId = (int)ECommand.ファイル });
         }
 
         /// <summary>

@@ -11,6 +11,8 @@ static class ApplicationConfiguration
         // see https://aka.ms/applicationconfiguration.
         global::System.Windows.Forms.Application.EnableVisualStyles();
         global::System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+#if NET5_0_OR_GREATER // net48/Mono have no SetHighDpiMode
         global::System.Windows.Forms.Application.SetHighDpiMode(global::System.Windows.Forms.HighDpiMode.DpiUnawareGdiScaled);
+#endif
     }
 }

@@ -45,7 +45,7 @@ namespace CalroNix
 		{
 			get
 			{
-				return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\" + AppName + @"\";
+				return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), AppName) + Path.DirectorySeparatorChar;
 			}
 		}
 		/// <summary>

@@ -1,7 +1,7 @@
 namespace CalroNix.Pages
 {
   [System.Runtime.Versioning.SupportedOSPlatform("windows")]
-  public class PgEstySummary : WeifenLuo.WinFormsUI.Docking.DockContent, CalroNix.Pages.IPage
+  public class PgEstySummary : WeifenLuo.WinFormsUI.Docking.DockContent, CalroNix.IPage
   {/*+=====================================================================================================================+*/
     #region フィールド
     const int Cケース = 0;

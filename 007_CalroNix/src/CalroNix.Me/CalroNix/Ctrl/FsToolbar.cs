@@ -29,7 +29,7 @@ namespace CalroNix.Ctrl
 		public FsToolbar() : base()
 		{
 			//  アイコン設定
-			m_icons.IconPath = Application.StartupPath + @"\icons\";
+			m_icons.IconPath = System.IO.Path.Combine(Application.StartupPath, "icons") + System.IO.Path.DirectorySeparatorChar;
 			m_icons.Add("new.png");
 			m_icons.Add("open.png");
 			m_icons.Add("save.png");

@@ -1,0 +1,15 @@
+namespace CalroNix;
+
+static class Program
+{
+    /// <summary>
+    /// アプリケーションのメイン エントリ ポイント
+    /// </summary>
+    [STAThread]
+    static void Main()
+    {
+        ApplicationConfiguration.Initialize();
+        Global.OpenSplash();
+        Application.Run(new Forms.FmMain());
+    }
+}
