@@ -14,6 +14,9 @@ namespace Symerix.Data
         Thin,
         Medium,
         Thick,
+        Double,
+        MediumDash,
+        THIN = Thin, MEDIUM = Medium, Line_1 = Hair, Line_2 = Thin, Solid = Thin, Solid2 = Medium,
     }
     public enum Etype 
     { 

@@ -5,14 +5,14 @@ using Symerix.Geometry;
 namespace Symerix.Draw
 {
     public enum EBackground { Black, White }
-    public enum EDetailLevel { Coarse, Standard, Fine }
+    public enum EDetailLevel { Coarse, Standard, Fine, NotVisible, Low = Coarse, Middle = Standard, High = Fine }
     public enum EmapfncKind { EmfLinear, EmfkLog10 }
     public enum EdashStyle { Solid, Dash, Dot, DashDot, DashDotDot, Custom, None }
     public enum ElineCap { Butt, Round, Square }
     public enum ElineJoin { Miter, Round, Bevel }
-    public enum Ealignment { Near, Center, Far }
+    public enum Ealignment { Near, Center, Far, Left = Near, Right = Far, Min = Near, Max = Far, left = Near, top = Near }
     public enum EsmoothingMode
-    { Default, HighSpeed, HighQuality, None, AntiAlias, Invalid }
+    { Default, HighSpeed, HighQuality, None, AntiAlias, Invalid, Hight = HighQuality, AntiAliasGridFit = AntiAlias }
     public enum EtextRenderingMode
     {
         SystemDefault,
@@ -22,9 +22,10 @@ namespace Symerix.Draw
         AntiAlias,
         ClearTypeGridFit,
         Invalid,
-        Default
+        Default,
+        ClearType = ClearTypeGridFit, GDI = SystemDefault, Metafile = AntiAlias
     }
-    public enum Emark { Circle, Squere, Triangle, Diamond, Rtriangle, Cross, Plus, Star, None }
+    public enum Emark { Circle, Squere, Triangle, Diamond, Rtriangle, Cross, Plus, Star, None, Slash, Backslash, Square = Squere, Bullet = Squere, X = Cross }
     public interface IFontWidth
     {
         double Width(char ch);

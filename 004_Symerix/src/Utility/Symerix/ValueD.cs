@@ -14,7 +14,7 @@ namespace Symerix
 		public static double Atanh(double x) { return Math.Log(( 1 + x) / ( 1 - x ) ) / 2; }
 		public static double Sec(double theta) { return 1.0 / Math.Cos( theta ); }
 
-		public static double Fraction(double value,EFrac eFrac,int Under) {
+		public static double Fraction(double value,EFrac eFrac,int Under=0) {
 			if(eFrac==EFrac.None) return value;
 			double mult = Math.Pow( 10 , Under ) ;
 			double big = value * mult ;

@@ -51,8 +51,8 @@ namespace Symerix {
 			else            return replace;
 		}
 
-		public VmB(bool ini) :base() {
-			this.Initial = ini;
+		public VmB(bool InitialVal) :base() {
+			this.Initial = InitialVal;
 		}
 
 		public string ToText(bool val) {
@@ -91,20 +91,21 @@ namespace Symerix {
 
 		public const int NULL = -2100000000 ;	// 特殊値　未入力
 		public const int OVER = -2100000001 ;	// 特殊値　範囲外
+		public const int c_lgn = NULL ;
 
 		public readonly int Initial ;
 		public readonly int Min ;
 		public readonly int Max ;
 
-		public VmI(int ini,int mn=NULL,int mx=NULL) :base() {
-			this.Min = mn;
-			this.Max = mx;
+		public VmI(int InitialVal,int LowLimit=NULL,int HighLimit=NULL) :base() {
+			this.Min = LowLimit;
+			this.Max = HighLimit;
 			if( IsNotNull(this.Min) && IsNotNull(this.Max) && this.Min > this.Max ) {
 				int tmp = this.Min;
 				this.Min = this.Max;
 				this.Max = tmp;
 			}
-			this.Initial = this.Normalize(ini);
+			this.Initial = this.Normalize(InitialVal);
 		}
 
 		public bool IsValidRange { get { return IsNotNull(Min) || IsNotNull(Max) ; } }
@@ -179,6 +180,8 @@ namespace Symerix {
 		public const double OVER = -1.7e308;						// 範囲外
 		public const double EPS  = 1.0e-8;
 		public const bool   FLG_WORD_FRAC = false;			// 印字フォーマット文字列への端数処理自動表記
+		// 未入力(NULL)の呼び名の違い
+		public const double DNull = NULL, DBNull = NULL, Empty = NULL, NullValue = NULL, UVALUE = NULL, MinusVallue = NULL, c_dlt = NULL;
 
 		public static bool IsNull(double val) { return ( val == VmD.NULL || val == VmD.OVER ) ; }
 		public static bool IsOver(double val) { return ( val == VmD.OVER ) ; }
@@ -209,18 +212,19 @@ namespace Symerix {
 		public readonly double	Max ;
 		public readonly int		Under ;
 
-		public VmD(double ini,int pit,EFrac kind,double mn=NULL,double mx=NULL) :base() {
-			this.Min = mn;
-			this.Max = mx;
-			this.Under = pit;
-			this.Fraction = kind;
+		public VmD(double InitialVal=NULL,int Digit=0,EFrac Frac=EFrac.Round,double LowLimit=NULL,double HighLimit=NULL) :base() {
+			this.Min = LowLimit;
+			this.Max = HighLimit;
+			this.Under = Digit;
+			this.Fraction = Frac;
 			if(VmD.IsNotNull(this.Min)&&VmD.IsNotNull(Max)&&this.Min>this.Max) {
 				double temp = this.Min;
 				this.Min=this.Max;
 				this.Max=temp;
 			}
-			this.Initial = this.Normalize(ini);
+			this.Initial = this.Normalize(InitialVal);
 		}
+		public VmD(double value,int d,double min,double max) :this(value,d,EFrac.Round,min,max) { }
 
 		public double Trim(double value) {
 			if( VmD.IsNull(value) ) return VmD.NULL;

@@ -354,6 +354,8 @@ namespace Symerix.Draw
 			case Emark.Cross: 		MarkCross(x,y,r);		break;
 			case Emark.Plus: 		MarkPlus(x,y,r);		break;
 			case Emark.Star:		MarkStar(x,y,r);		break;
+			case Emark.Slash:		Line(x-r,y+r,x+r,y-r);	break;
+			case Emark.Backslash:	Line(x-r,y-r,x+r,y+r);	break;
 			case Emark.None:	break;
 			}
 		}
