@@ -1,0 +1,19 @@
+// Stand-in for the netDxf library (not served by NuGet here): the ARC entity (angles in degrees, counterclockwise).
+namespace netDxf.Entities;
+
+public class Arc : EntityObject
+{
+    internal Arc(Vector3 center, double radius, double startAngle, double endAngle)
+    {
+        Center = center;
+        Radius = radius;
+        StartAngle = startAngle;
+        EndAngle = endAngle;
+    }
+
+    public override EntityType Type => EntityType.Arc;
+    public Vector3 Center { get; set; }
+    public double Radius { get; set; }
+    public double StartAngle { get; set; }
+    public double EndAngle { get; set; }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the netDxf library (not served by NuGet here): a 2D vector.
+namespace netDxf;
+
+public struct Vector2
+{
+    public Vector2(double x, double y)
+    {
+        X = x;
+        Y = y;
+    }
+
+    public double X { get; set; }
+    public double Y { get; set; }
+
+    /// <summary>Length of the vector.</summary>
+    public double Modulus() => Math.Sqrt(X * X + Y * Y);
+}
