@@ -1,7 +1,5 @@
 using System;
 using Symerix;
-using Mi.Extend;
-using Mi.Esri;
 
 
 namespace ElroRex
@@ -512,7 +510,7 @@ namespace ElroRex
             LN = "落石荷重`{t}Ｆ`{_|y}`{t}＝`{t}" + PmFence.Fy.ToWord(fence.Fy) + "`{t}kN";
             LN = "落石防護柵高`{t}ｈ`{t}＝`{t}" + PmFence.h.ToWord(fence.h) + "`{t}m";
             LN = "防護柵の根入長`{t}ｄ`{t}＝`{t}" + PmFence.d.ToWord(fence.d) + "`{t}m";
-            if (fence.Get基礎形状() != 基礎形状.フーチング)
+            if (fence.Get基礎形状() != Model.EbaseForm.円柱)
                 LN = "支柱の天端中心からの偏心量`{t}ｅ`{t}＝`{t}" + PmFence.e.ToWord(fence.e) + "`{t}m";
             LN = "基礎工天端幅`{t}Ｂ`{_|1}`{t}＝`{t}" + PmWall.B1.ToWord(fence.B1) + "`{t}m";
             LN = "支柱のフランジ幅`{t}ｂ`{t}＝`{t}" + PmFence.b.ToWord(fence.b) + "`{t}m";
@@ -605,7 +603,7 @@ namespace ElroRex
         public void 押し抜きせん断検討_柵かぶり(Model.Model柵かぶり kaburi)
         {
             string 記号 = kaburi.Flg積雪時 ? "τ`{_|ｓ}" : "τ";
-            if (kaburi.基礎形状 == 基礎形状.フーチング)
+            if (kaburi.基礎形状 == Model.EbaseForm.円柱)
             {
                 var tmpτ = kaburi.τ;
                 if (kaburi.Flg積雪時)

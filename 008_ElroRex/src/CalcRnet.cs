@@ -174,13 +174,13 @@ namespace ElroRex.DalviVex.Rnet
                 {
                     switch (RnetType)
                     {
-                        case ERnetType.φ12_bar_mesh:
-                        case ERnetType.φ12_bar_mesh_galva:
-                        case ERnetType.φ12_bar:
+                        case ERnetType.B12Z:
+                        case ERnetType.B12G:
+                        case ERnetType.B12T:
                             return 0.096;
-                        case ERnetType.φ14_bar_mesh:
-                        case ERnetType.φ14_bar_mesh_galva:
-                        case ERnetType.φ14_bar:
+                        case ERnetType.B14Z:
+                        case ERnetType.B14G:
+                        case ERnetType.B14T:
                             return 0.106;
                         default:
                             break;
@@ -190,13 +190,13 @@ namespace ElroRex.DalviVex.Rnet
                 {
                     switch (RnetType)
                     {
-                        case ERnetType.φ12_bar_mesh:
-                        case ERnetType.φ12_bar_mesh_galva:
-                        case ERnetType.φ12_bar:
+                        case ERnetType.B12Z:
+                        case ERnetType.B12G:
+                        case ERnetType.B12T:
                             return 0.035;
-                        case ERnetType.φ14_bar_mesh:
-                        case ERnetType.φ14_bar_mesh_galva:
-                        case ERnetType.φ14_bar:
+                        case ERnetType.B14Z:
+                        case ERnetType.B14G:
+                        case ERnetType.B14T:
                             return 0.040;
                         default:
                             break;
@@ -443,13 +443,13 @@ namespace ElroRex.DalviVex.Rnet
                 case EFusetskGround.岩部:
                     switch (RnetType)
                     {
-                        case ERnetType.φ12_bar_mesh:
-                        case ERnetType.φ12_bar_mesh_galva:
-                        case ERnetType.φ12_bar:
+                        case ERnetType.B12Z:
+                        case ERnetType.B12G:
+                        case ERnetType.B12T:
                             return 40.0;
-                        case ERnetType.φ14_bar_mesh:
-                        case ERnetType.φ14_bar_mesh_galva:
-                        case ERnetType.φ14_bar:
+                        case ERnetType.B14Z:
+                        case ERnetType.B14G:
+                        case ERnetType.B14T:
                             return 44.0;
                         default:
                             break;
@@ -458,13 +458,13 @@ namespace ElroRex.DalviVex.Rnet
                 case EFusetskGround.土被り部:
                     switch (RnetType)
                     {
-                        case ERnetType.φ12_bar_mesh:
-                        case ERnetType.φ12_bar_mesh_galva:
-                        case ERnetType.φ12_bar:
+                        case ERnetType.B12Z:
+                        case ERnetType.B12G:
+                        case ERnetType.B12T:
                             return 40.0;
-                        case ERnetType.φ14_bar_mesh:
-                        case ERnetType.φ14_bar_mesh_galva:
-                        case ERnetType.φ14_bar:
+                        case ERnetType.B14Z:
+                        case ERnetType.B14G:
+                        case ERnetType.B14T:
                             return 40.0;
                         default:
                             break;
@@ -473,13 +473,13 @@ namespace ElroRex.DalviVex.Rnet
                 case EFusetskGround.土砂部:
                     switch (RnetType)
                     {
-                        case ERnetType.φ12_bar_mesh:
-                        case ERnetType.φ12_bar_mesh_galva:
-                        case ERnetType.φ12_bar:
+                        case ERnetType.B12Z:
+                        case ERnetType.B12G:
+                        case ERnetType.B12T:
                             return 85.0;
-                        case ERnetType.φ14_bar_mesh:
-                        case ERnetType.φ14_bar_mesh_galva:
-                        case ERnetType.φ14_bar:
+                        case ERnetType.B14Z:
+                        case ERnetType.B14G:
+                        case ERnetType.B14T:
                             return 85.0;
                         default:
                             break;

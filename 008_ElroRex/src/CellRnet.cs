@@ -4,12 +4,12 @@ namespace ElroRex.DalviVex.Rnet
     {
         Symerix.Number.BitAry m_stat = new Symerix.Number.BitAry();
 
-        public bool IsBlock { get { return m_stat.IsOn((int)(Eparts.Stone)); } }
+        public bool IsBlock { get { return m_stat.IsOn((int)(Eparts.Block)); } }
         public bool IsOn(Eparts parts) { return (m_stat.IsOn((int)parts)); }
-        public bool IsAnchorB { get { return (m_stat.IsOn((int)Eparts.AnchorL) || m_stat.IsOn((int)Eparts.AnchorS)); } }
-        public bool IsTgripH { get { return (m_stat.IsOn((int)Eparts.TgripLH) || m_stat.IsOn((int)Eparts.TgripSH)); } }
-        public bool IsTgripV { get { return (m_stat.IsOn((int)Eparts.TgripLV) || m_stat.IsOn((int)Eparts.TgripSV)); } }
-        public bool IsCrossGrip { get { return (m_stat.IsOn((int)Eparts.CrossGripL) || m_stat.IsOn((int)Eparts.CrossGripS)); } }
+        public bool IsAnchorB { get { return (m_stat.IsOn((int)Eparts.AnchorA) || m_stat.IsOn((int)Eparts.AnchorB)); } }
+        public bool IsTgripH { get { return (m_stat.IsOn((int)Eparts.TgripHL) || m_stat.IsOn((int)Eparts.TgripHR)); } }
+        public bool IsTgripV { get { return (m_stat.IsOn((int)Eparts.TgripVD) || m_stat.IsOn((int)Eparts.TgripVU)); } }
+        public bool IsCrossGrip { get { return (m_stat.IsOn((int)Eparts.CrossGrip) || m_stat.IsOn((int)Eparts.CrossAnchorGrip)); } }
         public bool IsClipSadd
         {
             get

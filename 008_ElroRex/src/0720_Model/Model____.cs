@@ -176,7 +176,7 @@ namespace ElroRex.Model
             get
             {
                 double a = VmD.UVALUE;
-                if (基礎形状 == EbaseForm.U型)
+                if (基礎形状 == EbaseForm.円柱)
                 {
                     var b0 = this.b;
                     if (VmD.IsNull(b0)) return VmD.UVALUE;

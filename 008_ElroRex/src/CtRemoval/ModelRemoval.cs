@@ -495,7 +495,7 @@ namespace ElroRex.CtRemoval
       //--------------------------
       // 単価表
       m_cost.PreCreate();
-      UnitTable unitTable = Common.Project.UnitTable ;
+      UnitPriceList unitTable = Common.Project.UnitTable ;
 
       int stoneId = Stone.Id ;
       Stone stone = Common.Project.Stones.GetById( stoneId ) ;

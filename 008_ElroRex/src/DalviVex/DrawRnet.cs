@@ -261,8 +261,8 @@ namespace ElroRex
 
             m_view.Canvas.PenOff();
             m_view.Canvas.FontColor = Color.white;
-            m_view.Canvas.Alignment = Ealignment.left;
-            m_view.Canvas.LineAlignment = Ealignment.top;
+            m_view.Canvas.Alignment = Ealignment.Near;
+            m_view.Canvas.LineAlignment = Ealignment.Near;
             Size2D Txt = m_view.Canvas.MeasureString(" 999 m");
             Txt.Width += 5;
             Txt.Height += 5;

@@ -672,12 +672,12 @@ namespace ElroRex
             val.DefColumns[4].HorizontalAlignment = EhorizontalAlignment.Right;
             val.DefColumns[5].HorizontalAlignment = EhorizontalAlignment.Center;
 
-            val.Header.Range().BorderFill = Symerix.Data.EborderStyle.THIN;
-            val.Header.Range().BorderOutside = Symerix.Data.EborderStyle.MEDIUM;
-            val.Header.Range(0, 0, 3, 6).BorderOutside = Symerix.Data.EborderStyle.MEDIUM;
-            val.Record.Range().BorderFill = Symerix.Data.EborderStyle.THIN;
-            val.Record.Range().BorderOutside = Symerix.Data.EborderStyle.MEDIUM;
-            val.Record.Range(0, 0, val.Record.Count, 6).BorderOutside = Symerix.Data.EborderStyle.MEDIUM;
+            val.Header.Range().BorderFill = Symerix.Data.EborderStyle.Thin;
+            val.Header.Range().BorderOutside = Symerix.Data.EborderStyle.Medium;
+            val.Header.Range(0, 0, 3, 6).BorderOutside = Symerix.Data.EborderStyle.Medium;
+            val.Record.Range().BorderFill = Symerix.Data.EborderStyle.Thin;
+            val.Record.Range().BorderOutside = Symerix.Data.EborderStyle.Medium;
+            val.Record.Range(0, 0, val.Record.Count, 6).BorderOutside = Symerix.Data.EborderStyle.Medium;
 
             val.Header.Range().BackColor = new Symerix.Draw.Color(220, 255, 220);
             RangeCell rng = val.Record.Range();
@@ -756,10 +756,10 @@ namespace ElroRex
             val.Header.Range().BackColor = new Symerix.Draw.Color(220, 255, 220);
             val.Header[0].HorizontalAlignment = EhorizontalAlignment.Center;
 
-            val.Header.Range().BorderFill = Symerix.Data.EborderStyle.THIN;
-            val.Header.Range().BorderOutside = Symerix.Data.EborderStyle.MEDIUM;
-            val.Record.Range().BorderFill = Symerix.Data.EborderStyle.THIN;
-            val.Record.Range().BorderOutside = Symerix.Data.EborderStyle.MEDIUM;
+            val.Header.Range().BorderFill = Symerix.Data.EborderStyle.Thin;
+            val.Header.Range().BorderOutside = Symerix.Data.EborderStyle.Medium;
+            val.Record.Range().BorderFill = Symerix.Data.EborderStyle.Thin;
+            val.Record.Range().BorderOutside = Symerix.Data.EborderStyle.Medium;
 
             return val;
         }

@@ -85,7 +85,7 @@ namespace ElroRex
                 for(int ci=0; ci<this.m_project.Cases.Count; ci++) 
                 {
                     Case caseObj = this.m_project.Cases[ci];
-                    if (caseObj.IsValid && Symerix.Number.Binary.BitTest((uint)ECaseFlgBook.出力, caseObj.FlgSelect)) 
+                    if (caseObj.IsValid && Symerix.Number.Binary.BitTest((int)ECaseFlgBook.出力, caseObj.FlgSelect)) 
                     {
                         for(int subci=1; subci<caseObj.Counters.Count; subci++) 
                         {
@@ -144,7 +144,7 @@ namespace ElroRex
 
                 Case caseObj = this.m_project.Cases[ci];
 
-                if (caseObj.IsValid && Symerix.Number.Binary.BitTest((uint)ECaseFlgBook.出力, caseObj.FlgSelect))
+                if (caseObj.IsValid && Symerix.Number.Binary.BitTest((int)ECaseFlgBook.出力, caseObj.FlgSelect))
                 {
                     this.CaseName = "(" + (ci + 1).ToString() + ")" + caseObj.Memo;
 

@@ -110,7 +110,7 @@ namespace ElroRex
         }
 
         /// <summary>オブジェクトを複製する</summary>
-        public Object Clone()
+        public object Clone()
         {
             Project newObj = new Project();
             newObj.Setting = (Setting)this.Setting.Clone();
@@ -131,7 +131,7 @@ namespace ElroRex
             newObj.UserPriceList = (UserPriceList)this.UserPriceList.Clone();
             newObj.Charts = (RfChartAry)this.Charts.Clone();
 
-            return (Object)newObj;
+            return (object)newObj;
         }
 
         ///<summary>対策工Aryにバグがないかチェックするメソッド</summary>
@@ -245,7 +245,7 @@ namespace ElroRex
                 for (int caseind = 0; caseind < this.Cases.Count; caseind++) 
                 {
                     Case kase = this.Cases[caseind];
-                    if ((kase.Counters.CountValidCounter<=1) || !Symerix.Number.Binary.BitTest((uint)ECaseFlgBook.見積, kase.FlgSelect))
+                    if ((kase.Counters.CountValidCounter<=1) || !Symerix.Number.Binary.BitTest((int)ECaseFlgBook.見積, kase.FlgSelect))
                     {
                         continue;
                     }

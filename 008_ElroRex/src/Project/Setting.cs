@@ -31,9 +31,9 @@ namespace ElroRex
         }
 
         ///<summary>オブジェクトを複製する</summary>
-        public Object Clone()
+        public object Clone()
         {
-            return (Object)new Setting()
+            return (object)new Setting()
             {
                 g = this.g,
                 暦日換算率 = this.暦日換算率,

@@ -242,21 +242,21 @@ namespace ElroRex
         private void drawCross(View view)
         {
             var line01231 = new Pos2AryD();
-            if (new object[] { m_poses[0], m_poses[1], m_poses[2], m_poses[3] }.NotContainsNull())
+            if (Symerix.Object.NotContainsNull(m_poses[0], m_poses[1], m_poses[2], m_poses[3]))
             {
                 line01231.Addes(m_poses[0], m_poses[1], m_poses[2], m_poses[3]);
                 line01231.Close();
             }
 
             var line1985 = new Pos2AryD();
-            if (new object[] { m_poses[1], m_poses[8], m_poses[5], m_poses[4] }.NotContainsNull())
+            if (Symerix.Object.NotContainsNull(m_poses[1], m_poses[8], m_poses[5], m_poses[4]))
             {
                 line1985.Addes(m_poses[1], m_poses[8], m_poses[5], m_poses[4]);
                 line1985.Close();
             }
 
             var line0476 = new Pos2AryD();
-            if (new object[] { m_poses[0], m_poses[4], m_poses[7], m_poses[6] }.NotContainsNull())
+            if (Symerix.Object.NotContainsNull(m_poses[0], m_poses[4], m_poses[7], m_poses[6]))
             {
                 line0476.Addes(m_poses[0], m_poses[4], m_poses[7], m_poses[6]);
                 line0476.Close();
@@ -264,10 +264,10 @@ namespace ElroRex
 
             var line105 = new Pos2AryD();
             var line591311 = new Pos2AryD();
-            if (new object[] { m_poses[10], m_poses[5], m_poses[12] }.NotContainsNull())
+            if (Symerix.Object.NotContainsNull(m_poses[10], m_poses[5], m_poses[12]))
             {
                 line105.Addes(m_poses[10], m_poses[5], m_poses[12]);
-                if (new object[] { m_poses[11], m_poses[13] }.NotContainsNull())
+                if (Symerix.Object.NotContainsNull(m_poses[11], m_poses[13]))
                 {
                     line591311.Addes(m_poses[10], m_poses[5], m_poses[12], m_poses[13], m_poses[11]);
                     line591311.Close();
@@ -328,7 +328,7 @@ namespace ElroRex
                 view.Canvas.Font = Font.yumin11;
                 view.Canvas.FontColor = Color.blue;
 
-                if (new object[] { m_poses[2], m_poses[1] }.NotContainsNull() && Abs(m_poses[2].X - m_poses[1].X) > 0)
+                if (Symerix.Object.NotContainsNull(m_poses[2], m_poses[1]) && Abs(m_poses[2].X - m_poses[1].X) > 0)
                 {
                     var p2 = m_poses[2];
                     var p1 = m_poses[1];
@@ -346,7 +346,7 @@ namespace ElroRex
                     var p0 = m_wall.TestV4 ? m_poses[0] : m_poses[4];
                     var p4 = m_poses[5];
 
-                    if (new object[] { p0, p4 }.NotContainsNull() && Abs(p0.X - p4.X) > 0)
+                    if (Symerix.Object.NotContainsNull(p0, p4) && Abs(p0.X - p4.X) > 0)
                     {
                         var val = "B";
                         if (Flg数値 && !VmD.IsNull(m_wall.B))
@@ -358,7 +358,7 @@ namespace ElroRex
                     }
                 }
 
-                if (new object[] { m_poses[3], m_poses[0] }.NotContainsNull() && Abs(m_poses[3].X - m_poses[0].X) > 0)
+                if (Symerix.Object.NotContainsNull(m_poses[3], m_poses[0]) && Abs(m_poses[3].X - m_poses[0].X) > 0)
                 {
                     var p3 = m_poses[3];
                     var p0 = m_poses[0];
@@ -371,7 +371,7 @@ namespace ElroRex
                     view.DimensionLineH(p3.X, p3.Y, p0.X, p0.Y, 10, val);
                 }
 
-                if (new object[] { m_poses[0], m_poses[6] }.NotContainsNull() && Abs(m_poses[0].X - m_poses[6].X) > 0)
+                if (Symerix.Object.NotContainsNull(m_poses[0], m_poses[6]) && Abs(m_poses[0].X - m_poses[6].X) > 0)
                 {
                     var p0 = m_poses[0];
                     var p7 = m_poses[6];
@@ -388,7 +388,7 @@ namespace ElroRex
                     }
                 }
 
-                if (new object[] { m_poses[3], m_poses[2] }.NotContainsNull() && Abs(m_poses[3].Y - m_poses[2].Y) > 0)
+                if (Symerix.Object.NotContainsNull(m_poses[3], m_poses[2]) && Abs(m_poses[3].Y - m_poses[2].Y) > 0)
                 {
                     var p3 = m_poses[3];
                     var p2 = m_poses[2];
@@ -401,7 +401,7 @@ namespace ElroRex
                     view.DimensionLineV(p3.X, p3.Y, p2.X, p2.Y, -1, val);
                 }
 
-                if (new object[] { m_poses[6], m_poses[5] }.NotContainsNull() && Abs(m_poses[6].Y - m_poses[5].Y) > 0)
+                if (Symerix.Object.NotContainsNull(m_poses[6], m_poses[5]) && Abs(m_poses[6].Y - m_poses[5].Y) > 0)
                 {
                     var p7 = m_poses[6];
                     var p4 = m_poses[5];
@@ -414,7 +414,7 @@ namespace ElroRex
                     view.DimensionLineV(p7.X, p7.Y, p4.X, p4.Y, 35, val);
                 }
 
-                if (new object[] { m_poses[0], m_poses[9] }.NotContainsNull() && Abs(m_poses[0].Y - m_poses[9].Y) > 0)
+                if (Symerix.Object.NotContainsNull(m_poses[0], m_poses[9]) && Abs(m_poses[0].Y - m_poses[9].Y) > 0)
                 {
                     var p0 = m_poses[0];
                     var p9 = m_poses[9];
@@ -452,7 +452,7 @@ namespace ElroRex
 
                 view.Canvas.Alignment = Ealignment.Near;
                 view.Canvas.LineAlignment = Ealignment.Near;
-                if (new object[] { m_poses[2], m_poses[3] }.NotContainsNull())
+                if (Symerix.Object.NotContainsNull(m_poses[2], m_poses[3]))
                 {
                     var pt32 = (m_poses[2] + m_poses[3]) / 2;
                     var val = "1:N1";
@@ -464,7 +464,7 @@ namespace ElroRex
                     view.Text(pt32.X, pt32.Y, val);
                 }
 
-                if (new object[] { m_poses[0], m_poses[1] }.NotContainsNull())
+                if (Symerix.Object.NotContainsNull(m_poses[0], m_poses[1]))
                 {
                     var pt64 = (m_poses[0] + m_poses[1]) / 2;
                     var val = "1:N2";
@@ -478,7 +478,7 @@ namespace ElroRex
                     view.Canvas.LineAlignment = Ealignment.Near;
                 }
 
-                if (new object[] { m_poses[6], m_poses[7] }.NotContainsNull())
+                if (Symerix.Object.NotContainsNull(m_poses[6], m_poses[7]))
                 {
                     var pt76 = (m_poses[6] + m_poses[7]) / 2;
                     var val = "1:N";

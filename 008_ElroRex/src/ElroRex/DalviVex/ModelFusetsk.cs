@@ -12,7 +12,7 @@ namespace ElroRex.DalviVex
     //                                                            ModelFusetsk
     // **********************************************************************************
     /// <summary> 防護工 ロープ伏工 リモデル </summary>
-    public class ModelFusetsk : ElroRex.Model.Counter
+    public class ModelFusetsk : ElroRex.Counter
     {
         #region private 変数.型
         public double m_μ;         /// <summary>摩擦係数 [-]</summary>

@@ -7,7 +7,7 @@ namespace ElroRex.Model
     /// </summary>
     public class WallMoment
     {
-        private double[,] m_table = new double[(int)EmomentRow.ITEMCOUNT, (int)EmomentCol.ITEMCOUNT];
+        private double[,] m_table = new double[(int)EmomentRow.行数, (int)EmomentCol.列数];
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -36,9 +36,9 @@ namespace ElroRex.Model
         /// </summary>
         public void Clear()
         {
-            for (int i = 0; i < (int)EmomentRow.ITEMCOUNT; i++)
+            for (int i = 0; i < (int)EmomentRow.行数; i++)
             {
-                for (int j = 0; j < (int)EmomentCol.ITEMCOUNT; j++)
+                for (int j = 0; j < (int)EmomentCol.列数; j++)
                 {
                     this.m_table[i, j] = -1.71e+308;
                 }
@@ -51,7 +51,7 @@ namespace ElroRex.Model
         public void Calc()
         {
             //抵抗モーメント、転倒モーメントを計算
-            for (int i = 0; i < (int)EmomentRow.ITEMCOUNT - 1; i++)
+            for (int i = 0; i < (int)EmomentRow.行数 - 1; i++)
             {
                 this.m_table[i, (int)EmomentCol.抵抗モーメント] = PmWall.Mr.Normalize(Symerix.VmD.Mul(this.m_table[i, (int)EmomentCol.鉛直力],
                                                                                          this.m_table[i, (int)EmomentCol.アームX]));

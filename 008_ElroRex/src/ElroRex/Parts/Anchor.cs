@@ -180,7 +180,7 @@ public class AnchorAry : List<Anchor>, ICloneable {
   }
   // 定着版内アンカー自動選定
   public string PocketAutoAnchor(EanchorAreaDetail kind, double maxload, double factor, double 低減係数) {
-    if (kind == EanchorAreaDetail.未設定2 || kind == EanchorAreaDetail.低減なし2) { return string.Empty; }
+    if (!Enum.IsDefined(typeof(EanchorAreaDetail), kind)) { return string.Empty; }
 
     var minidx= -1;
     var total = double.MaxValue;
@@ -196,7 +196,7 @@ public class AnchorAry : List<Anchor>, ICloneable {
   }
   // 蓋コン内アンカー自動選定
   public string CoverAutoAnchor(EanchorAreaDetail kind, double maxload, double factor, double 低減係数) {
-    if (kind == EanchorAreaDetail.未設定 || kind == EanchorAreaDetail.低減なし) { return string.Empty; }
+    if (!Enum.IsDefined(typeof(EanchorAreaDetail), kind)) { return string.Empty; }
 
     var minidx= -1;
     var total = double.MaxValue;

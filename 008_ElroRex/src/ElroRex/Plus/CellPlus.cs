@@ -12,23 +12,23 @@ namespace ElroRex.DalviVex.Plus
 		public CellPlus(){}
 
 		public bool IsBlock
-			=> m_stat.IsOn((int)Eparts.ブロック);
+			=> m_stat.IsOn((int)Eparts.Block);
 
 		public bool IsOn(Eparts parts)
 			=> m_stat.IsOn((int)parts);
 
 		public bool IsAnchor
-			=> m_stat.IsOn((int)Eparts.AnchorL)||
-			m_stat.IsOn((int)Eparts.AnchorS) ||
-			m_stat.IsOn((int)Eparts.AnchorA);
+			=> m_stat.IsOn((int)Eparts.AnchorG)||
+			m_stat.IsOn((int)Eparts.AnchorK) ||
+			m_stat.IsOn((int)Eparts.AnchorD);
 
 		public bool IsTgripH
-			=> m_stat.IsOn((int)Eparts.TgripM) ||
-			m_stat.IsOn((int)Eparts.TgripS);
+			=> m_stat.IsOn((int)Eparts.TgripHL) ||
+			m_stat.IsOn((int)Eparts.TgripHR);
 
 		public bool IsTgripV
-			=> m_stat.IsOn((int)Eparts.TgripVM) ||
-			m_stat.IsOn((int)Eparts.TgripVS);
+			=> m_stat.IsOn((int)Eparts.TgripVD) ||
+			m_stat.IsOn((int)Eparts.TgripVU);
 
 		public bool IsClipSadd
 		{

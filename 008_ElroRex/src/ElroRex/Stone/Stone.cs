@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using Symerix;
 using Symerix.Text;
-using Mi.IO;
 
 namespace ElroRex
 {
@@ -522,11 +521,11 @@ namespace ElroRex
             table.DefColumns[2].HorizontalAlignment = EhorizontalAlignment.Center;
             table.DefColumns[3].HorizontalAlignment = EhorizontalAlignment.Center;
 
-            table.Header.Range().BorderFill = Symerix.Data.EborderStyle.Line_1;
-            table.Header.Range().BorderOutside = Symerix.Data.EborderStyle.Line_2;
+            table.Header.Range().BorderFill = Symerix.Data.EborderStyle.Thin;
+            table.Header.Range().BorderOutside = Symerix.Data.EborderStyle.Medium;
 
-            table.Record.Range().BorderFill = Symerix.Data.EborderStyle.Line_1;
-            table.Record.Range().BorderOutside = Symerix.Data.EborderStyle.Line_2;
+            table.Record.Range().BorderFill = Symerix.Data.EborderStyle.Thin;
+            table.Record.Range().BorderOutside = Symerix.Data.EborderStyle.Medium;
 
 
             table.Header.Range().BackColor = new Symerix.Draw.Color(220, 255, 220);
@@ -1199,7 +1198,7 @@ namespace ElroRex
             {
                 int stoneId = br.ReadInt32();
                 Stone? stone = m_stones.GetById(stoneId);
-                if (VmD.IsNotNull(stone))
+                if (stone != null)
                 {
                     StoneEnergy stoneEnergy = new(stone, m_counter);
                     stoneEnergy.Load(br, ver);
@@ -1235,6 +1234,11 @@ namespace ElroRex
             {
                 return m_stoneIds.Length;
             }
+        }
+
+        public IEnumerator<int> GetEnumerator()
+        {
+            return ((IEnumerable<int>)m_stoneIds).GetEnumerator();
         }
 
         public StoneIdAry()

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 
 using Symerix.Text;
-using Mi.IO;
 
 
 namespace ElroRex

@@ -319,7 +319,7 @@ namespace ElroRex
                     {
                         ft[ rc, 1 ].Lines.AddText( "岩盤用" );
 
-                        if( anchors.LoadType[ i ] == EloadType.BreakingLoad )
+                        if( anchors.LoadType[ i ] == EloadType.Breaking )
                         {
                             ft[ rc, 2 ].Fill = WordBase.COLOR_NOUSE;
                             double pbl = -1.71e+308;
@@ -366,7 +366,7 @@ namespace ElroRex
                     {
                         ft[ rc, 1 ].Lines.AddText( "土中用" );
 
-                        if( anchors.LoadType[ i ] == EloadType.BreakingLoad )
+                        if( anchors.LoadType[ i ] == EloadType.Breaking )
                         {
                             ft[ rc, 2 ].Fill = WordBase.COLOR_NOUSE;
                             double pbl = -1.71e+308;

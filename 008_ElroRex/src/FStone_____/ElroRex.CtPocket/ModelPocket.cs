@@ -4,7 +4,6 @@ using BraleLio;
 using System.IO.Compression;
 using System.IO;
 using DocumentFormat.OpenXml.Wordprocessing;
-using ElroRex.IO;
 using Symerix.Optimum;
 
 namespace ElroRex.CtPocket
@@ -1226,7 +1225,7 @@ namespace ElroRex.CtPocket
 
             switch (automethod)
             {
-                case EautoAnchor.セットで追従:
+                case EautoAnchor.同一選択:
                     if (s1.Length > 0 && s2.Length > 0)
                     {
                         var ancAsm1 = this.Case.Project.AnchorRock.GetAtName(s1);

@@ -6,7 +6,6 @@ using Symerix;
 using Symerix.Geometry;
 using BraleLio;
 using Symerix.Draw;
-using Mi.HelperN;
 using SeltaTro;
 using Symerix.Graph;
 
@@ -401,7 +400,7 @@ namespace ElroRex.Model
 				draw.Flg数値 = false;
 
 				var cvs = new CanvasSvg(500, 400);
-				var view = new View(cvs);
+				var view = new Symerix.Draw.View(cvs);
 				cvs.BeginDraw();
 				draw.ResetView(view);
 				draw.DrawModel(view);
@@ -769,7 +768,7 @@ namespace ElroRex.Model
 			view.GraphDrawBack();
 
 			//土圧力のグラフ
-			view.SetPen(EcolorGraph.Color0_0); //折線　黒実線
+			view.SetPen(EcolorGraph.EcBlack); //折線　黒実線
 			view.PlotPolyline(ps);
 
 			//前面描画

@@ -1,16 +1,8 @@
 using System.Xml.Serialization;
 using Symerix;
-using Mi.Common;
 using DocumentFormat.OpenXml.Wordprocessing;
 using BraleLio;
-using BraleLio.DrawML;
-using BraleLio.Docxml;
-using Mi.Framework;
-using BraleLio.Edit;
-using Mi.Common.Continuity.UnitStr;
 using ElroRex.Parts;
-using Rf.Anchor;
-using Rf.WireRope;
 
 namespace ElroRex.CtWireA
 {
@@ -19,7 +11,7 @@ namespace ElroRex.CtWireA
     /// 共通化してあるPartsを対象プロパティに入れる
     /// PartsのParts単位の出力プロパティを使って、計算書を作る形で進める
     /// </summary>
-    public class WordWireA : ElroRex.CtWireA.WordBase
+    public class WordWireA : ElroRex.WordBase
     {
         #region コンストラクタ
 
@@ -175,7 +167,7 @@ namespace ElroRex.CtWireA
             num.ClearNumber();
             LN = num.Title("岩塊重量");
             Indent();
-            var st = new ElroRex.CtWireA.WordStone(GetDocx());
+            var st = new ElroRex.WordStone(GetDocx());
             st.岩塊重量計算(stone);
             UnIndent();
             num.Next();
@@ -365,7 +357,7 @@ namespace ElroRex.CtWireA
             HD = Number.Title("許容せん断力：τ");
             NewLine(1);
             Indent();
-            var wb = new ElroRex.CtWireA.WordAnchorBolt(GetDocx(),model);
+            var wb = new ElroRex.WordAnchorBolt(GetDocx(),model);
             wb.許容せん断力(model.GetAnchors());
             UnIndent();
         }
@@ -377,7 +369,7 @@ namespace ElroRex.CtWireA
             NewLine(1);
             Indent();
             NumLa.ClearNumber();
-            var wb = new ElroRex.CtWireA.WordAnchorBolt(GetDocx(),model);
+            var wb = new ElroRex.WordAnchorBolt(GetDocx(),model);
             wb.アンカー荷重(model);
             UnIndent();
             NewLine(1);
@@ -390,7 +382,7 @@ namespace ElroRex.CtWireA
             NewLine(1);
             Indent();
             LN = "荷重が許容せん断力 τ以下であればよい。";
-            var wb = new ElroRex.CtWireA.WordAnchorBolt(GetDocx(),model);
+            var wb = new ElroRex.WordAnchorBolt(GetDocx(),model);
             wb.アンカー破断照査(model);
             NewLine(1);
             switch (model.GetAnchors().結果_破断検討(model))
@@ -443,7 +435,7 @@ namespace ElroRex.CtWireA
             HD = Number.Title("引抜力：Ｔ`{_|ｖ}");
             NewLine(1);
             Indent();
-            var anw = new ElroRex.CtWireA.WordAnchorBolt(GetDocx(), model);
+            var anw = new ElroRex.WordAnchorBolt(GetDocx(), model);
             anw.アンカ引抜力(model);
             UnIndent();
         }
@@ -477,7 +469,7 @@ namespace ElroRex.CtWireA
             FM = "ｔ_{pa} ＝ @frac{τ_{pa} × π × Ｄ}{Ｆ_{sa}}";
             WriteFM(1000);
             NewLine(3);
-            var anw = new ElroRex.CtWireA.WordAnchorBolt(GetDocx(), model);
+            var anw = new ElroRex.WordAnchorBolt(GetDocx(), model);
             anw.地山注入材許容付着力(model);
             UnIndent();
         }
@@ -490,7 +482,7 @@ namespace ElroRex.CtWireA
             NewLine(1);
             LN = "アンカーボルトと注入材の許容付着力は、下記より算出する。";
             LN = "ｔ`{_|ca} ＝ τ`{_|ca} × π × d";
-            var anw = new ElroRex.CtWireA.WordAnchorBolt(GetDocx(), model);
+            var anw = new ElroRex.WordAnchorBolt(GetDocx(), model);
             anw.アンカ注入材許容付着力(model);
             UnIndent();
         }
@@ -504,7 +496,7 @@ namespace ElroRex.CtWireA
             LN = "引抜抵抗力は、下記の式により算出する。";
             LN = "Ｔ`{_|pa} ＝ Ｌ × ｔ`{_|a}";
             LN = "ただし許容付着力 ｔ`{_|a} は、ｔ`{_|pa} とｔ`{_|ca}のうち、小さい方の値を採用する。";
-            var anw = new ElroRex.CtWireA.WordAnchorBolt(GetDocx(), model);
+            var anw = new ElroRex.WordAnchorBolt(GetDocx(), model);
             anw.引抜抵抗力の算出(model);
             UnIndent();
         }
@@ -517,7 +509,7 @@ namespace ElroRex.CtWireA
             NewLine(1);
             Indent();
             LN = "引抜力が引抜抵抗力以下であればよい。";
-            var anw = new ElroRex.CtWireA.WordAnchorBolt(GetDocx(), model);
+            var anw = new ElroRex.WordAnchorBolt(GetDocx(), model);
             anw.検討結果(model);
             NewLine(1);
             switch (model.GetAnchors().結果_引抜検討(model))

@@ -2494,7 +2494,7 @@ namespace ElroRex
             if (VmD.IsNull(Z))
                 return null;
             var pts = this.モデル座標();
-            if (Symerix.Object.ContainsNull(pts[(int)Ept2.E], pts[(int)Ept2.H]))
+            if (Symerix.Object.ContainsNull(pts[(int)EmpWall.擁壁背面地表点4], pts[(int)EmpWall.埋戻地表点7]))
                 return null;
             var l1 = new Geometry.Line(new Pos2D(0, 0), new Pos2D(1, 0).Rotate(Angle.ToRad(ω)));
             var l2 = new Geometry.Line(new Pos2D(0, H2 - Z), new Pos2D(1, H2 - Z));
@@ -2503,9 +2503,9 @@ namespace ElroRex
                 return null;
             if (this.Enum土圧式 == E土圧算出式.盛土部圧H24 || this.Enum土圧式 == E土圧算出式.盛土部圧)
                 return cp;
-            if (cp.X > pts[(int)Ept2.H].X && B3 <= 0)
+            if (cp.X > pts[(int)EmpWall.埋戻地表点7].X && B3 <= 0)
                 return null;
-            var l3 = new Geometry.Line(pts[(int)Ept2.G], pts[(int)Ept2.H]);
+            var l3 = new Geometry.Line(pts[(int)EmpWall.埋戻切上開始点6], pts[(int)EmpWall.埋戻地表点7]);
             Pos2D cp2 = l1.Cross(l3);
             if (cp2 is null || cp2.Y <= 0)
                 return cp;
@@ -2540,9 +2540,9 @@ namespace ElroRex
                 return ret;
             }
             var pts = this.モデル座標();
-            if (Symerix.Object.ContainsNull(pts[(int)Ept2.G], pts[(int)Ept2.H]))
+            if (Symerix.Object.ContainsNull(pts[(int)EmpWall.埋戻切上開始点6], pts[(int)EmpWall.埋戻地表点7]))
                 return null;
-            var l4 = new Geometry.Line(pts[(int)Ept2.G], pts[(int)Ept2.H]);
+            var l4 = new Geometry.Line(pts[(int)EmpWall.埋戻切上開始点6], pts[(int)EmpWall.埋戻地表点7]);
             Pos2D p4 = l1.Cross(l4);
             if (p4 is null || p4.Y >= H2)
             {
@@ -2556,14 +2556,14 @@ namespace ElroRex
             if (p5.Y > p4.Y)
             {
                 ret.Add(p5);
-                ret.Add(pts[(int)Ept2.H]);
+                ret.Add(pts[(int)EmpWall.埋戻地表点7]);
                 ret.Add(new Pos2D(p5.X, H2));
                 ret.Close();
                 return ret;
             }
             ret.Add(p3);
             ret.Add(p4);
-            ret.Add(pts[(int)Ept2.H]);
+            ret.Add(pts[(int)EmpWall.埋戻地表点7]);
             ret.Add(new Pos2D(p3.X, H2));
             ret.Close();
             return ret;
@@ -2586,7 +2586,7 @@ namespace ElroRex
             if (VmD.IsNull(H2) || VmD.IsNull(B3) || H2 < PmWall.H2.Min) // 擁壁高ゼロなら作成不能とする
                 return (-1.71e+308, -1.71e+308, -1.71e+308, -1.71e+308);
             var pts = this.モデル座標();
-            if (Symerix.Object.ContainsNull(pts[(int)Ept2.E], pts[(int)Ept2.H]))
+            if (Symerix.Object.ContainsNull(pts[(int)EmpWall.擁壁背面地表点4], pts[(int)EmpWall.埋戻地表点7]))
                 return (-1.71e+308, -1.71e+308, -1.71e+308, -1.71e+308);
 
             Pos2D E = null, c = null, d = null;
@@ -2595,20 +2595,20 @@ namespace ElroRex
             #region くさびAa
             var lineD = new Geometry.Line(new Pos2D(0, 0), new Pos2D(1, 0).Rotate(Angle.ToRad(ω)));
             E = lineD.CrossH(H2);
-            if (E.X <= pts[(int)Ept2.H].X)
+            if (E.X <= pts[(int)EmpWall.埋戻地表点7].X)
             {
-                AreaA1a = new Pos2AryD(new Pos2D[] { pts[(int)Ept2.A], E, pts[(int)Ept2.E] });
+                AreaA1a = new Pos2AryD(new Pos2D[] { pts[(int)EmpWall.擁壁かかと0], E, pts[(int)EmpWall.擁壁背面地表点4] });
                 AreaA1a.Close();
             }
             else if (B3 > PmWall.B3.Min)
             {
-                lDC = new Geometry.Line(pts[(int)Ept2.G], pts[(int)Ept2.H]);
+                lDC = new Geometry.Line(pts[(int)EmpWall.埋戻切上開始点6], pts[(int)EmpWall.埋戻地表点7]);
                 c = new Pos2D();
                 lineD.CrossPos(ref c, lDC);
-                d = new Pos2D(c.X, pts[(int)Ept2.H].Y);
-                AreaA1a = new Pos2AryD(new Pos2D[] { pts[(int)Ept2.A], c, d, pts[(int)Ept2.E] });
+                d = new Pos2D(c.X, pts[(int)EmpWall.埋戻地表点7].Y);
+                AreaA1a = new Pos2AryD(new Pos2D[] { pts[(int)EmpWall.擁壁かかと0], c, d, pts[(int)EmpWall.擁壁背面地表点4] });
                 AreaA1a.Close();
-                AreaA2a = new Pos2AryD(new Pos2D[] { c, pts[(int)Ept2.H], d });
+                AreaA2a = new Pos2AryD(new Pos2D[] { c, pts[(int)EmpWall.埋戻地表点7], d });
                 AreaA2a.Close();
             }
             #endregion
@@ -2623,10 +2623,10 @@ namespace ElroRex
             }
             Isくさび異常 = true;
             // くさびの終了点
-            if (Symerix.Object.ContainsNull(pts[(int)Ept2.B], pts[(int)Ept2.F], pts[(int)Ept2.I]))
+            if (Symerix.Object.ContainsNull(pts[(int)EmpWall.擁壁背面肩1], pts[(int)EmpWall.法尻5], pts[(int)EmpWall.堆積土地表面点8]))
                 return (-1.71e+308, -1.71e+308, -1.71e+308, -1.71e+308);
 
-            var lineAa = new Geometry.Line(pts[(int)Ept2.B], pts[(int)Ept2.I]);
+            var lineAa = new Geometry.Line(pts[(int)EmpWall.擁壁背面肩1], pts[(int)EmpWall.堆積土地表面点8]);
             Pos2D a = lineD.Cross(lineAa);
             if (a is null)
             {
@@ -2635,7 +2635,7 @@ namespace ElroRex
                 return (area_s1, area_s2, -1.71e+308, -1.71e+308);
             }
 
-            var lineDG = new Geometry.Line(pts[(int)Ept2.F], pts[(int)Ept2.I]);
+            var lineDG = new Geometry.Line(pts[(int)EmpWall.法尻5], pts[(int)EmpWall.堆積土地表面点8]);
             Pos2D g = lineD.Cross(lineDG);
             if (!(g is null) && g.Y <= 0)
                 g = null;
@@ -2643,33 +2643,33 @@ namespace ElroRex
             {
                 if (Math.Abs(B3) < 0.0001)
                 {
-                    if (g is null || pts[(int)Ept2.I].Y <= g.Y)
+                    if (g is null || pts[(int)EmpWall.堆積土地表面点8].Y <= g.Y)
                     {
-                        AreaA1b = new Pos2AryD(new Pos2D[] { pts[(int)Ept2.E], E, a, pts[(int)Ept2.B] });
+                        AreaA1b = new Pos2AryD(new Pos2D[] { pts[(int)EmpWall.擁壁背面地表点4], E, a, pts[(int)EmpWall.擁壁背面肩1] });
                         AreaA1b.Close();
                     }
                     else
                     {
                         Pos2D f = lineAa.CrossV(g.X);
-                        AreaA1b = new Pos2AryD(new Pos2D[] { pts[(int)Ept2.E], E, g, f, pts[(int)Ept2.B] });
+                        AreaA1b = new Pos2AryD(new Pos2D[] { pts[(int)EmpWall.擁壁背面地表点4], E, g, f, pts[(int)EmpWall.擁壁背面肩1] });
                         AreaA1b.Close();
-                        AreaA2b = new Pos2AryD(new Pos2D[] { g, pts[(int)Ept2.I], f });
+                        AreaA2b = new Pos2AryD(new Pos2D[] { g, pts[(int)EmpWall.堆積土地表面点8], f });
                         AreaA2b.Close();
                     }
                 }
                 else
                 {
-                    if (g is null || pts[(int)Ept2.I].Y <= g.Y)
+                    if (g is null || pts[(int)EmpWall.堆積土地表面点8].Y <= g.Y)
                     {
-                        AreaA1b = new Pos2AryD(new Pos2D[] { pts[(int)Ept2.E], E, a, pts[(int)Ept2.B] });
+                        AreaA1b = new Pos2AryD(new Pos2D[] { pts[(int)EmpWall.擁壁背面地表点4], E, a, pts[(int)EmpWall.擁壁背面肩1] });
                         AreaA1b.Close();
                     }
                     else
                     {
                         Pos2D f = lineAa.CrossV(g.X);
-                        AreaA1b = new Pos2AryD(new Pos2D[] { pts[(int)Ept2.E], E, g, f, pts[(int)Ept2.B] });
+                        AreaA1b = new Pos2AryD(new Pos2D[] { pts[(int)EmpWall.擁壁背面地表点4], E, g, f, pts[(int)EmpWall.擁壁背面肩1] });
                         AreaA1b.Close();
-                        AreaA2b = new Pos2AryD(new Pos2D[] { g, pts[(int)Ept2.I], f });
+                        AreaA2b = new Pos2AryD(new Pos2D[] { g, pts[(int)EmpWall.堆積土地表面点8], f });
                         AreaA2b.Close();
                     }
                 }
@@ -2677,10 +2677,10 @@ namespace ElroRex
             else
             {
                 Pos2D f = lineAa.CrossV(c.X);
-                AreaA1b = new Pos2AryD(new Pos2D[] { pts[(int)Ept2.E], d, f, pts[(int)Ept2.B] });
+                AreaA1b = new Pos2AryD(new Pos2D[] { pts[(int)EmpWall.擁壁背面地表点4], d, f, pts[(int)EmpWall.擁壁背面肩1] });
                 AreaA1b.Close();
                 Pos2D h = lineAa.Cross(lDC);
-                AreaA2b = new Pos2AryD(new Pos2D[] { d, pts[(int)Ept2.H], h, f });
+                AreaA2b = new Pos2AryD(new Pos2D[] { d, pts[(int)EmpWall.埋戻地表点7], h, f });
                 AreaA2b.Close();
             }
             double aa_s1 = !(AreaA1a is null) ? PmWedgePressure.A.Normalize(AreaA1a.Area()) : -1.71e+308;
@@ -2707,7 +2707,7 @@ namespace ElroRex
             if (VmD.IsNull(H2) || VmD.IsNull(B3) || H2 < PmWall.H2.Min) // 擁壁高ゼロなら作成不能とする
                 return (-1.71e+308, -1.71e+308, -1.71e+308, -1.71e+308);
             var pts = this.モデル座標();
-            if (Symerix.Object.ContainsNull(pts[(int)Ept2.E], pts[(int)Ept2.H]))
+            if (Symerix.Object.ContainsNull(pts[(int)EmpWall.擁壁背面地表点4], pts[(int)EmpWall.埋戻地表点7]))
                 return (-1.71e+308, -1.71e+308, -1.71e+308, -1.71e+308);
 
             Pos2D E;
@@ -2715,24 +2715,24 @@ namespace ElroRex
             #region くさびAa
             var lineD = new Geometry.Line(new Pos2D(0, 0), new Pos2D(1, 0).Rotate(Angle.ToRad(ω)));
             E = lineD.CrossH(H2);
-            AreaA1a = new Pos2AryD(new Pos2D[] { pts[(int)Ept2.A], E, pts[(int)Ept2.E] });
+            AreaA1a = new Pos2AryD(new Pos2D[] { pts[(int)EmpWall.擁壁かかと0], E, pts[(int)EmpWall.擁壁背面地表点4] });
             AreaA1a.Close();
             #endregion
             #region くさびAb
-            if (this.SituationIsOnTidy(Esituation.堆積時) && Symerix.Object.NotContainsNull(pts[(int)Ept2.I], pts[(int)Ept2.B]))
+            if (this.SituationIsOnTidy(Esituation.堆積時) && Symerix.Object.NotContainsNull(pts[(int)EmpWall.堆積土地表面点8], pts[(int)EmpWall.擁壁背面肩1]))
             {
-                var lineAa = new Geometry.Line(pts[(int)Ept2.B], pts[(int)Ept2.I]);
+                var lineAa = new Geometry.Line(pts[(int)EmpWall.擁壁背面肩1], pts[(int)EmpWall.堆積土地表面点8]);
                 var A = lineD.Cross(lineAa);
-                if (A is null || ValueD.Fraction(A.Y, (EFrac)3, 2) < pts[(int)Ept2.B].Y)
+                if (A is null || ValueD.Fraction(A.Y, (EFrac)3, 2) < pts[(int)EmpWall.擁壁背面肩1].Y)
                     return (-1.71e+308, -1.71e+308, -1.71e+308, -1.71e+308);
                 if (ω < θs)
                 {
-                    var lineCB = new Geometry.Line(pts[(int)Ept2.F], pts[(int)Ept2.I]);
+                    var lineCB = new Geometry.Line(pts[(int)EmpWall.法尻5], pts[(int)EmpWall.堆積土地表面点8]);
                     Pos2D B = lineD.Cross(lineCB);
                     if (B is null || B.Y < A.Y)
                         return (-1.71e+308, -1.71e+308, -1.71e+308, -1.71e+308);
                 }
-                AreaA1b = new Pos2AryD(new Pos2D[] { pts[(int)Ept2.E], E, A, pts[(int)Ept2.B] });
+                AreaA1b = new Pos2AryD(new Pos2D[] { pts[(int)EmpWall.擁壁背面地表点4], E, A, pts[(int)EmpWall.擁壁背面肩1] });
             }
             #endregion
             double aa_s1 = !(AreaA1a is null) ? PmWedgePressure.A.Normalize(AreaA1a.Area()) : -1.71e+308;
@@ -2829,10 +2829,10 @@ namespace ElroRex
         {
             if (this.m_modelPos != null)
                 return this.m_modelPos;
-            this.m_modelPos = new Pos2D[(int)Ept2.COUNT];
+            this.m_modelPos = new Pos2D[(int)EmpWall.モデル座標数14];
             for (int i = 0; i < this.m_modelPos.Length; i++) m_modelPos[i] = null;
 
-            this.m_modelPos[(int)Ept2.A] = new Pos2D(0, 0);
+            this.m_modelPos[(int)EmpWall.擁壁かかと0] = new Pos2D(0, 0);
 
             double h1 = this.H1;
             double n2 = this.N2;
@@ -2843,24 +2843,24 @@ namespace ElroRex
             double n = this.N;
             if (!VmD.IsNull(h1) && !VmD.IsNull(n2))
             {
-                this.m_modelPos[(int)Ept2.B] = new Pos2D(-h1 * n2, h1);
+                this.m_modelPos[(int)EmpWall.擁壁背面肩1] = new Pos2D(-h1 * n2, h1);
 
                 if (!VmD.IsNull(b1))
                 {
-                    this.m_modelPos[(int)Ept2.C] = this.m_modelPos[(int)Ept2.B] - new Pos2D(b1, 0);
+                    this.m_modelPos[(int)EmpWall.擁壁前面肩2] = this.m_modelPos[(int)EmpWall.擁壁背面肩1] - new Pos2D(b1, 0);
 
                     if (!VmD.IsNull(n1))
-                        this.m_modelPos[(int)Ept2.D] = new Pos2D(-h1 * n1 - b1 - h1 * n2, 0);
+                        this.m_modelPos[(int)EmpWall.擁壁つま先3] = new Pos2D(-h1 * n1 - b1 - h1 * n2, 0);
                 }
 
                 if (!VmD.IsNull(h2))
                 {
-                    this.m_modelPos[(int)Ept2.E] = new Pos2D(-h2 * n2, h2);
+                    this.m_modelPos[(int)EmpWall.擁壁背面地表点4] = new Pos2D(-h2 * n2, h2);
                     if (!VmD.IsNull(b3))
                     {
-                        this.m_modelPos[(int)Ept2.G] = new Pos2D(b3, 0);
+                        this.m_modelPos[(int)EmpWall.埋戻切上開始点6] = new Pos2D(b3, 0);
                         if (!VmD.IsNull(n))
-                            this.m_modelPos[(int)Ept2.H] = this.m_modelPos[(int)Ept2.G] + new Pos2D(h2 * n, h2);
+                            this.m_modelPos[(int)EmpWall.埋戻地表点7] = this.m_modelPos[(int)EmpWall.埋戻切上開始点6] + new Pos2D(h2 * n, h2);
                     }
                     if (this.SituationIsOnTidy(Esituation.堆積時) || this.Enum土圧式 == E土圧算出式.盛土部圧 || this.Enum土圧式 == E土圧算出式.盛土部圧H24)
                     {
@@ -2868,58 +2868,58 @@ namespace ElroRex
                         if (!VmD.IsNull(b))
                         {
                             if (!this.TestV4)
-                                this.m_modelPos[(int)Ept2.F] = (this.m_modelPos[(int)Ept2.E] + new Pos2D(b, 0));
+                                this.m_modelPos[(int)EmpWall.法尻5] = (this.m_modelPos[(int)EmpWall.擁壁背面地表点4] + new Pos2D(b, 0));
                             else
                             {
                                 // 流動性地山の盛土勾配は垂直にする
-                                this.m_modelPos[(int)Ept2.F] = new Pos2D(b, h2);
+                                this.m_modelPos[(int)EmpWall.法尻5] = new Pos2D(b, h2);
                             }
                         }
                     }
-                    else if (!(this.m_modelPos[(int)Ept2.H] is null))
-                        this.m_modelPos[(int)Ept2.F] = (Pos2D)this.m_modelPos[(int)Ept2.H].Clone();
+                    else if (!(this.m_modelPos[(int)EmpWall.埋戻地表点7] is null))
+                        this.m_modelPos[(int)EmpWall.法尻5] = (Pos2D)this.m_modelPos[(int)EmpWall.埋戻地表点7].Clone();
                 }
             }
             // くさびの始点:堆積時の交点を計算する
-            if (this.SituationIsOnTidy(Esituation.堆積時) && Symerix.Object.NotContainsNull(this.m_modelPos[(int)Ept2.B], this.m_modelPos[(int)Ept2.F]))
+            if (this.SituationIsOnTidy(Esituation.堆積時) && Symerix.Object.NotContainsNull(this.m_modelPos[(int)EmpWall.擁壁背面肩1], this.m_modelPos[(int)EmpWall.法尻5]))
             {
                 double θs = this.θs;
                 double β = this.β;
                 if (!VmD.IsNull(θs) && !VmD.IsNull(β))
                 {
-                    var l1 = new Geometry.Line(this.m_modelPos[(int)Ept2.F], this.m_modelPos[(int)Ept2.F] + new Pos2D(1, 0).Rotate(Angle.ToRad(θs)));
-                    var l2 = new Geometry.Line(this.m_modelPos[(int)Ept2.B], this.m_modelPos[(int)Ept2.B] + new Pos2D(1, 0).Rotate(Angle.ToRad(β)));
+                    var l1 = new Geometry.Line(this.m_modelPos[(int)EmpWall.法尻5], this.m_modelPos[(int)EmpWall.法尻5] + new Pos2D(1, 0).Rotate(Angle.ToRad(θs)));
+                    var l2 = new Geometry.Line(this.m_modelPos[(int)EmpWall.擁壁背面肩1], this.m_modelPos[(int)EmpWall.擁壁背面肩1] + new Pos2D(1, 0).Rotate(Angle.ToRad(β)));
                     Pos2D ip = new Pos2D();
                     if (l1.CrossPos(ref ip, l2))
-                        this.m_modelPos[(int)Ept2.I] = ip;
+                        this.m_modelPos[(int)EmpWall.堆積土地表面点8] = ip;
                 }
             }
             // 落石対策便覧の「深さｈｄ」
             double d = this.h_d;
             if (!VmD.IsNull(n2) && !VmD.IsNull(d))
             {
-                this.m_modelPos[(int)Ept2.J] = new Pos2D(-d * n2, d);
+                this.m_modelPos[(int)EmpWall.落石衝突位置9] = new Pos2D(-d * n2, d);
             }
-            if (!VmD.IsNull(h2) && !(this.m_modelPos[(int)Ept2.D] is null))
+            if (!VmD.IsNull(h2) && !(this.m_modelPos[(int)EmpWall.擁壁つま先3] is null))
             {
-                this.m_modelPos[(int)Ept2.K] = new Pos2D(this.m_modelPos[(int)Ept2.D].X - 0.5, h2);
-                this.m_modelPos[(int)Ept2.L] = new Pos2D(this.m_modelPos[(int)Ept2.D].X - 0.5, -0.5);
-                if (!(this.m_modelPos[(int)Ept2.F] is null))
+                this.m_modelPos[(int)EmpWall.左端地表面10] = new Pos2D(this.m_modelPos[(int)EmpWall.擁壁つま先3].X - 0.5, h2);
+                this.m_modelPos[(int)EmpWall.左端地下面11] = new Pos2D(this.m_modelPos[(int)EmpWall.擁壁つま先3].X - 0.5, -0.5);
+                if (!(this.m_modelPos[(int)EmpWall.法尻5] is null))
                 {
-                    if (!(this.m_modelPos[(int)Ept2.I] is null))
+                    if (!(this.m_modelPos[(int)EmpWall.堆積土地表面点8] is null))
                     {
-                        Geometry.Lseg l = new Geometry.Lseg(this.m_modelPos[(int)Ept2.F], this.m_modelPos[(int)Ept2.I]);
-                        this.m_modelPos[(int)Ept2.M] = l.ExtendE(0.5);
-                        this.m_modelPos[(int)Ept2.N] = new Pos2D(this.m_modelPos[(int)Ept2.M].X, -0.5);
+                        Geometry.Lseg l = new Geometry.Lseg(this.m_modelPos[(int)EmpWall.法尻5], this.m_modelPos[(int)EmpWall.堆積土地表面点8]);
+                        this.m_modelPos[(int)EmpWall.右端地表面12] = l.ExtendE(0.5);
+                        this.m_modelPos[(int)EmpWall.右端地下面13] = new Pos2D(this.m_modelPos[(int)EmpWall.右端地表面12].X, -0.5);
                     }
                     else
                     {
                         double θs = this.θs;
                         if (!VmD.IsNull(θs))
                         {
-                            var l = new Geometry.Lseg(this.m_modelPos[(int)Ept2.F], this.m_modelPos[(int)Ept2.F] + new Pos2D(0.5, 0).Rotate(Angle.ToRad(θs)));
-                            this.m_modelPos[(int)Ept2.M] = l.ExtendE(0.5);
-                            this.m_modelPos[(int)Ept2.N] = new Pos2D(this.m_modelPos[(int)Ept2.M].X, -0.5);
+                            var l = new Geometry.Lseg(this.m_modelPos[(int)EmpWall.法尻5], this.m_modelPos[(int)EmpWall.法尻5] + new Pos2D(0.5, 0).Rotate(Angle.ToRad(θs)));
+                            this.m_modelPos[(int)EmpWall.右端地表面12] = l.ExtendE(0.5);
+                            this.m_modelPos[(int)EmpWall.右端地下面13] = new Pos2D(this.m_modelPos[(int)EmpWall.右端地表面12].X, -0.5);
                         }
                     }
                 }

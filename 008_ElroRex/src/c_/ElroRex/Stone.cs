@@ -1,6 +1,4 @@
 using Symerix;
-using PmEnergy;
-using PmStone;
 using System;
 using System.IO;
 

@@ -1,6 +1,5 @@
 using DocumentFormat.OpenXml.Wordprocessing;
 using Symerix;
-using Mi.Framework;
 using ElroRex.CtFwall;
 using ElroRex.CtPwall;
 using BraleLio;

@@ -216,7 +216,7 @@ namespace ElroRex.CtPwall
 			string img = string.Empty;
 			try
 			{
-				var w = new ElroRex.CtPwall.DrawWall(model.Wall);
+				var w = new ElroRex.DrawWall(model.Wall);
 				w.Flg寸法 = true;
 				w.Flg数値 = false;
 				var js = new CanvasSvg(500,500);

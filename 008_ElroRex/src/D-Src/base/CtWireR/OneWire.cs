@@ -15,7 +15,7 @@ namespace ElroRex.CtWireR
 		/// <summary>
 		/// 岩塊クラス
 		/// </summary>
-		public Parts.Stone Stone { get; private set; }
+		public Stone Stone { get; private set; }
 
 		/// <summary>
 		/// ワイヤーロープ記号
@@ -415,7 +415,7 @@ namespace ElroRex.CtWireR
 		}
 		#endregion
 
-		public OneWire(ModelWireR prjw, Parts.Stone stn)
+		public OneWire(ModelWireR prjw, Stone stn)
 		{
 			Common = prjw;
 			Stone = stn;

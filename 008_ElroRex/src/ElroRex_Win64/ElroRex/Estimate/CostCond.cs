@@ -1,4 +1,3 @@
-using Mi.Common;
 using System;
 using System.IO;
 

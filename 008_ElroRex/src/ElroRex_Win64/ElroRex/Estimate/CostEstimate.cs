@@ -835,10 +835,10 @@ namespace ElroRex.Estimate
          tab.DefColumns[3].HorizontalAlignment=EhorizontalAlignment.Center;
 
          // 罫線・色
-         tab.Header.Range().BorderFill    =EborderStyle.Solid;
-         tab.Header.Range().BorderOutside =EborderStyle.Solid2;
-         tab.Record.Range().BorderFill    =EborderStyle.Solid;
-         tab.Record.Range().BorderOutside =EborderStyle.Solid2;
+         tab.Header.Range().BorderFill    =EborderStyle.Thin;
+         tab.Header.Range().BorderOutside =EborderStyle.Medium;
+         tab.Record.Range().BorderFill    =EborderStyle.Thin;
+         tab.Record.Range().BorderOutside =EborderStyle.Medium;
          tab.Header.Range().BackColor=new Symerix.Draw.Color(220,255,220);
 
          return  tab;

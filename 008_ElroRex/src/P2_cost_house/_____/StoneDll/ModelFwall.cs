@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using Symerix;
 using Symerix.Draw;
-using Mi.SimEditor;
 using ElroRex.Estimate;
-using Mi.Sim.v20;
 using BraleLio;
 using ElroRex.Model;
 

@@ -1,7 +1,5 @@
 using System.IO;
 using Symerix;
-using Mi.Sim;
-using Mi.SimEditor;
 
 namespace ElroRex.CtIgnore {
 	public class ModelIgnore : Counter {

@@ -2,7 +2,6 @@ using DocumentFormat.OpenXml.Wordprocessing;
 using Symerix;
 using Symerix.Draw;
 using BraleLio;
-using BraleLio.VRow;
 using ElroRex.Model;
 
 
@@ -322,7 +321,7 @@ namespace ElroRex.CtFwall {
 				drWall.Flg寸法 = true;
 				drWall.Flg数値 = false;
 				CanvasSvg canvas = new CanvasSvg( 500, 500 );
-				View view = new View( canvas );
+				Symerix.Draw.View view = new Symerix.Draw.View( canvas );
 				canvas.BeginDraw();
 				drWall.ResetView( view );
 				drWall.DrawModel( view );

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 
 using Symerix;
-using CtProject;
 
 namespace ElroRex.CtWireR
 {

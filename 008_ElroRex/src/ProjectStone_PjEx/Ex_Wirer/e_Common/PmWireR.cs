@@ -1,5 +1,4 @@
 using Symerix;
-using CtProject;
 
 namespace ElroRex.CtWireR
 {

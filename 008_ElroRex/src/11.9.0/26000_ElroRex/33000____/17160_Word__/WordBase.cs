@@ -149,7 +149,7 @@ namespace ElroRex {
 		set { m_docx.FM = value; }
 	}
 
-	public void WriteFM(long left) {
+	public void WriteFM(long left = 0) {
 		m_docx.WriteFM(left);
 	}
 
@@ -189,7 +189,7 @@ namespace ElroRex {
 		return m_docx.PathTmp(filename);
 	}
 
-	public void FormulaLn(string formula, long left) {
+	public void FormulaLn(string formula, long left = 0) {
 		m_docx.FormulaLn(formula, left);
 	}
 

@@ -2,22 +2,18 @@ using System;
 using Symerix;
 using Symerix.Draw;
 using Symerix.Graph;
-using Mi.VmUi;
-using Mi.Comp;
-using Mi.Rf;
 using System.Windows;
-using Mi.Unit;
 namespace ElroRex.Ubcap
 {
     public class NcqrDrawer
     {
         private FncNcqr m_fnc = new FncNcqr();
         public EcolorGraph ColorNormalCQR { set; get; }
-        public EcolorGraph ColorNoted { set; get; } = EcolorGraph.eRed;
-        public EcolorGraph ColorNotedQPC { set; get; } = EcolorGraph.eMagenta;
-        public EcolorGraph ColorNormalQPC { set; get; } = EcolorGraph.eGreen;
-        public EcolorGraph ColorLower { set; get; } = EcolorGraph.eGray;
-        public EcolorGraph ColorValue { set; get; } = EcolorGraph.eRed;
+        public EcolorGraph ColorNoted { set; get; } = EcolorGraph.EcRed;
+        public EcolorGraph ColorNotedQPC { set; get; } = EcolorGraph.EcPurple;
+        public EcolorGraph ColorNormalQPC { set; get; } = EcolorGraph.EcGreen;
+        public EcolorGraph ColorLower { set; get; } = EcolorGraph.EcTickSupport;
+        public EcolorGraph ColorValue { set; get; } = EcolorGraph.EcRed;
 
         int m_Qpc = -2100000000;
         public int Qpc
@@ -44,7 +40,7 @@ namespace ElroRex.Ubcap
         public void DrawNqGraph(Canvas canvas)
         {
             ViewGraph graph = new ViewGraph(canvas);
-            graph.SetMapMode(EMapMode.Linear, EMapMode.Log);
+            graph.SetMapMode(EMapMode.Linear, EMapMode.Log10);
 
             graph.SetGraphBounds(
                 new Range2D(0, 200, 1.20, 0.50),
@@ -249,7 +245,7 @@ namespace ElroRex.Ubcap
         public void DrawNcGraph(Canvas canvas)
         {
             ViewGraph graph = new ViewGraph(canvas);
-            graph.SetMapMode(EMapMode.Linear, EMapMode.Log);
+            graph.SetMapMode(EMapMode.Linear, EMapMode.Log10);
 
             graph.SetGraphBounds(
                 new Range2D(0, 200, 1.20, 1.0),
@@ -395,7 +391,7 @@ namespace ElroRex.Ubcap
         public void DrawNrGraph(Canvas canvas)
         {
             ViewGraph graph = new ViewGraph(canvas);
-            graph.SetMapMode(EMapMode.Linear, EMapMode.Log);
+            graph.SetMapMode(EMapMode.Linear, EMapMode.Log10);
 
             graph.SetGraphBounds(
                 new Range2D(0, 300, 1.20, 0.1),

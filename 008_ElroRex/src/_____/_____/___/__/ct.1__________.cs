@@ -3,11 +3,8 @@ using Symerix;
 using BraleLio;
 using ElroRex;
 using ElroRex.Parts;
-using static BraleLio.WordCopy;
-using static ElroRex.CtCommon.WordCommon;
-using static ElroRex.Parts.Pm;
 using static ElroRex.CtCover.PmCover;
-using static ElroRex.CtCover.PmAnchorBolt;
+using static ElroRex.PmAnchorBolt;
 
 namespace ElroRex.CtCover
 {
@@ -318,7 +315,7 @@ namespace ElroRex.CtCover
         {
             HD = Number.Title("落石防護網全体の自重：Ｗ`{_|2}");
             Indent();
-            if (model.Enum自重計算 == ECover自重計算.展開図から計算)
+            if (model.Enum自重計算 == ECover自重計算.自動)
             {
                 ParContTabStop(400, 800);
                 FactoryTable tab = new FactoryTable(6, 5);

@@ -1,10 +1,11 @@
 namespace ElroRex.CtCover;
-using Mk;
-using μ = Mi.VmC;
-using static Mk.Cs;
+using Symerix;
+using μD = Symerix.VmD;
+using μS = Symerix.VmS;
+using μB = Symerix.VmB;
 
 public class PmCover{
-    public static μE<ECover自重計算> Enum自重計算 = new(ECover自重計算.自動);
+    public static VmE<ECover自重計算> Enum自重計算 = new(ECover自重計算.自動);
     public static μB Flg横補強ロープ = new(false);
     public static μD WN = new(-1.71e+308d, 3, EFrac.Floor, 0.001d, 999.999d);
     public static μD Top = new(-1.71e+308d, 1, EFrac.Floor, 0d, 9999.9d);
@@ -19,7 +20,7 @@ public class PmCover{
     public static μS WireropeSubName = new("");
     public static μB Flg網全長3スパン未満時実際長 = new(false);
 
-    public static μE<ECover落石重量入力> Enum落石重量入力 = new(ECover落石重量入力.単位面積重量入力);
+    public static VmE<ECover落石重量入力> Enum落石重量入力 = new(ECover落石重量入力.単位面積重量入力);
 
     public static μD Wn = new(-1.71e+308d, 3, EFrac.Floor, 0.001d, 999.999d);
 

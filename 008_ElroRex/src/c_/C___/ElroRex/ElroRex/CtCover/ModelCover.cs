@@ -374,7 +374,7 @@ namespace ElroRex.CtCover
         {
             get
             {
-                if (Enum自重計算 != ECover自重計算.部材より算出) return Symerix.VmD.c_dlt;
+                if (Enum自重計算 != ECover自重計算.自動) return Symerix.VmD.c_dlt;
 
                 double M金網重量 = this.金網重量;
                 if (Symerix.VmD.IsNull(M金網重量)) return Symerix.VmD.c_dlt;
@@ -1036,7 +1036,7 @@ namespace ElroRex.CtCover
                 }
             }
 
-            if (automethod != EautoAnchor.統一) return;
+            if (automethod != EautoAnchor.同一選択) return;
 
             // 岩盤用は横と縦で能力の大きい方にそろえる
             if (name横岩盤.Length > 0 && name縦岩盤.Length > 0)
@@ -1642,6 +1642,11 @@ namespace ElroRex.CtCover
         {
             //新条件に差し代える
             Anchorbolts.LoadType[(int)areaDetail] = loadtype;
+        }
+        /// <summary>アンカー荷重最大（覆式の荷重は岩塊によらない）</summary>
+        public double アンカ荷重_最大(EanchorAreaDetail areaDetail)
+        {
+            return アンカ荷重(areaDetail);
         }
         public double アンカ荷重(EanchorAreaDetail areaDetail)
         {
