@@ -48,6 +48,32 @@ public class BraleLioTests
     }
 
     [Fact]
+    public void Docx_NewSection_EndsSectionInParagraph_LastSectionInBody()
+    {
+        string path = TempFile(".docx");
+        try
+        {
+            using (var docx = new Docx(path, BdSectionProperties.Default().Build()))
+            {
+                docx.Line("縦の頁");
+                docx.NewSection(new BdSectionProperties(EPageOrient.Landscape, EPageSize.A4, EPageMargin.Standard).Build());
+                docx.Line("横の頁");
+            }
+
+            using var doc = WordprocessingDocument.Open(path, false);
+            var body = doc.MainDocumentPart!.Document.Body!;
+            var texts = body.Elements<W.Paragraph>().Select(p => p.InnerText).Where(t => t.Length > 0).ToArray();
+            Assert.Equal(new[] { "縦の頁", "横の頁" }, texts);
+            var ended = body.Elements<W.Paragraph>().Single(p => p.ParagraphProperties?.GetFirstChild<W.SectionProperties>() != null);
+            Assert.Single(ended.Elements<W.ParagraphProperties>());
+            Assert.Null(ended.ParagraphProperties!.GetFirstChild<W.SectionProperties>()!.GetFirstChild<W.PageSize>()!.Orient);
+            var last = body.Elements<W.SectionProperties>().Single().GetFirstChild<W.PageSize>()!;
+            Assert.Equal(W.PageOrientationValues.Landscape, last.Orient!.Value);
+        }
+        finally { File.Delete(path); }
+    }
+
+    [Fact]
     public void Paragraph_FormatCommands_MakeRuns_AndUnknownVariableIsMarkedRed()
     {
         var fp = new FactoryParagraph();
