@@ -23,7 +23,7 @@ namespace Symerix.Draw
         ClearTypeGridFit,
         Invalid,
         Default,
-        ClearType = ClearTypeGridFit, GDI = SystemDefault, Metafile = AntiAlias
+        ClearType = ClearTypeGridFit, GDI = SystemDefault, Metafile = SystemDefault
     }
     public enum Emark { Circle, Squere, Triangle, Diamond, Rtriangle, Cross, Plus, Star, None, Slash, Backslash, Square = Squere, Bullet = Squere, X = Cross }
     public interface IFontWidth

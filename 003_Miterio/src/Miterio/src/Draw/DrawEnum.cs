@@ -52,6 +52,7 @@ namespace Miterio.Draw
         None = 3,
         //     アンチエイリアスを使用してレンダリングすることを指定します。
         AntiAlias = 4,
+        Hight = HighQuality,
     }
 
     public enum EtextRenderingMode
@@ -68,6 +69,7 @@ namespace Miterio.Draw
         AntiAlias = 4,
         //     テキスト ストロークの色を、ピクセルの現在の色と背景色との間の値で表現することで、拡張レベルのアンチエイリアシング (ClearType)
         //     を使用してグリッド フィットで描画することを指定します。
-        ClearTypeGridFit = 5
+        ClearTypeGridFit = 5,
+        Metafile = SystemDefault
     }
 }
