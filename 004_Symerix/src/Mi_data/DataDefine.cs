@@ -5,7 +5,8 @@ namespace Symerix.Data
     public enum Eborder 
     { 
         Top, Bottom, Left, Right, 
-        Count 
+        Count,
+        Upeer = Top, Lower = Bottom
     }
     public enum EborderStyle
     {
