@@ -1,0 +1,161 @@
+using System;
+using System.IO;
+using System.Linq;
+using Symerix;
+using Symerix.App;
+using Symerix.Draw;
+using Xunit;
+
+namespace CalroNix.Tests
+{
+    public class SymerixTests
+    {
+        // 入力値の正規化: 範囲外は OVER, 範囲内は端数処理
+        [Fact]
+        public void VmD_NormalizesOutOfRangeAndAppliesFraction()
+        {
+            var vm = new VmD(1.0, 1, EFrac.Round, 0.0, 10.0);
+            Assert.Equal(VmD.OVER, vm.Normalize(12.0));
+            Assert.Equal(VmD.OVER, vm.Normalize(-0.5));
+            Assert.Equal(3.1, vm.Normalize(3.14159), 10);
+            Assert.Equal(VmD.NULL, vm.Normalize(double.NaN));
+            Assert.Equal("3.1", vm.ToText(3.14159));
+            Assert.True(VmD.IsNull(vm.FromTextBox("abc")));
+        }
+
+        // 呼び名付き引数の形 (PmEnergy 等) と既定値
+        [Fact]
+        public void VmD_NamedArguments()
+        {
+            var vm = new VmD(InitialVal: 26, Digit: 2, LowLimit: 0.01, HighLimit: 99.99);
+            Assert.Equal(26.0, vm.Initial);
+            Assert.Equal(2, vm.Under);
+            Assert.Equal(EFrac.Round, vm.Fraction);
+            var down = new VmD(Digit: 1, Frac: EFrac.RoundDown);
+            Assert.Equal(1.2, down.Normalize(1.29), 10);
+            Assert.True(VmD.IsNull(down.Initial));
+        }
+
+        // 端数処理の各モード
+        [Theory]
+        [InlineData(1.25, EFrac.Round, 1, 1.3)]
+        [InlineData(-1.25, EFrac.Round, 1, -1.3)]
+        [InlineData(1.21, EFrac.Ceiling, 1, 1.3)]
+        [InlineData(1.29, EFrac.Floor, 1, 1.2)]
+        [InlineData(-1.21, EFrac.Iviup, 1, -1.3)]
+        [InlineData(1.234, EFrac.None, 1, 1.234)]
+        [InlineData(1234.0, EFrac.Ceiling, -2, 1300.0)]
+        public void ValueD_FractionModes(double value, EFrac frac, int under, double expected)
+        {
+            Assert.Equal(expected, ValueD.Fraction(value, frac, under), 10);
+        }
+
+        [Fact]
+        public void EFrac_OtherNamesAreTheSameRule()
+        {
+            Assert.Equal(EFrac.Floor, EFrac.RoundDown);
+            Assert.Equal(EFrac.Ceiling, EFrac.RoundUp);
+            Assert.Equal(EFrac.Ceiling, EFrac.切上);
+            Assert.Equal(EFrac.Round, EFrac.四捨五入);
+        }
+
+        // 図を SVG の文字列に書き出す
+        [Fact]
+        public void CanvasSvg_WritesDrawingAsSvgText()
+        {
+            var cvs = new CanvasSvg(200, 100);
+            cvs.BeginDraw();
+            cvs.Line(0, 0, 50, 50);
+            cvs.Rectangle(10, 10, 30, 20);
+            cvs.Mark(60, 60, 3, Emark.Slash);
+            cvs.Text(20, 20, "落石");
+            cvs.EndDraw();
+
+            var path = Path.Combine(Path.GetTempPath(), "symerix_test_" + Guid.NewGuid().ToString("N") + ".svg");
+            try
+            {
+                cvs.Save(path);
+                var svg = File.ReadAllText(path);
+                Assert.Contains("<svg", svg);
+                Assert.Contains("width=\"200\"", svg);
+                Assert.Contains("<line", svg);
+                Assert.Contains("<rect", svg);
+                Assert.Contains("落石", svg);
+                Assert.EndsWith("</svg>", svg.TrimEnd());
+            }
+            finally { File.Delete(path); }
+        }
+
+        // HTML 文書 (ヘルプ・計算書画面) の書き出し
+        [Fact]
+        public void HtmlDocument_WritesIndexPage()
+        {
+            using (var td = new TempDir(EtempLocate.Ram))
+            {
+                var doc = new Symerix.Html.Document("work", td.Path);
+                var page = doc["index"];
+                page.AddH(4, "アンカーボルト 引抜検討");
+                page.P = "アンカーは極力せん断力で抵抗するようにするのがよい。";
+                Assert.True(doc.Save());
+                var html = File.ReadAllText(Path.Combine(td.Path, "work", "index.html"));
+                Assert.Contains("<h4", html);
+                Assert.Contains("アンカーボルト 引抜検討", html);
+                Assert.Contains("せん断力", html);
+            }
+        }
+
+        // 書式付きテキストの切り分け (Word 出力の変数・書式コマンド)
+        [Fact]
+        public void ParserFormatText_SplitsTextAndCommands()
+        {
+            var p = new ParserFormatText("`{", "}");
+            p.Text = "abc`{c(red)_b|!x!}def";
+            Assert.Equal("abc", p.Pick());
+            Assert.False(p.PrePickIsCommand);
+            Assert.Equal("c(red)_b|!x!", p.Pick());
+            Assert.True(p.PrePickIsCommand);
+            Assert.Equal("def", p.Pick());
+            Assert.Equal("", p.Pick());
+
+            var c = new ParserFormatText("(", ")");
+            c.Text = "c(red)_b|!x!";
+            Assert.Equal("c", c.PickChar());
+            Assert.Equal("red", c.Pick());
+            Assert.Equal("_", c.PickChar());
+            Assert.Equal("b", c.PickChar());
+            Assert.Equal("|", c.PickChar());
+            Assert.Equal("!x!", c.PickAll());
+            Assert.Equal("", c.PickChar());
+        }
+
+        // 落石対策工選定図 (Miterio) を DeviceSVG で描く
+        [Fact]
+        public void Miterio_SelectionChartDrawnThroughDeviceSvg()
+        {
+            var charts = new Miterio.RfChartAry();
+            charts.Resource = Miterio.Draw.ResourceInfo.CreateDefault();
+            charts.SetDefault();
+            var chart = charts[0];
+            charts.Preset(chart, Miterio.PresetPattern.伏工);
+            Assert.True(chart.SearchFlowByText("ロープ伏せ工").Selected);
+
+            var path = Path.Combine(Path.GetTempPath(), "miterio_test_" + Guid.NewGuid().ToString("N") + ".svg");
+            try
+            {
+                using (var device = new Miterio.Draw.DeviceSVG())
+                {
+                    Assert.True(device.BeginDraw(charts.Resource, path, (float)chart.Size.Width, (float)chart.Size.Height));
+                    chart.Draw(device, null);
+                    device.EndDraw();
+                }
+                var svg = File.ReadAllText(path);
+                Assert.StartsWith("<?xml", svg);
+                Assert.Contains("<rect", svg);
+                Assert.Contains("<polyline", svg);
+                Assert.Contains("伏", svg);
+                Assert.EndsWith("</svg>", svg.TrimEnd());
+            }
+            finally { File.Delete(path); }
+        }
+    }
+}
