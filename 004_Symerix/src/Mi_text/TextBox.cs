@@ -1,7 +1,7 @@
-using Symerix.Drawing;
+using Symerix.Draw;
 
 namespace Symerix.Text
 {
     public enum EhorizontalAlignment { None, Left, Center, Right };
-    public enum EverticalAlignment { None, Top, Center, Bottom };
+    public enum EverticalAlignment { None, Top, Center, Bottom, Middle = Center };
 }
