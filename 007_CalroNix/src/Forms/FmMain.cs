@@ -1,8 +1,4 @@
 using ElroRex;
-using ElroRex.Calc.Anchor;
-using ElroRex.Calc.Boulder;
-using ElroRex.Calc.Square;
-using ElroRex.Calc.Ward;
 using CalroNix.Ctrl;
 using Symerix.App;
 using Symerix.Draw;

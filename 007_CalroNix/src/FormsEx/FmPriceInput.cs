@@ -4,15 +4,13 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
 using ElroRex;
-using ElroRex.MKanma;
 using Symerix;
 using System;
 using System.Linq;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
-using FD = ElroRex.Util.D;
-using VD = Mi.VmD;
-using VS = Mi.VmS;
+using VD = Symerix.VmD;
+using VS = Symerix.VmS;
 using VEST = ElroRex.Estimate.PmEstimate;
 
 // 見積価格入力フォーム

@@ -2,7 +2,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
 using ElroRex;
 using ElroRex.Parts;
-using ElroRex.Rf;
 using Symerix.App;
 using SeltaTro;
 using Symerix.Html;

@@ -2,7 +2,6 @@ using System.Runtime.Versioning;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using ElroRex.Parts;
-using CalroNix.Utility;
 using ElroRex;
 
 namespace CalroNix.Forms;

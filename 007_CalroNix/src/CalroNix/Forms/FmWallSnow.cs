@@ -4,7 +4,6 @@ using ElroRex;
 using ElroRex.CtFwall;
 using ElroRex.CtPwall;
 using ElroRex.Parts;
-using ElroRex.Parts.ViewModel;
 using Symerix;
 using Symerix.App;
 using Symerix.Html;

@@ -4,7 +4,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using ElroRex;
 using ElroRex.CtRemoval;
 using CalroNix.Forms;
-using CalroNix.Util;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;

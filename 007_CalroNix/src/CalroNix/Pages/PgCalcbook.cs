@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Mi.Application;
 using ElroRex;
 using Symerix.Number;
 using ElroRex.Estimate;

@@ -3,7 +3,6 @@ using FarPoint.Win.Spread.CellType;
 using ElroRex;
 using ElroRex.CtCover;
 using CalroNix.Forms;
-using Mi.CadLib;
 using Symerix.Html;
 using BraleLio;
 using WeifenLuo.WinFormsUI.Docking;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using Microsoft.Web.WebView2.WinForms;
 using ElroRex.Parts;
-using ElroRex.Parts.Fs;
-using ElroRex.Parts.Panels;
 using FarPoint.Win.Spread;
 
 namespace CalroNix.Pages;

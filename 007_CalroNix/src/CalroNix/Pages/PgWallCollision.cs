@@ -14,7 +14,6 @@ using FarPoint.Win.Spread.CellType;
 using Symerix;
 using Symerix.App;
 using Symerix.Html;
-using Mi.Wf;
 using BraleLio;
 using WeifenLuo.WinFormsUI.Docking;
 using ElroRex;

@@ -1,7 +1,6 @@
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using ElroRex;
-using CalroNix.Controls;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
 

@@ -4,7 +4,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using static ElroRex.Estimate.PmEstimate;
 
-using MiCad;
 using BraleLio;
 
 

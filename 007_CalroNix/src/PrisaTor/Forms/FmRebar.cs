@@ -5,7 +5,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
 using ElroRex;
-using ElroRex.ErrorCheck;
 using ElroRex.Parts;
 using ClosedXML.Excel;
 

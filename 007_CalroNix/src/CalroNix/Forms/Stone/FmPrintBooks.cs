@@ -2,7 +2,6 @@ namespace CalroNix.Forms;
 
 using ElroRex;
 using CalroNix;
-using ElroRex.Forms;
 using Symerix.App;
 using Symerix.Html;
 

@@ -1,7 +1,6 @@
 using ElroRex;
 using CalroNix.Forms;
 using FarPoint.Win.Spread;
-using Mi.Framework;
 using GrapeCity.Spreadsheet;
 using System;
 using System.ComponentModel;

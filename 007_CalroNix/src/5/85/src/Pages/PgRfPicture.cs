@@ -2,7 +2,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using CalroNix.Forms;
 using Symerix;
-using Mi.Math;
 using Symerix.Ui;
 using BraleLio;
 using Miterio;

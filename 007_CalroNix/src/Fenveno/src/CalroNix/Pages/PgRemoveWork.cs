@@ -5,7 +5,6 @@ using ElroRex;
 using ElroRex.CtRemoval;
 using ElroRex.Estimate;
 using ElroRex.Model;
-using CalroNix.Dialogs;
 using CalroNix.Forms;
 using SeltaTro;
 using WeifenLuo.WinFormsUI.Docking;
