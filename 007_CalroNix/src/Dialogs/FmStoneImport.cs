@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace CalroNix.Forms
+{
+    /// <summary>
+    /// 岩塊ファイル読込　読込方法(クリア読込／上書き／追加)と読込ファイルの指定
+    /// </summary>
+    public partial class FmStoneImport : Form
+    {
+        private bool m_initFlg;
+
+        /// <summary>読込方法</summary>
+        public EImportSone ImportStone { get; private set; } = EImportSone.クリア読込;
+
+        /// <summary>読込ファイル</summary>
+        public string Filepath { get; private set; } = string.Empty;
+
+        /// <summary>コンストラクタ</summary>
+        public FmStoneImport()
+        {
+            InitializeComponent();
+            m_initFlg = true;
+        }
+
+        private void FmStoneImport_Shown(object sender, EventArgs e)
+        {
+            FmStoneImport_Resize(sender, e);
+            rbクリア読込.Checked = true;
+            UpdateForm();
+        }
+
+        private void FmStoneImport_Resize(object sender, EventArgs e)
+        {
+            if (m_initFlg == false) { return; }
+            panelBottom.Left = 0;
+            panelBottom.Top = this.ClientSize.Height - panelBottom.Height;
+            panelBottom.Width = this.ClientSize.Width;
+            buttonCancel.Left = panelBottom.Width - buttonCancel.Width - AppConst.UiSpaceInterButton;
+            buttonOk.Left = buttonCancel.Left - buttonOk.Width - AppConst.UiSpaceInterButton;
+        }
+
+        private void UpdateForm()
+        {
+            buttonOk.Enabled = File.Exists(tbFile.Text);
+        }
+
+        private void tbFile_TextChanged(object sender, EventArgs e)
+        {
+            UpdateForm();
+        }
+
+        private void btnFile_Click(object sender, EventArgs e)
+        {
+            using (var dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "CSVファイル(*.csv)|*.csv";
+                dlg.Title = "岩塊  ファイルから読込";
+                if (dlg.ShowDialog(this) != DialogResult.OK) { return; }
+                tbFile.Text = dlg.FileName;
+            }
+        }
+
+        private void buttonOk_Click(object sender, EventArgs e)
+        {
+            if (File.Exists(tbFile.Text) == false) { return; }
+            if (rb上書き.Checked) { ImportStone = EImportSone.上書き; }
+            else if (rb追加.Checked) { ImportStone = EImportSone.追加; }
+            else { ImportStone = EImportSone.クリア読込; }
+            Filepath = tbFile.Text;
+            this.DialogResult = DialogResult.OK;
+        }
+
+        private void buttonCancel_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+        }
+    }
+}
