@@ -9,6 +9,7 @@ namespace Symerix {
 		public static bool IsNull(this double val) { return VmD.IsNull(val); }
 		public static bool IsNotNull(this double val) { return VmD.IsNotNull(val); }
 		public static bool IsNull(this int val) { return VmI.IsNull(val); }
+		public static bool IsNotNull(this int val) { return VmI.IsNotNull(val); }
 		public static bool IsZero(this double val,double eps=ValueD.EPS) { return ValueD.IsZero(val,eps); }
 		public static bool IsLeZero(this double val,double eps=ValueD.EPS) { return ValueD.IsLeZero(val,eps); }
 		public static double ToRad(this double degree) { return Angle.ToRad(degree); }
