@@ -19,7 +19,6 @@ public class AciColor : ICloneable
     }
 
     public static AciColor ByLayer => new(256);
-    public static AciColor ByBlock => new(0);
 
     public short Index { get; }
     public byte R { get; }

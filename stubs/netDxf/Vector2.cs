@@ -1,7 +1,7 @@
 // Stand-in for the netDxf library (not served by NuGet here): a 2D vector.
 namespace netDxf;
 
-public struct Vector2
+public readonly struct Vector2
 {
     public Vector2(double x, double y)
     {
@@ -9,8 +9,8 @@ public struct Vector2
         Y = y;
     }
 
-    public double X { get; set; }
-    public double Y { get; set; }
+    public double X { get; }
+    public double Y { get; }
 
     /// <summary>Length of the vector.</summary>
     public double Modulus() => Math.Sqrt(X * X + Y * Y);

@@ -285,8 +285,8 @@ namespace Symerix.Cad {
 		/// <summary>
 		/// 文章を描く　描画位置は文章の左下から
 		/// </summary>
-		public void Text(string txt, double sx, double sy, double height) {
-			var dxf = new netDxf.Entities.Text(txt, new(sx, sy), height);
+		public void Text(string txt, double sx, double sy, double height, double rotation = 0) {
+			var dxf = new netDxf.Entities.Text(txt, new(sx, sy), height) { Rotation = rotation };
 			WriteEntity(dxf);
 		}
 

@@ -1,4 +1,3 @@
-using Symerix.Cad.Dxf;
 
 namespace Symerix.Cad {
     /// <summary>

@@ -1,6 +1,5 @@
 using netDxf.Entities;
 using netDxf.Tables;
-using Symerix.Cad.Dxf;
 
 namespace Symerix.Cad {
     /// <summary>

@@ -12,8 +12,8 @@ public class Arc : EntityObject
     }
 
     public override EntityType Type => EntityType.Arc;
-    public Vector3 Center { get; set; }
-    public double Radius { get; set; }
-    public double StartAngle { get; set; }
-    public double EndAngle { get; set; }
+    public Vector3 Center { get; internal set; }
+    public double Radius { get; internal set; }
+    public double StartAngle { get; internal set; }
+    public double EndAngle { get; internal set; }
 }

@@ -16,6 +16,6 @@ public class Circle : EntityObject
     }
 
     public override EntityType Type => EntityType.Circle;
-    public Vector3 Center { get; set; }
-    public double Radius { get; set; }
+    public Vector3 Center { get; internal set; }
+    public double Radius { get; internal set; }
 }

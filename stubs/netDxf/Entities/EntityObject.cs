@@ -20,7 +20,7 @@ public abstract class EntityObject
     public Linetype Linetype { get; set; } = Linetype.ByLayer;
 
     /// <summary>Group code 60 (1 = invisible).</summary>
-    public bool IsVisible { get; set; } = true;
+    public bool IsVisible { get; internal set; } = true;
 
     /// <summary>Gives another entity this one's layer, colour, line type, line weight and visibility.</summary>
     internal void CopyStyleTo(EntityObject other)

@@ -31,33 +31,33 @@ public class HatchBoundaryPath
     public class Line : Edge
     {
         public override EdgeType Type => EdgeType.Line;
-        public Vector2 Start { get; set; }
-        public Vector2 End { get; set; }
+        public Vector2 Start { get; internal set; }
+        public Vector2 End { get; internal set; }
     }
 
     public class Arc : Edge
     {
         public override EdgeType Type => EdgeType.Arc;
-        public Vector2 Center { get; set; }
-        public double Radius { get; set; }
-        public double StartAngle { get; set; }
-        public double EndAngle { get; set; }
-        public bool IsCounterclockwise { get; set; }
+        public Vector2 Center { get; internal set; }
+        public double Radius { get; internal set; }
+        public double StartAngle { get; internal set; }
+        public double EndAngle { get; internal set; }
+        public bool IsCounterclockwise { get; internal set; }
     }
 
     public class Ellipse : Edge
     {
         public override EdgeType Type => EdgeType.Ellipse;
-        public Vector2 Center { get; set; }
+        public Vector2 Center { get; internal set; }
 
         /// <summary>End of the major axis, from the center.</summary>
-        public Vector2 EndMajorAxis { get; set; }
+        public Vector2 EndMajorAxis { get; internal set; }
 
         /// <summary>Minor axis length as a part of the major one.</summary>
-        public double MinorRatio { get; set; }
-        public double StartAngle { get; set; }
-        public double EndAngle { get; set; }
-        public bool IsCounterclockwise { get; set; }
+        public double MinorRatio { get; internal set; }
+        public double StartAngle { get; internal set; }
+        public double EndAngle { get; internal set; }
+        public bool IsCounterclockwise { get; internal set; }
     }
 
     public class Spline : Edge
@@ -69,7 +69,7 @@ public class HatchBoundaryPath
         internal double[] Knots { get; set; } = Array.Empty<double>();
 
         /// <summary>X, Y and the weight as Z.</summary>
-        public Vector3[] ControlPoints { get; set; } = Array.Empty<Vector3>();
+        public Vector3[] ControlPoints { get; internal set; } = Array.Empty<Vector3>();
     }
 
     public class Polyline : Edge
@@ -77,7 +77,7 @@ public class HatchBoundaryPath
         public override EdgeType Type => EdgeType.Polyline;
 
         /// <summary>X, Y and the bulge as Z.</summary>
-        public Vector3[] Vertexes { get; set; } = Array.Empty<Vector3>();
-        public bool IsClosed { get; set; }
+        public Vector3[] Vertexes { get; internal set; } = Array.Empty<Vector3>();
+        public bool IsClosed { get; internal set; }
     }
 }

@@ -16,6 +16,6 @@ public class Line : EntityObject
     }
 
     public override EntityType Type => EntityType.Line;
-    public Vector3 StartPoint { get; set; }
-    public Vector3 EndPoint { get; set; }
+    public Vector3 StartPoint { get; internal set; }
+    public Vector3 EndPoint { get; internal set; }
 }

@@ -15,17 +15,17 @@ public class MText : EntityObject
     public override EntityType Type => EntityType.MText;
 
     /// <summary>The text with its MTEXT format codes (group codes 3 and 1).</summary>
-    public string Value { get; set; }
-    public Vector3 Position { get; set; }
-    public double Height { get; set; }
+    public string Value { get; internal set; }
+    public Vector3 Position { get; internal set; }
+    public double Height { get; internal set; }
 
     /// <summary>Degrees, group code 50.</summary>
-    public double Rotation { get; set; }
+    public double Rotation { get; internal set; }
 
     /// <summary>Reference rectangle width, group code 41.</summary>
     internal double RectangleWidth { get; set; }
-    public MTextAttachmentPoint AttachmentPoint { get; set; } = MTextAttachmentPoint.TopLeft;
-    public TextStyle Style { get; set; } = TextStyle.Default;
+    public MTextAttachmentPoint AttachmentPoint { get; internal set; } = MTextAttachmentPoint.TopLeft;
+    public TextStyle Style { get; internal set; } = TextStyle.Default;
 }
 
 /// <summary>Group code 71 of MTEXT.</summary>

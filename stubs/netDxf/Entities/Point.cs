@@ -14,5 +14,5 @@ public class Point : EntityObject
     }
 
     public override EntityType Type => EntityType.Point;
-    public Vector3 Position { get; set; }
+    public Vector3 Position { get; internal set; }
 }

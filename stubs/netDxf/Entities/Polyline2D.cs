@@ -17,7 +17,7 @@ public class Polyline2DVertex
         Position = new Vector2(x, y);
     }
 
-    public Vector2 Position { get; set; }
+    public Vector2 Position { get; internal set; }
 
     /// <summary>Group code 42: tan(1/4 of the arc's included angle) to the next vertex.</summary>
     internal double Bulge { get; set; }

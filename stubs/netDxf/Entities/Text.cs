@@ -20,16 +20,16 @@ public class Text : EntityObject
     }
 
     public override EntityType Type => EntityType.Text;
-    public string Value { get; set; }
+    public string Value { get; internal set; }
 
     /// <summary>The point the text is aligned to (group code 10, or 11 when the alignment is not BaselineLeft).</summary>
-    public Vector3 Position { get; set; }
-    public double Height { get; set; }
+    public Vector3 Position { get; internal set; }
+    public double Height { get; internal set; }
 
     /// <summary>Degrees, group code 50.</summary>
     public double Rotation { get; set; }
-    public TextAlignment Alignment { get; set; } = TextAlignment.BaselineLeft;
-    public TextStyle Style { get; set; } = TextStyle.Default;
+    public TextAlignment Alignment { get; internal set; } = TextAlignment.BaselineLeft;
+    public TextStyle Style { get; internal set; } = TextStyle.Default;
 }
 
 /// <summary>TEXT alignment: horizontal group code 72 (0 left, 1 center, 2 right, 4 middle) and vertical 73 (0 baseline, 1 bottom, 2 middle, 3 top).</summary>

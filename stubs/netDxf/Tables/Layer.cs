@@ -5,9 +5,9 @@ public class Layer : TableObject
 {
     public Layer(string name) : base(name) { }
 
-    public AciColor Color { get; set; } = new AciColor(7);
-    public Linetype Linetype { get; set; } = new Linetype("Continuous");
-    public Lineweight Lineweight { get; set; } = Lineweight.Default;
+    public AciColor Color { get; internal set; } = new AciColor(7);
+    public Linetype Linetype { get; internal set; } = new Linetype("Continuous");
+    public Lineweight Lineweight { get; internal set; } = Lineweight.Default;
 
     /// <summary>False when the layer is off (written as a negative colour number).</summary>
     public bool IsVisible { get; set; } = true;

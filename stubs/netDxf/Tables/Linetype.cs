@@ -6,9 +6,9 @@ public class Linetype : TableObject, ICloneable
     public Linetype(string name) : base(name) { }
 
     public static Linetype ByLayer => new("ByLayer");
-    public static Linetype ByBlock => new("ByBlock");
+    internal static Linetype ByBlock => new("ByBlock");
 
-    public string Description { get; set; } = string.Empty;
+    internal string Description { get; set; } = string.Empty;
 
     /// <summary>Dash (positive), gap (negative) and dot (zero) lengths, group code 49.</summary>
     public List<LinetypeSegment> Segments { get; } = new();
@@ -26,7 +26,7 @@ public class Linetype : TableObject, ICloneable
 
 public class LinetypeSegment
 {
-    public LinetypeSegment(double length)
+    internal LinetypeSegment(double length)
     {
         Length = length;
     }

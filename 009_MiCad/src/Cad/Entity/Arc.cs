@@ -10,7 +10,7 @@ namespace Symerix.Cad.Entity {
             Pos2D ctr = new Pos2D(X, Y);
             Pos2D min = new Pos2D(Radius, 0).Rotate(Angle.ToRad(StartAngle)) + ctr;
             Pos2D max = new Pos2D(Radius, 0).Rotate(Angle.ToRad(EndAngle)) + ctr;
-            var ret = new Range2D(new(min.X, max.X), new(min.Y, max.Y));
+            var ret = new Range2D(new RangeD(min.X, max.X), new RangeD(min.Y, max.Y));
             return ret;
         }
 

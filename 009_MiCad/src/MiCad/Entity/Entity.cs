@@ -26,7 +26,7 @@ namespace Symerix.Cad.Entity{
         protected void SetPen(DrawContext ctx) {
             Symerix.Draw.Color color = GetColor(ctx);
             float lw = 1;
-            var pen = new Pen(color,lw);
+            var pen = new Symerix.Draw.Pen(color,lw);
 
             netDxf.Tables.Linetype lt =GetLineType(ctx);
             if(lt.Name != "Continuous") {

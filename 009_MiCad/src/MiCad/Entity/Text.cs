@@ -46,7 +46,7 @@ namespace Symerix.Cad.Entity{
             ctx.Canvas.LineAlignment = lineAlign;
 
             if(textHeight < 2f) {
-                ctx.Canvas.Pen = new Pen(col);
+                ctx.Canvas.Pen = new Symerix.Draw.Pen(col);
                 ctx.View.Line(_textFrame[0].X,_textFrame[0].Y,_textFrame[1].X,_textFrame[1].Y);
             } else {
                 switch(ctx.DetailLevel) {
@@ -55,15 +55,15 @@ namespace Symerix.Cad.Entity{
                 case EDetailLevel.Low:
                 // 文字を描かない
                 if(textHeight < ctx.Document.OmitTextHeight) {
-                    ctx.Canvas.Pen = new Pen(col);
+                    ctx.Canvas.Pen = new Symerix.Draw.Pen(col);
                     ctx.Canvas.BrushOff();
-                    ctx.View.Polyline(
+                    ctx.View.Polyline(new Pos2D[] {
                         _textFrame[0] ,
                         _textFrame[1] ,
                         _textFrame[2] ,
                         _textFrame[3] ,
                         _textFrame[0]
-                        );
+                        });
                 } else {
                     ctx.View.TextR(X,Y,TextLine,Angle,FontFamilyName,textHeight);
                 }
