@@ -147,5 +147,75 @@ namespace CalroNix.Tests
                 if (File.Exists(path)) File.Delete(path);
             }
         }
+        [Fact]
+        public void 防護擁壁_常時の安定計算()
+        {
+            var (prj, _, counter) = Build(ECounterType.落石防護擁壁, 10, 120, 100, 0.25, 0.1, 45);
+            prj.Concretes.GammaC = 23.0;
+            var wall = ((ElroRex.CtPwall.ModelPwall)counter).Wall;
+            wall.H1 = 2.0;
+            wall.B1 = 0.5;
+            wall.N1 = 0.3;
+            wall.N2 = 0.0;
+            wall.Flg土圧を考慮する = false;
+            wall.Flg追加荷重 = false;
+            wall.Set許容偏心距離分母(Esituation.常時, 6);
+            var cx = wall.Context(Esituation.常時);
+            // 断面積 A = H1·N1·H1/2 + B1·H1 + H1·N2·H1/2 = 0.6 + 1.0 + 0 = 1.6 m²、自重 V = 1.6 × 23 = 36.8 kN
+            Assert.Equal(1.6, wall.A(3), 6);
+            Assert.Equal(36.8, wall.V(3), 6);
+            // 図心 X = (0.6 × 0.4 + 1.0 × 0.85) / 1.6 = 0.68125 → 0.681 m、底面幅 B2 = B1 + H1·N1 + H1·N2 = 1.1 m
+            Assert.Equal(0.681, wall.X(3), 6);
+            Assert.Equal(1.1, wall.B2, 6);
+            // 土圧なし: Mr = 36.8 × 0.681 = 25.061、Mo = 0、d = (Mr - Mo) / V = 0.681、e = B2/2 - d = -0.131
+            Assert.Equal(25.061, cx.モーメント表[ElroRex.Model.EmomentRow.合計, ElroRex.Model.EmomentCol.抵抗モーメント], 6);
+            Assert.Equal(0.681, cx.d, 6);
+            Assert.Equal(-0.131, cx.e, 6);
+            // 転倒: |e| = 0.131 ≦ B2/6 = 0.183 → OK、水平力 0 なので滑動は照査不要
+            Assert.Equal(EJudge.Good, cx.結果_転倒);
+            Assert.Equal(EJudge.Unnecessary, cx.結果_滑動);
+        }
+        [Fact]
+        public void 防護柵_支柱の降伏水平力()
+        {
+            var (prj, _, counter) = Build(ECounterType.落石防護柵土中, 10, 120, 100, 0.25, 0.1, 45);
+            var fence = ((ElroRex.CtFunder.ModelFunder)counter).Fence;
+            var steel = prj.Htypesteels[0];
+            fence.支柱部材 = steel.Name;
+            fence.h2 = 1.5;
+            // FyN = σy·Z / h2 = 235 N/mm² × 134 cm³ / 1.5 m = 20993.3 → 20993、Fy = FyN / 1000 = 20.993 kN
+            Assert.Equal(20993, fence.FyN, 6);
+            Assert.Equal(20.993, fence.Fy, 6);
+        }
+
+        [Fact]
+        public void 土中基礎_設計荷重と基礎重量()
+        {
+            var (prj, _, counter) = Build(ECounterType.落石防護柵土中, 10, 120, 100, 0.25, 0.1, 45);
+            var funder = (ElroRex.CtFunder.ModelFunder)counter;
+            funder.Fence.h2 = 1.5;
+            funder.BaseWidth = 0.6;
+            funder.Df = 1.0;
+            funder.D1 = 2.0;
+            funder.γc = 24.0;
+            funder.φs = 30;
+            funder.Cs = 10;
+            funder.γs = 18;
+            // 落石エネルギー E = 165 kJ (最初のテストと同じ条件)、W = 10 kN
+            Assert.Equal(165.0, funder.E, 6);
+            // H0 = E / W = 16.5 m、αpg = 4·H0 + 10 = 76、Pr = W·αpg = 760 kN、Hp = Pr / 2 = 380 kN、M = Hp·h2 = 380 × 1.5 = 570 kN·m
+            Assert.Equal(16.5, funder.H0, 6);
+            Assert.Equal(76.0, funder.apg, 6);
+            Assert.Equal(760.0, funder.Pr, 6);
+            Assert.Equal(380.0, funder.Hp, 6);
+            Assert.Equal(570.0, funder.M, 6);
+            // 基礎重量 Wc = B·Df·D1·γc = 0.6 × 1.0 × 2.0 × 24 = 28.8 kN
+            Assert.Equal(28.8, funder.Wc, 6);
+            // 受働土圧係数 Kp = tan²(45° + φ/2) = tan²60° = 3.000、Zo = 2c/γ·tan(45° - φ/2) = 2 × 10 / 18 × tan30° = 0.6415 → 0.642
+            Assert.Equal(3.0, funder.Kp1, 6);
+            Assert.Equal(0.642, funder.Zo, 6);
+            // 安全率 Fs が 1.2 未満なら基礎工は NG
+            Assert.Equal(funder.Fs >= 1.2 ? EJudge.Good : EJudge.NoGood, funder.結果_基礎工の計算);
+        }
     }
 }
