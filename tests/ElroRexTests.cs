@@ -44,6 +44,21 @@ namespace CalroNix.Tests
             Assert.Equal(165.0, counter.TargetEnergy.Energy, 6);
         }
         [Fact]
+        public void 落石エネルギー_40m上限と衝突減衰と標高逆転()
+        {
+            // H = 200 - 100 = 100 m は 40 m で打ち切る: E = 0.825 × 10 × 40 = 330 kJ
+            var (_, stone, counter) = Build(ECounterType.特殊工法, 10, 200, 100, 0.25, 0.1, 45);
+            Assert.Equal(100.0, counter.TargetEnergy.H, 6);
+            Assert.Equal(330.0, counter.TargetEnergy.Energy, 6);
+            // 衝突によるエネルギー減少を考慮すると 0.45 倍: 330 × 0.45 = 148.5 → 148 (切捨て)
+            counter.FlgEnergyReductionByCollidion = true;
+            Assert.Equal(148.0, counter.TargetEnergy.Energy, 6);
+            // 岩塊が対策工より低いと落石エネルギーは出ない
+            stone.Elevation = 90;
+            Assert.True(Symerix.VmD.IsNull(counter.TargetEnergy.Energy));
+        }
+
+        [Fact]
         public void ワイヤロープ掛工_ロープ張力とアンカー荷重()
         {
             var (prj, stone, counter) = Build(ECounterType.掛工アンカ, 100, 120, 100, 0.25, 0.1, 45);
