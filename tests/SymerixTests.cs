@@ -128,6 +128,39 @@ namespace CalroNix.Tests
             Assert.Equal("", c.PickChar());
         }
 
+        // 主画面の作業の流れ (Flow/Stage): 段階の見出しを押すと段階番号が知らされ、GDI+ に描ける
+        [Fact]
+        public void UiFlow_StageClickedAndDrawnWithCanvasWfm()
+        {
+            var flow = new Symerix.Ui.Flow { Width = 170, Height = 400 };
+            flow.SetAppearance(new Symerix.Ui.AppearanceFlow());
+            var survey = new Symerix.Ui.Stage(0) { Text = "現地調査" };
+            var design = new Symerix.Ui.Stage(1) { Text = "対策工設計" };
+            foreach (var st in new[] { survey, design }) { st.SetAppearance(new Symerix.Ui.AppearanceStage()); flow.ChildAddStage(st); }
+            design.ChildAddCommand(new Symerix.Ui.Command(7) { Text = "防護柵" });
+            flow.InitSelect();
+            Assert.Equal(0, flow.SelectedStageId);
+
+            int clicked = -1;
+            design.DelegateEventClicked += (s, e) => clicked = e.StageId;
+            double y = flow.StageArea.Top + design.Top + design.TitleBar.Height / 2;
+            flow.MouseDown(10, y);
+            flow.MouseUp();
+            Assert.Equal(1, clicked);
+
+            flow.OpenStage(1);
+            Assert.Equal(1, flow.SelectedStageId);
+            Assert.Equal(7, flow.SelectedCommandId);
+
+            using (var cvs = new CanvasWfm(flow.Width, flow.Height) { Resource = Symerix.Ui.Flow.CreateResource() })
+            {
+                cvs.BeginDraw();
+                flow.Draw(cvs);
+                cvs.EndDraw();
+                Assert.Equal(170, cvs.GetImage().Width);
+            }
+        }
+
         // 落石対策工選定図 (Miterio) を DeviceSVG で描く
         [Fact]
         public void Miterio_SelectionChartDrawnThroughDeviceSvg()
