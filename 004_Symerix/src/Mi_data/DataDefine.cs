@@ -5,8 +5,7 @@ namespace Symerix.Data
     public enum Eborder 
     { 
         Top, Bottom, Left, Right, 
-        Count,
-        Upeer = Top, Lower = Bottom
+        Count 
     }
     public enum EborderStyle
     {
@@ -15,9 +14,6 @@ namespace Symerix.Data
         Thin,
         Medium,
         Thick,
-        Double,
-        MediumDash,
-        THIN = Thin, MEDIUM = Medium, Line_1 = Hair, Line_2 = Thin, Solid = Thin, Solid2 = Medium,
     }
     public enum Etype 
     { 

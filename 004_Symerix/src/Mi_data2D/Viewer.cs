@@ -10,7 +10,7 @@ namespace Symerix.Draw
     public enum EdashStyle { Solid, Dash, Dot, DashDot, DashDotDot, Custom, None }
     public enum ElineCap { Butt, Round, Square }
     public enum ElineJoin { Miter, Round, Bevel }
-    public enum Ealignment { Near, Center, Far, Left = Near, Right = Far, Min = Near, Max = Far, left = Near, top = Near }
+    public enum Ealignment { Near, Center, Far, Left = Near, Right = Far, Min = Near, Max = Far }
     public enum EsmoothingMode
     { Default, HighSpeed, HighQuality, None, AntiAlias, Invalid, Hight = HighQuality, AntiAliasGridFit = AntiAlias }
     public enum EtextRenderingMode

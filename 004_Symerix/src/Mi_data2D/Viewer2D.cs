@@ -2,5 +2,5 @@ using System.Drawing.Drawing2D;
 
 namespace Symerix.Draw
 {
-    public enum EcanvasType { SVG, WFM, DXF, ELSE, vector = DXF }
+    public enum EcanvasType { SVG, WFM, DXF, ELSE }
 }

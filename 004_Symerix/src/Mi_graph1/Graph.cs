@@ -4,7 +4,7 @@ using Symerix.Geometry;
 
 namespace Symerix.Graph
 {
-    public enum EMapMode { Linear, Log10, Log = Log10 }
+    public enum EMapMode { Linear, Log10 }
     public enum EcolorGraph
     {
         EcBlue,
@@ -28,6 +28,5 @@ namespace Symerix.Graph
         EcTitleYText,    //Y軸名
         EcTickTagText,   //値名.目盛りの値
         EcNoSiries,
-        eRed = EcRed, eGreen = EcGreen, eMagenta = EcPurple, eGray = EcTickSupport, Color0_0 = EcBlack,
     }
 }

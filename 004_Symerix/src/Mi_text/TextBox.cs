@@ -3,5 +3,5 @@ using Symerix.Draw;
 namespace Symerix.Text
 {
     public enum EhorizontalAlignment { None, Left, Center, Right };
-    public enum EverticalAlignment { None, Top, Center, Bottom, Middle = Center };
+    public enum EverticalAlignment { None, Top, Center, Bottom };
 }
