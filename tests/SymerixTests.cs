@@ -96,7 +96,10 @@ namespace CalroNix.Tests
                 var page = doc["index"];
                 page.AddH(4, "アンカーボルト 引抜検討");
                 page.P = "アンカーは極力せん断力で抵抗するようにするのがよい。";
+                page.AddFormula("Ｅ ＝ (1＋β) @bracket{1－@frac{μ}{tanθ}} ｍ・ｇ・Ｈ");
                 Assert.True(doc.Save());
+                var img = Directory.GetFiles(doc.ImageDirPath, "*.svg").Single();
+                Assert.Contains("<svg", File.ReadAllText(img));
                 var html = File.ReadAllText(Path.Combine(td.Path, "work", "index.html"));
                 Assert.Contains("<h4", html);
                 Assert.Contains("アンカーボルト 引抜検討", html);
