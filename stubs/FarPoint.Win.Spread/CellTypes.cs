@@ -6,8 +6,13 @@ using FarPoint.Win.Spread;
 
 namespace FarPoint.Win.Spread.CellType
 {
+    /// <summary>A cell type, as 002_VS17's ExternalDialogs compares them.</summary>
+    public interface ICellType
+    {
+    }
+
     /// <summary>Base of every cell type; also the general type of a cell that has none.</summary>
-    public abstract class BaseCellType
+    public abstract class BaseCellType : ICellType
     {
         internal static readonly BaseCellType General = new GeneralCellType();
 

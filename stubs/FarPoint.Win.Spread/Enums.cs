@@ -1,4 +1,4 @@
-// Stand-in for GrapeCity SPREAD for Windows Forms (FarPoint.Win.Spread): the enums and small option types
+// Stand-in for GrapeCity SPREAD for Windows Forms (FarPoint.Win.Spread): the enums and small value types
 // the program's grids set. Own code, written from the callers in 007_CalroNix.
 namespace FarPoint.Win.Spread
 {
@@ -49,4 +49,21 @@ namespace FarPoint.Win
 
     /// <summary>Index into <see cref="FarPoint.Win.Spread.CellType.CheckBoxCellType.Picture"/>.</summary>
     public enum CheckBoxPictureIndex { False = 0, True = 1 }
+}
+
+namespace FarPoint.Win.Spread.Model
+{
+    /// <summary>A block of cells: its first row and column and how many of each.</summary>
+    public sealed class CellRange
+    {
+        public CellRange(int row, int column, int rowCount, int columnCount)
+        {
+            Row = row; Column = column; RowCount = rowCount; ColumnCount = columnCount;
+        }
+
+        public int Row { get; }
+        public int Column { get; }
+        public int RowCount { get; }
+        public int ColumnCount { get; }
+    }
 }

@@ -253,6 +253,15 @@ namespace FarPoint.Win.Spread
             Owner?.Invalidate();
         }
 
+        /// <summary>Number of selected blocks (the stand-in keeps at most one).</summary>
+        public int SelectionCount => selection.IsEmpty ? 0 : 1;
+
+        public CellRange GetSelection(int index) =>
+            new(selection.Top, selection.Left, selection.Height, selection.Width);
+
+        /// <summary>Settings of every cell of the sheet that its row, column or itself does not override.</summary>
+        public SheetStyle DefaultStyle => new(DataArea);
+
         public void ClearSelection()
         {
             selection = Rectangle.Empty;
@@ -334,6 +343,20 @@ namespace FarPoint.Win.Spread
                 return RowAxis.Labels.TryGetValue(r, out var l) ? l : (r + 1).ToString(CultureInfo.InvariantCulture);
             }
             return string.Empty;
+        }
+    }
+
+    /// <summary>A sheet-wide setting that rows, columns and cells fall back to.</summary>
+    public sealed class SheetStyle
+    {
+        private readonly Area area;
+
+        internal SheetStyle(Area area) { this.area = area; }
+
+        public BaseCellType? CellType
+        {
+            get => area.Default.CellType;
+            set { area.Default.CellType = value; area.Changed(); }
         }
     }
 
