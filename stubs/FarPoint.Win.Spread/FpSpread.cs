@@ -201,13 +201,13 @@ namespace FarPoint.Win.Spread
         {
             var sheet = GetSheet(sheetIndex);
             if (row < 0 || row >= sheet.RowCount) { return; }
-            var visible = FullyVisibleRows(row, position == VerticalPosition.Bottom);
+            var above = FullyVisibleRows(row, true);   // rows that fit ending at row
             topRow = position switch
             {
                 VerticalPosition.Top => row,
-                VerticalPosition.Bottom => row - visible + 1,
-                VerticalPosition.Center => row - visible / 2,
-                _ => row < topRow ? row : row >= topRow + FullyVisibleRows(topRow, false) ? row - visible + 1 : topRow,
+                VerticalPosition.Bottom => row - above + 1,
+                VerticalPosition.Center => row - above / 2,
+                _ => row < topRow ? row : row >= topRow + FullyVisibleRows(topRow, false) ? row - above + 1 : topRow,
             };
             topRow = Math.Max(0, topRow);
             LayoutScrollBars();
@@ -832,9 +832,10 @@ namespace FarPoint.Win.Spread
             if (comboEditor is { } combo)
             {
                 comboEditor = null;
+                var hadFocus = combo.ContainsFocus;
                 Controls.Remove(combo);
-                BeginInvoke(new Action(combo.Dispose));
-                Focus();
+                if (IsHandleCreated && !IsDisposed) { BeginInvoke(new Action(combo.Dispose)); } else { combo.Dispose(); }
+                if (hadFocus) { Focus(); }
             }
         }
 
