@@ -124,14 +124,13 @@ namespace FarPoint.Win.Spread.CellType
         }
     }
 
-    /// <summary>What a combo cell's Value holds: the item's index, its text, or its ItemData entry.</summary>
-    public enum EditorValue { String, Index, ItemData }
+    /// <summary>What a combo cell's Value holds: the item's text or its index.</summary>
+    public enum EditorValue { String, Index }
 
     /// <summary>Combo cell: the user picks one of Items from a drop-down list.</summary>
     public class ComboBoxCellType : BaseCellType
     {
         public string[] Items { get; set; } = new string[0];
-        public string[] ItemData { get; set; } = new string[0];
         public EditorValue EditorValue { get; set; }
         public bool Editable { get; set; }
 
@@ -151,8 +150,6 @@ namespace FarPoint.Win.Spread.CellType
                         return i >= 0 && i < Items.Length ? i : -1;
                     }
                     catch (Exception) { return -1; }
-                case EditorValue.ItemData:
-                    return Array.IndexOf(ItemData, Convert.ToString(value, CultureInfo.InvariantCulture));
                 default:
                     return Array.IndexOf(Items, Convert.ToString(value, CultureInfo.CurrentCulture));
             }
@@ -162,12 +159,7 @@ namespace FarPoint.Win.Spread.CellType
         internal object? ValueOf(int index, string text)
         {
             if (index < 0) { return Editable && text.Length > 0 && EditorValue == EditorValue.String ? text : null; }
-            return EditorValue switch
-            {
-                EditorValue.Index => index,
-                EditorValue.ItemData => index < ItemData.Length ? ItemData[index] : null,
-                _ => Items[index],
-            };
+            return EditorValue == EditorValue.Index ? index : Items[index];
         }
 
         internal override string Format(object? value)

@@ -7,7 +7,7 @@ namespace FarPoint.Win.Spread
 
     public enum ScrollBarPolicy { AsNeeded, Never, Always }
 
-    public enum TabStripPolicy { AsNeeded, Always, Never }
+    public enum TabStripPolicy { Never }
 
     public enum ScaleMode { Nothing }
 
@@ -17,8 +17,8 @@ namespace FarPoint.Win.Spread
 
     public enum SelectionBlockOptions { Cells }
 
-    /// <summary>Normal lets the user edit; ReadOnly lets the user move only.</summary>
-    public enum OperationMode { Normal, ReadOnly }
+    /// <summary>Normal: the user moves and edits cells.</summary>
+    public enum OperationMode { Normal }
 
     public enum SelectionStyles { SelectionColors }
 
@@ -27,9 +27,9 @@ namespace FarPoint.Win.Spread
 
     public enum CellHorizontalAlignment { General, Left, Center, Right, Distributed, Default }
 
-    public enum VerticalPosition { Nearest, Top, Center, Bottom }
+    public enum VerticalPosition { Nearest, Center, Bottom }
 
-    public enum HorizontalPosition { Nearest, Left, Center, Right }
+    public enum HorizontalPosition { Nearest, Left }
 
     public enum InputMapMode { WhenFocused, WhenAncestorOfFocused }
 

@@ -50,7 +50,6 @@ namespace FarPoint.Win.Spread
         public void Put(Keystroke keystroke, SpreadActions action) => Map[keystroke.Key] = action;
     }
 
-    [ToolboxItem(true)]
     public class FpSpread : Control, ISupportInitialize
     {
         private readonly List<SheetView> sheets = new();
@@ -70,8 +69,6 @@ namespace FarPoint.Win.Spread
         private IFocusIndicatorRenderer? focusRenderer;
         private ScrollBarPolicy hPolicy;
         private ScrollBarPolicy vPolicy;
-
-        public FpSpread() : this(LegacyBehaviors.None, null) { }
 
         public FpSpread(LegacyBehaviors legacyBehaviors, object? resource)
         {
@@ -204,7 +201,6 @@ namespace FarPoint.Win.Spread
             var above = FullyVisibleRows(row, true);   // rows that fit ending at row
             topRow = position switch
             {
-                VerticalPosition.Top => row,
                 VerticalPosition.Bottom => row - above + 1,
                 VerticalPosition.Center => row - above / 2,
                 _ => row < topRow ? row : row >= topRow + FullyVisibleRows(topRow, false) ? row - above + 1 : topRow,

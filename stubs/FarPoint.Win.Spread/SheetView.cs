@@ -302,11 +302,7 @@ namespace FarPoint.Win.Spread
             return Rectangle.Intersect(block, all);
         }
 
-        internal bool IsEditable(int r, int c)
-        {
-            if (OperationMode == OperationMode.ReadOnly) { return false; }
-            return !(Protect && (DataArea.Resolve(r, c, s => s.Locked) ?? false));
-        }
+        internal bool IsEditable(int r, int c) => !(Protect && (DataArea.Resolve(r, c, s => s.Locked) ?? false));
 
         internal bool CanFocusAt(int r, int c) => DataArea.Resolve(r, c, s => s.CanFocus) ?? true;
 
