@@ -31,7 +31,7 @@ internal static class DxfReader
         for (int i = 0; i + 1 < lines.Length; i += 2)
         {
             if (!int.TryParse(lines[i].Trim(), out int code)) return null;
-            pairs.Add((code, lines[i + 1].TrimEnd('\r')));
+            if (code != 999) pairs.Add((code, lines[i + 1].TrimEnd('\r')));    // 999 = comment
         }
         if (pairs.Count == 0 || pairs[0] != (0, "SECTION")) return null;
 
