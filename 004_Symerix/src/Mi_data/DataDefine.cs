@@ -5,7 +5,8 @@ namespace Symerix.Data
     public enum Eborder 
     { 
         Top, Bottom, Left, Right, 
-        Count 
+        Count,
+        Upeer = Top, Lower = Bottom
     }
     public enum EborderStyle
     {
@@ -14,6 +15,9 @@ namespace Symerix.Data
         Thin,
         Medium,
         Thick,
+        Double,
+        MediumDash,
+        THIN = Thin, MEDIUM = Medium, Line_1 = Hair, Line_2 = Thin, Solid = Thin, Solid2 = Medium,
     }
     public enum Etype 
     { 

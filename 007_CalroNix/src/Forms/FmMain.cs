@@ -1,8 +1,4 @@
 using ElroRex;
-using ElroRex.Calc.Anchor;
-using ElroRex.Calc.Boulder;
-using ElroRex.Calc.Square;
-using ElroRex.Calc.Ward;
 using CalroNix.Ctrl;
 using Symerix.App;
 using Symerix.Draw;
@@ -1928,7 +1924,7 @@ namespace CalroNix.Forms
             //Dialogが表示されているかもしれない
             m_flow.EventHandlerStageClicked(
                 sender,
-                new EventArgsClicked { StageId = (int)EStage.除去工, CommandId = (int)ECommand.ファイル });
+                new EventArgsClicked { StageId = (int)EStage.対策工設計, CommandId = (int)ECommand.ファイル });
         }
 
         /// <summary>
