@@ -416,9 +416,12 @@ namespace FarPoint.Win.Spread
             return layout.Bounds(layout.Rows, layout.Columns, r, c, d?.RowSpan ?? 1, d?.ColumnSpan ?? 1);
         }
 
-        private Rectangle CellBounds(int row, int column) =>
-            Layout() is var layout ? layout.Bounds(layout.Rows, layout.Columns, row, column,
-                ActiveSheet.DataArea.Find(row, column)?.RowSpan ?? 1, ActiveSheet.DataArea.Find(row, column)?.ColumnSpan ?? 1) : Rectangle.Empty;
+        private Rectangle CellBounds(int row, int column)
+        {
+            var layout = Layout();
+            var d = ActiveSheet.DataArea.Find(row, column);
+            return layout.Bounds(layout.Rows, layout.Columns, row, column, d?.RowSpan ?? 1, d?.ColumnSpan ?? 1);
+        }
 
         #endregion
 
