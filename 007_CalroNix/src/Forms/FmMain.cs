@@ -458,7 +458,7 @@ namespace CalroNix.Forms
         /// </summary>
         private void 金網ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            using FmWiremesh frm = new(ECounterType.WireMesh);
+            using FmWiremesh frm = new(ECounterType.覆式落石防護網工);
             frm.MainForm = this; //フォームに値を渡す
             frm.Mode = EfmMode.編集;
             frm.Project = Project; //フォームに値を渡す
@@ -472,7 +472,7 @@ namespace CalroNix.Forms
         private void 金網ポケット用ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //ポケットタイプの場合、AdjoiningSpanの入力がある
-            using FmWiremesh frm = new(ECounterType.WireMeshPocket);
+            using FmWiremesh frm = new(ECounterType.ポケット式防護網);
             frm.MainForm = this; //フォームに値を渡す
             frm.Mode = EfmMode.編集;
             frm.Project = Project; //フォームに値を渡す

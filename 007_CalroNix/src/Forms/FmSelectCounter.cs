@@ -48,11 +48,11 @@ namespace CalroNix.Forms {
 
         private void buttonOk_Click(object sender, EventArgs e)
         {
-            if( this.CounterType == ECounterType.WIRE )
+            if( this.CounterType == ECounterType.掛工アンカ )
             {
-                if (radioAnchor.Checked) this.CounterType = ECounterType.WIRE;
-                else if (radioRock.Checked) this.CounterType = ECounterType.ROCK;
-                else this.CounterType = ECounterType.WIRE;  // Default.
+                if (radioAnchor.Checked) this.CounterType = ECounterType.掛工アンカ;
+                else if (radioRock.Checked) this.CounterType = ECounterType.掛工ボルト;
+                else this.CounterType = ECounterType.掛工アンカ;  // Default.
             }
 
             this.DialogResult = DialogResult.OK;
@@ -60,7 +60,7 @@ namespace CalroNix.Forms {
 
         private void UpdateForm()
         {
-            buttonOk.Enabled = (CounterType != ECounterType.NONE);
+            buttonOk.Enabled = (CounterType != ECounterType.未設定);
             pictureBoxWireA.Invalidate();
             pictureBoxCover.Invalidate();
             pictureBoxRope.Invalidate();
@@ -74,7 +74,7 @@ namespace CalroNix.Forms {
 
         private void pictureBoxPocket_Paint(object sender, PaintEventArgs e)
         {
-            if (this.CounterType != ECounterType.POCKET) return;
+            if (this.CounterType != ECounterType.ポケット式防護網) return;
             using (Pen pen = new Pen(Color.FromArgb(255, 251, 1), 5.0f))
             {
                 e.Graphics.DrawRectangle(pen, 2, 2, pictureBoxPocket.Width - 7, pictureBoxPocket.Height - 7);
@@ -83,7 +83,7 @@ namespace CalroNix.Forms {
 
         private void pictureBoxPocket_Click(object sender, EventArgs e)
         {
-            this.CounterType = ECounterType.POCKET;
+            this.CounterType = ECounterType.ポケット式防護網;
             string url = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
               "Resource", "対策工説明", "ポケット式", "index.html");
             webView.Source = new Uri(url);
@@ -92,13 +92,13 @@ namespace CalroNix.Forms {
 
         private void pictureBoxPocket_DoubleClick(object sender, EventArgs e)
         {
-            this.CounterType = ECounterType.POCKET;
+            this.CounterType = ECounterType.ポケット式防護網;
             this.DialogResult = DialogResult.OK;
         }
 
         private void pictureBoxFenceA_Paint(object sender, PaintEventArgs e)
         {
-            if (this.CounterType != ECounterType.FENCE) return;
+            if (this.CounterType != ECounterType.落石防護柵土中) return;
             using (Pen pen = new Pen(Color.FromArgb(255, 251, 1), 5.0f))
             {
                 e.Graphics.DrawRectangle(pen, 2, 2, pictureBoxFenceA.Width - 7, pictureBoxFenceA.Height - 7);
@@ -107,7 +107,7 @@ namespace CalroNix.Forms {
 
         private void pictureBoxFenceA_Click(object sender, EventArgs e)
         {
-            this.CounterType = ECounterType.FENCE;
+            this.CounterType = ECounterType.落石防護柵土中;
             string url = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
               "Resource", "対策工説明", "土中基礎", "index.html");
             webView.Source = new Uri(url);
@@ -116,13 +116,13 @@ namespace CalroNix.Forms {
 
         private void pictureBoxFenceA_DoubleClick(object sender, EventArgs e)
         {
-            this.CounterType = ECounterType.FENCE;
+            this.CounterType = ECounterType.落石防護柵土中;
             this.DialogResult = DialogResult.OK;
         }
 
         private void pictureBoxWireA_Paint(object sender, PaintEventArgs e)
         {
-            if (this.CounterType != ECounterType.WIRE) return;
+            if (this.CounterType != ECounterType.掛工アンカ) return;
             using (Pen pen = new Pen(Color.FromArgb(255, 251, 1), 5.0f))
             {
                 e.Graphics.DrawRectangle(pen, 2, 2, pictureBoxWireA.Width - 7, pictureBoxWireA.Height - 7);
@@ -131,7 +131,7 @@ namespace CalroNix.Forms {
 
         private void pictureBoxWireA_Click(object sender, EventArgs e)
         {
-            this.CounterType = ECounterType.WIRE;
+            this.CounterType = ECounterType.掛工アンカ;
             string url = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
               "Resource", "対策工説明", "ワイヤロープ", "index.html");
             webView.Source = new Uri(url);
@@ -150,15 +150,15 @@ namespace CalroNix.Forms {
 
         private void pictureBoxWireA_DoubleClick(object sender, EventArgs e)
         {
-            if (radioAnchor.Checked) this.CounterType = ECounterType.WIRE;
-            else if (radioRock.Checked) this.CounterType = ECounterType.ROCK;
-            else this.CounterType = ECounterType.WIRE;  // Default.
+            if (radioAnchor.Checked) this.CounterType = ECounterType.掛工アンカ;
+            else if (radioRock.Checked) this.CounterType = ECounterType.掛工ボルト;
+            else this.CounterType = ECounterType.掛工アンカ;  // Default.
             this.DialogResult = DialogResult.OK;
         }
 
         private void pictureBoxRope_Paint(object sender, PaintEventArgs e)
         {
-            if (this.CounterType != ECounterType.FALL) return;
+            if (this.CounterType != ECounterType.ロープ伏工) return;
             using (Pen pen = new Pen(Color.FromArgb(255, 251, 1), 5.0f))
             {
                 e.Graphics.DrawRectangle(pen, 2, 2, pictureBoxRope.Width - 7, pictureBoxRope.Height - 7);
@@ -167,7 +167,7 @@ namespace CalroNix.Forms {
 
         private void pictureBoxRope_Click(object sender, EventArgs e)
         {
-            this.CounterType = ECounterType.FALL;
+            this.CounterType = ECounterType.ロープ伏工;
             string url = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
               "Resource", "対策工説明", "ロープ伏工", "index.html");
             webView.Source = new Uri(url);
@@ -176,14 +176,14 @@ namespace CalroNix.Forms {
 
         private void pictureBoxRope_DoubleClick(object sender, EventArgs e)
         {
-            this.CounterType = ECounterType.FALL;
+            this.CounterType = ECounterType.ロープ伏工;
             this.DialogResult = DialogResult.OK;
         }
 
 
         private void pictureBoxCover_Paint(object sender, PaintEventArgs e)
         {
-            if (this.CounterType != ECounterType.COVER) return;
+            if (this.CounterType != ECounterType.覆式落石防護網工) return;
             using (Pen pen = new Pen(Color.FromArgb(255, 251, 1), 5.0f))
             {
                 e.Graphics.DrawRectangle(pen, 2, 2, pictureBoxCover.Width - 7, pictureBoxCover.Height - 7);
@@ -192,7 +192,7 @@ namespace CalroNix.Forms {
 
         private void pictureBoxCover_Click(object sender, EventArgs e)
         {
-            this.CounterType = ECounterType.COVER;
+            this.CounterType = ECounterType.覆式落石防護網工;
             string url = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
               "Resource", "対策工説明", "覆式防護網", "index.html");
             webView.Source = new Uri(url);
@@ -201,13 +201,13 @@ namespace CalroNix.Forms {
 
         private void pictureBoxCover_DoubleClick(object sender, EventArgs e)
         {
-            this.CounterType = ECounterType.COVER;
+            this.CounterType = ECounterType.覆式落石防護網工;
             this.DialogResult = DialogResult.OK;
         }
 
         private void pictureBoxRemove_Paint(object sender, PaintEventArgs e)
         {
-            if (this.CounterType != ECounterType.REMOVE) return;
+            if (this.CounterType != ECounterType.除去工) return;
             using (Pen pen = new Pen(Color.FromArgb(255, 251, 1), 5.0f))
             {
                 e.Graphics.DrawRectangle(pen, 2, 2, pictureBoxRemove.Width - 7, pictureBoxRemove.Height - 7);
@@ -216,7 +216,7 @@ namespace CalroNix.Forms {
 
         private void pictureBoxRemove_Click(object sender, EventArgs e)
         {
-            this.CounterType = ECounterType.REMOVE;
+            this.CounterType = ECounterType.除去工;
             string url = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
               "Resource", "対策工説明", "除去工", "index.html");
             webView.Source = new Uri(url);
@@ -225,13 +225,13 @@ namespace CalroNix.Forms {
 
         private void pictureBoxRemove_DoubleClick(object sender, EventArgs e)
         {
-            this.CounterType = ECounterType.REMOVE;
+            this.CounterType = ECounterType.除去工;
             this.DialogResult = DialogResult.OK;
         }
 
         private void pictureBoxPwall_Paint(object sender, PaintEventArgs e)
         {
-            if (this.CounterType != ECounterType.PWALL) return;
+            if (this.CounterType != ECounterType.落石防護擁壁) return;
             using (Pen pen = new Pen(Color.FromArgb(255, 251, 1), 5.0f))
             {
                 e.Graphics.DrawRectangle(pen, 2, 2, pictureBoxRemove.Width - 7, pictureBoxRemove.Height - 7);
@@ -240,7 +240,7 @@ namespace CalroNix.Forms {
 
         private void pictureBoxPwall_Click(object sender, EventArgs e)
         {
-            CounterType = ECounterType.PWALL;
+            CounterType = ECounterType.落石防護擁壁;
             string url = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
               "Resource", "対策工説明", "防護壁工", "index.html");
             webView.Source = new Uri(url);
@@ -249,13 +249,13 @@ namespace CalroNix.Forms {
 
         private void pictureBoxPwall_DoubleClick(object sender, EventArgs e)
         {
-            CounterType = ECounterType.PWALL;
+            CounterType = ECounterType.落石防護擁壁;
             this.DialogResult = DialogResult.OK;
         }
 
         private void pictureBoxFwall_Paint(object sender, PaintEventArgs e)
         {
-            if (this.CounterType != ECounterType.FWALL) return;
+            if (this.CounterType != ECounterType.落石防護柵擁壁) return;
             using (Pen pen = new Pen(Color.FromArgb(255, 251, 1), 5.0f))
             {
                 e.Graphics.DrawRectangle(pen, 2, 2, pictureBoxFwall.Width - 7, pictureBoxFwall.Height - 7);
@@ -264,7 +264,7 @@ namespace CalroNix.Forms {
 
         private void pictureBoxFwall_Click(object sender, EventArgs e)
         {
-            CounterType = ECounterType.FWALL;
+            CounterType = ECounterType.落石防護柵擁壁;
             string url = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
               "Resource", "対策工説明", "擁壁基礎", "index.html");
             webView.Source = new Uri(url);
@@ -273,13 +273,13 @@ namespace CalroNix.Forms {
 
         private void pictureBoxFwall_DoubleClick(object sender, EventArgs e)
         {
-            CounterType = ECounterType.FWALL;
+            CounterType = ECounterType.落石防護柵擁壁;
             this.DialogResult = DialogResult.OK;
         }
 
         private void pictureBoxSpecial_Paint(object sender, PaintEventArgs e)
         {
-            if (this.CounterType != ECounterType.SPECIAL) return;
+            if (this.CounterType != ECounterType.特殊工法) return;
             using (Pen pen = new Pen(Color.FromArgb(255, 251, 1), 5.0f))
             {
                 e.Graphics.DrawRectangle(pen, 2, 2, pictureBoxSpecial.Width - 7, pictureBoxSpecial.Height - 7);
@@ -288,7 +288,7 @@ namespace CalroNix.Forms {
 
         private void pictureBoxSpecial_Click(object sender, EventArgs e)
         {
-            CounterType = ECounterType.SPECIAL;
+            CounterType = ECounterType.特殊工法;
             string url = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
                 "Resource", "対策工説明", "特殊工法", "index.html");
             webView.Source = new Uri(url);
@@ -297,7 +297,7 @@ namespace CalroNix.Forms {
 
         private void pictureBoxSpecial_DoubleClick(object sender, EventArgs e)
         {
-            CounterType = ECounterType.SPECIAL;
+            CounterType = ECounterType.特殊工法;
             this.DialogResult = DialogResult.OK;
         }
     }

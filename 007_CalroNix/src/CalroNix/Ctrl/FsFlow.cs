@@ -51,7 +51,7 @@ public class FsFlow : Symerix.Ui.Flow
 	{
 		switch (type)
 		{
-		case ECounterType.ワイヤアンカ工:
+		case ECounterType.掛工アンカ:
 			switch (order)
 			{
 			case EFlowOrdar.対策工一覧:
@@ -77,7 +77,7 @@ public class FsFlow : Symerix.Ui.Flow
 					return ECommand.対策工一覧;
 				}
 			}
-		case ECounterType.ワイヤ工:
+		case ECounterType.掛工ボルト:
 			switch (order)
 			{
 			case EFlowOrdar.対策工一覧:
@@ -103,7 +103,7 @@ public class FsFlow : Symerix.Ui.Flow
 					return ECommand.対策工一覧;
 				}
 			}
-		case ECounterType.伏工:
+		case ECounterType.ロープ伏工:
 			switch (order)
 			{
 			case EFlowOrdar.対策工一覧:
@@ -128,7 +128,7 @@ public class FsFlow : Symerix.Ui.Flow
 					return ECommand.対策工一覧;
 				}
 			}
-		case ECounterType.覆式工:
+		case ECounterType.覆式落石防護網工:
 			switch (order)
 			{
 			case EFlowOrdar.対策工一覧:
@@ -179,7 +179,7 @@ public class FsFlow : Symerix.Ui.Flow
 					return ECommand.対策工一覧;
 				}
 			}
-		case ECounterType.ポケット工:
+		case ECounterType.ポケット式防護網:
 			switch (order)
 			{
 			case EFlowOrdar.対策工一覧:
@@ -207,7 +207,7 @@ public class FsFlow : Symerix.Ui.Flow
 					return ECommand.対策工一覧;
 				}
 			}
-		case ECounterType.シェッド工:
+		case ECounterType.落石防護擁壁:
 			switch (order)
 			{
 			case EFlowOrdar.対策工一覧:
@@ -233,7 +233,7 @@ public class FsFlow : Symerix.Ui.Flow
 					return ECommand.対策工一覧;
 				}
 			}
-		case ECounterType.防護柵擁壁工:
+		case ECounterType.落石防護柵擁壁:
 			switch (order)
 			{
 			case EFlowOrdar.対策工一覧:
@@ -261,7 +261,7 @@ public class FsFlow : Symerix.Ui.Flow
 					return ECommand.対策工一覧;
 				}
 			}
-		case ECounterType.土中工:
+		case ECounterType.落石防護柵土中:
 			switch (order)
 			{
 			case EFlowOrdar.対策工一覧:
@@ -288,7 +288,7 @@ public class FsFlow : Symerix.Ui.Flow
 					return ECommand.対策工一覧;
 				}
 			}
-		case ECounterType.特殊工:
+		case ECounterType.特殊工法:
 			switch (order)
 			{
 			case EFlowOrdar.対策工一覧:
@@ -313,8 +313,8 @@ public class FsFlow : Symerix.Ui.Flow
 					return ECommand.対策工一覧;
 				}
 			}
-		case ECounterType.Non:
-		case ECounterType.現場:
+		case ECounterType.未設定:
+		case ECounterType.無視:
 		default:
 			return ECommand.対策工一覧;
 		}
@@ -536,27 +536,27 @@ public class FsFlow : Symerix.Ui.Flow
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(10)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(9)).Visible = true;
 				break;
-			case ECounterType.ワイヤ工:
+			case ECounterType.掛工ボルト:
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(11)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(12)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(13)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(14)).Visible = true;
 				break;
-			case ECounterType.ワイヤアンカ工:
+			case ECounterType.掛工アンカ:
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(15)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(16)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(17)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(19)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(18)).Visible = true;
 				break;
-			case ECounterType.覆式工:
+			case ECounterType.覆式落石防護網工:
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(20)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(21)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(22)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(23)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(24)).Visible = true;
 				break;
-			case ECounterType.ポケット工:
+			case ECounterType.ポケット式防護網:
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(25)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(26)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(27)).Visible = true;
@@ -564,13 +564,13 @@ public class FsFlow : Symerix.Ui.Flow
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(29)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(30)).Visible = true;
 				break;
-			case ECounterType.シェッド工:
+			case ECounterType.落石防護擁壁:
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(31)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(32)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(33)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(34)).Visible = true;
 				break;
-			case ECounterType.防護柵擁壁工:
+			case ECounterType.落石防護柵擁壁:
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(35)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(36)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(37)).Visible = true;
@@ -578,19 +578,19 @@ public class FsFlow : Symerix.Ui.Flow
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(39)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(40)).Visible = true;
 				break;
-			case ECounterType.土中工:
+			case ECounterType.落石防護柵土中:
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(41)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(42)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(43)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(44)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(45)).Visible = true;
 				break;
-			case ECounterType.伏工:
+			case ECounterType.ロープ伏工:
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(57)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(58)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(59)).Visible = true;
 				break;
-			case ECounterType.特殊工:
+			case ECounterType.特殊工法:
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(46)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(47)).Visible = true;
 				((Symerix.Ui.Area)stage.ChildGetByCommandId(48)).Visible = true;

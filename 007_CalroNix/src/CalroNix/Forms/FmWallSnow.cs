@@ -128,10 +128,10 @@ namespace CalroNix.Forms
                 switch (m_counter.Type)
                 {
                     // 上下段
-                    case ECounterType.擁壁上段:
+                    case ECounterType.落石防護擁壁:
                         return ((ModelPwall)m_counter).Wall;
                     // フェンス
-                    case ECounterType.防護柵:
+                    case ECounterType.落石防護柵擁壁:
                         return ((ModelFwall)m_counter).Wall;
                 }
                 throw new NotSupportedException();
@@ -144,10 +144,10 @@ namespace CalroNix.Forms
                 switch (m_counter.Type)
                 {
                     // 上下段
-                    case ECounterType.擁壁上段:
+                    case ECounterType.落石防護擁壁:
                         return default;
                     // フェンス
-                    case ECounterType.防護柵:
+                    case ECounterType.落石防護柵擁壁:
                         return ((ModelFwall)m_counter).Fence;
                 }
                 throw new NotSupportedException();
@@ -164,8 +164,8 @@ namespace CalroNix.Forms
 
             switch (counter.Type)
             {
-                case ECounterType.擁壁上段: backupWall = ((ModelPwall)m_counter).Wall.Clone(counter); backupFence = default; break;
-                case ECounterType.防護柵: backupWall = ((ModelFwall)m_counter).Wall.Clone(counter); backupFence = ((ModelFwall)m_counter).Fence.Clone(counter); break;
+                case ECounterType.落石防護擁壁: backupWall = ((ModelPwall)m_counter).Wall.Clone(counter); backupFence = default; break;
+                case ECounterType.落石防護柵擁壁: backupWall = ((ModelFwall)m_counter).Wall.Clone(counter); backupFence = ((ModelFwall)m_counter).Fence.Clone(counter); break;
                 default: throw new NotSupportedException();
             }
             // 1.sss　Spread
@@ -180,8 +180,8 @@ namespace CalroNix.Forms
             SpreadS.Width = 389;
             switch (m_counter.Type)
             {
-                case ECounterType.擁壁上段: SpreadS.Height = 127; break;
-                case ECounterType.防護柵: SpreadS.Height = 253; break;
+                case ECounterType.落石防護擁壁: SpreadS.Height = 127; break;
+                case ECounterType.落石防護柵擁壁: SpreadS.Height = 253; break;
             }
             SpreadS.AutoClipboard = true;
             SheetS.SelectionPolicy = SelectionPolicy.Range;
@@ -220,21 +220,21 @@ namespace CalroNix.Forms
 
             switch (m_counter.Type)
             {
-                case ECounterType.擁壁上段:
+                case ECounterType.落石防護擁壁:
                     ClientSize = new Size(410, ClientSize.Height);
                     break;
-                case ECounterType.防護柵:
+                case ECounterType.落石防護柵擁壁:
                     ClientSize = new Size(792, ClientSize.Height);
                     break;
             }
 
             switch (m_counter.Type)
             {
-                case ECounterType.擁壁上段:
+                case ECounterType.落石防護擁壁:
                     groupBox1.Location = new Point(12, 150);
                     ClientSize = new Size(ClientSize.Width, ClientSize.Height - 160);
                     break;
-                case ECounterType.防護柵:
+                case ECounterType.落石防護柵擁壁:
                     groupBox1.Location = new Point(12, 308);
                     ClientSize = new Size(ClientSize.Width, ClientSize.Height );
                     break;
@@ -268,8 +268,8 @@ namespace CalroNix.Forms
         {
             switch (m_counter.Type)
             {
-                case ECounterType.擁壁上段: ((ModelPwall)m_counter).Wall = backupWall.Clone(m_counter); break;
-                case ECounterType.防護柵: ((ModelFwall)m_counter).Wall = backupWall.Clone(m_counter); ((ModelFwall)m_counter).Fence = backupFence.Clone(m_counter); break;
+                case ECounterType.落石防護擁壁: ((ModelPwall)m_counter).Wall = backupWall.Clone(m_counter); break;
+                case ECounterType.落石防護柵擁壁: ((ModelFwall)m_counter).Wall = backupWall.Clone(m_counter); ((ModelFwall)m_counter).Fence = backupFence.Clone(m_counter); break;
                 default: throw new NotSupportedException();
             }
             DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -357,8 +357,8 @@ namespace CalroNix.Forms
                         string path = string.Empty;
                         switch (m_counter.Type)
                         {
-                            case ECounterType.擁壁上段: path = "積雪深擁壁.png"; break;
-                            case ECounterType.防護柵: path = "積雪深柵.png"; break;
+                            case ECounterType.落石防護擁壁: path = "積雪深擁壁.png"; break;
+                            case ECounterType.落石防護柵擁壁: path = "積雪深柵.png"; break;
                         }
                         using (FmPicture fmpic = new FmPicture("設計積雪深", path, 250, 250))
                         {
@@ -606,7 +606,7 @@ namespace CalroNix.Forms
             sheet.Cells[Sクリープ係数, c].Value = PmWall.K.ToSpread(Wall.K);
             sheet.Cells[S粘性ポアソン比, c].Value = PmWall.νc.ToSpread(Wall.νc);
 
-            if (m_counter.Type == ECounterType.防護柵)
+            if (m_counter.Type == ECounterType.落石防護柵擁壁)
             {
                 sheet.Cells[S基礎天端上積雪深, c].Value = PmFwall.Hs_d.ToSpread(((ModelFwall)m_counter).Hs_d);
                 sheet.Cells[S上弦材上積雪高, c].Value = PmFwall.h2_d.ToSpread(((ModelFwall)m_counter).h2_d);
@@ -621,7 +621,7 @@ namespace CalroNix.Forms
             }
 
 
-            if (m_counter.Type == ECounterType.防護柵 && Fence.Flg積雪柵かぶり検討)
+            if (m_counter.Type == ECounterType.落石防護柵擁壁 && Fence.Flg積雪柵かぶり検討)
             {
                 UiUtil.SetCellStat(SheetS.Cells[S鋼材許容引張応力度, 3], EcellStat.Input);
                 UiUtil.SetCellStat(SheetS.Cells[S天端からの作用位置, 3], EcellStat.Input);
@@ -632,7 +632,7 @@ namespace CalroNix.Forms
                 UiUtil.SetCellStat(SheetS.Cells[S天端からの作用位置, 3], EcellStat.Disuse);
 
             }
-            if (m_counter.Type == ECounterType.防護柵 && Fence.Flg積雪防護柵検討)
+            if (m_counter.Type == ECounterType.落石防護柵擁壁 && Fence.Flg積雪防護柵検討)
             {
                 UiUtil.SetCellStat(SheetS.Cells[S上弦材断面係数, 3], EcellStat.Input);
                 UiUtil.SetCellStat(SheetS.Cells[Sワイヤ本数, 3], EcellStat.Input);
@@ -652,7 +652,7 @@ namespace CalroNix.Forms
             Wall.γs = PmWall.γs.FromSpread(sheet.Cells[S雪単位体積重量, c].Value);
             Wall.K = PmWall.K.FromSpread(sheet.Cells[Sクリープ係数, c].Value);
 
-            if (m_counter.Type == ECounterType.防護柵)
+            if (m_counter.Type == ECounterType.落石防護柵擁壁)
             {
                 ((ModelFwall)m_counter).Fence.z = PmFence.z.FromSpread(sheet.Cells[S上弦材断面係数, c].Value);
                 ((ModelFwall)m_counter).Fence.n = PmFence.n.FromSpread(sheet.Cells[Sワイヤ本数, c].Value);
@@ -808,14 +808,14 @@ namespace CalroNix.Forms
             switch (m_counter.Type)
             {
                 // 上下段
-                case ECounterType.擁壁上段:
+                case ECounterType.落石防護擁壁:
                     SpreadF.Enabled = false;
                     SpreadK.Enabled = false;
                     checkBox積雪防護柵.Enabled = false;
                     checkBox積雪時柵かぶり.Enabled = false;
                     break;
                 // フェンス
-                case ECounterType.防護柵:
+                case ECounterType.落石防護柵擁壁:
                     {
                         double hs_d = Fence.Hs_d;
                         bool enabled = VmD.IsNull(hs_d) || (VmD.IsNotNull(hs_d) && hs_d > 0.0d);
@@ -976,11 +976,11 @@ namespace CalroNix.Forms
             UiUtil.SetCellStat(sheet.Cells[S粘性ポアソン比, S値], EcellStat.LockFocus);
             switch (m_counter.Type)
             {
-                case ECounterType.擁壁上段:
+                case ECounterType.落石防護擁壁:
                     UiUtil.SetCellStat(sheet.Cells[S基礎天端上積雪深, S値], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Cells[S上弦材上積雪高, S値], EcellStat.Disuse);
                     break;
-                case ECounterType.防護柵:
+                case ECounterType.落石防護柵擁壁:
                     UiUtil.SetCellStat(sheet.Cells[S基礎天端上積雪深, S値], EcellStat.LockFocus);
                     UiUtil.SetCellStat(sheet.Cells[S上弦材上積雪高, S値], EcellStat.LockFocus);
                     break;

@@ -101,7 +101,7 @@ namespace CalroNix.Forms
 
             switch (CounterType)
             {
-                case ECounterType.覆式防護網:
+                case ECounterType.覆式落石防護網工:
                     m_datas = (WiremeshAry)Project.WiremeshCover.Clone();
                     Text = Mode != EfmMode.編集 ? "金網選択(覆式用)" : "金網編集(覆式用)";
                     break;
@@ -127,7 +127,7 @@ namespace CalroNix.Forms
                     Spread.FocusRenderer = new SpreadForcusCustom(EspForcus.None);
                     switch (CounterType)
                     {
-                        case ECounterType.覆式防護網:
+                        case ECounterType.覆式落石防護網工:
                             Sheet.ActiveRowIndex = Project.WiremeshCover.NameToIndex(SelectedName);
                             break;
                         case ECounterType.ポケット式防護網:
@@ -178,7 +178,7 @@ namespace CalroNix.Forms
                     UiToData();
                     switch (CounterType)
                     {
-                        case ECounterType.覆式防護網:
+                        case ECounterType.覆式落石防護網工:
                             Project.WiremeshCover = (WiremeshAry)m_datas.Clone();
                             break;
                         case ECounterType.ポケット式防護網:
@@ -191,7 +191,7 @@ namespace CalroNix.Forms
                     SelectedIndex = Sheet.ActiveRow.Index;
                     switch (CounterType)
                     {
-                        case ECounterType.覆式防護網:
+                        case ECounterType.覆式落石防護網工:
                             SelectedName = Project.WiremeshCover[SelectedIndex].Name;
                             break;
                         case ECounterType.ポケット式防護網:
@@ -261,7 +261,7 @@ namespace CalroNix.Forms
             m_datas = new WiremeshAry();
             switch (CounterType)
             {
-                case ECounterType.覆式防護網:
+                case ECounterType.覆式落石防護網工:
                     m_datas.SetDefaultCover();
                     break;
                 case ECounterType.ポケット式防護網:
@@ -345,7 +345,7 @@ namespace CalroNix.Forms
             {
                 switch (CounterType)
                 {
-                    case ECounterType.覆式防護網:
+                    case ECounterType.覆式落石防護網工:
                         return 標準品数_覆式;
 
                     case ECounterType.ポケット式防護網:

@@ -233,7 +233,7 @@ namespace CalroNix.Pages
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    if (frm.CounterType == ECounterType.RopesKake)
+                    if (frm.CounterType == ECounterType.掛工ボルト)
                     {
                         MessageBox.Show("ワイヤロープ掛工(ロックボルト)を選択しました。\n実際の施工では落石用アンカーを用いる事がほとんどです。\n工法選択画面の工法説明をご参照ください。", "情報", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     }
@@ -587,7 +587,7 @@ namespace CalroNix.Pages
             if (c == null) { return; }
 
             Counter CAll = c.Counters[0];
-            List<Counter> CCans = c.GetCounters(ECounterType.Cannabalize);
+            List<Counter> CCans = c.GetCounters(ECounterType.除去工);
             Counter CActive = Project.ActiveCounter;
             if (CActive == null)
             {
@@ -603,7 +603,7 @@ namespace CalroNix.Pages
                 {
                     flgClear = false;
                 }
-                if (CActive.Type != ECounterType.Cannabalize)
+                if (CActive.Type != ECounterType.除去工)
                 {
                     if (flgClear)
                     {
@@ -714,7 +714,7 @@ namespace CalroNix.Pages
             SetedStone(c.Counters);
 
             Counter counter = Project.ActiveCounter;
-            if ((counter != null) && (counter.Type != ECounterType.ApronBarrier))
+            if ((counter != null) && (counter.Type != ECounterType.無視))
             {
                 string addstr = Project.ActiveCase.Counters.SelectedIndex.ToString() + "." + counter.TypeNameShortWithComment(8);
                 btnCheck.Text = "　  岩塊選択操作 → " + addstr;
@@ -934,7 +934,7 @@ namespace CalroNix.Pages
                     cell = SheetS.Cells[i, S道路面];
                     cell.BackColor = colorMch;
                     cell = SheetS.Cells[i, S落石];
-                    if (counter.Type == ECounterType.RopesHikae || counter.Type == ECounterType.RopesFuse || counter.Type == ECounterType.PocketNet)
+                    if (counter.Type == ECounterType.覆式落石防護網工 || counter.Type == ECounterType.ロープ伏工 || counter.Type == ECounterType.ポケット式防護網)
                     {
                         if (counter.StoneIds.IsTaget(stoneId))
                         {
@@ -1076,8 +1076,8 @@ namespace CalroNix.Pages
             //ガイドストリングを表示しない工種
             switch (counter.Type)
             {
-                case ECounterType.Monitoring:
-                case ECounterType.ApronBarrier:
+                case ECounterType.未設定:
+                case ECounterType.無視:
                     return false;
             }
             return true;
@@ -1236,7 +1236,7 @@ namespace CalroNix.Pages
             {
                 cell.BackColor = AppConst.ColorCellBackSelect;
             }
-            if (counter.Type == ECounterType.FuseTrp)
+            if (counter.Type == ECounterType.ロープ伏工)
             {
                 if (m_flgWarningFusetsk)
                 {
@@ -1456,7 +1456,7 @@ namespace CalroNix.Pages
 
             if (counter != null)
             {
-                if ((counter.Type == ECounterType.RopesHikae || counter.Type == ECounterType.RopesFuse || counter.Type == ECounterType.PocketNet)
+                if ((counter.Type == ECounterType.覆式落石防護網工 || counter.Type == ECounterType.ロープ伏工 || counter.Type == ECounterType.ポケット式防護網)
                     && counter.StoneIds.IsTaget(stoneId))
                 {
                     StoneEnergy se = counter.StoneEnergys.GetByStoneId(stoneId);

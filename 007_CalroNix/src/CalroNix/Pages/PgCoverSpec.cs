@@ -195,7 +195,7 @@ namespace CalroNix.Pages {
                         btnStd_Click(null, null);
                         return;
                     }
-                    using (var dlg = new FmWiremesh(ECounterType.Cover)) {
+                    using (var dlg = new FmWiremesh(ECounterType.覆式落石防護網工)) {
                         dlg.Mode = EfmMode.選択;
                         dlg.Project = Project;
                         dlg.SelectedName = m_cover.WiremeshName!;

@@ -90,10 +90,10 @@ namespace CalroNix.Pages
 				m_counter = Project.ActiveCounter;
 				switch (m_counter.Type)
 				{
-					case ECounterType.Pocket:
+					case ECounterType.ポケット式防護網:
 						chkBoxPocketβ.Visible = true;
 						break;
-					case ECounterType.PWall:
+					case ECounterType.落石防護擁壁:
 						m_flgPwall = true;
 						break;
 				}
@@ -210,16 +210,16 @@ namespace CalroNix.Pages
 					Counter counter = Project.ActiveCounter;
 					switch (counter.Type)
 					{
-					case ECounterType.Pocket:
+					case ECounterType.ポケット式防護網:
 						new WordStone(docx).岩塊エネルギ計算書ポケット(stone, counter);
 						break;
-					case ECounterType.Pole:
+					case ECounterType.落石防護柵擁壁:
 						new WordStone(docx).岩塊エネルギ計算書(stone, counter);
 						break;
-					case ECounterType.Old3:
+					case ECounterType.落石防護柵土中:
 						new WordStone(docx).岩塊エネルギ計算書(stone, counter);
 						break;
-					case ECounterType.Other:
+					case ECounterType.特殊工法:
 						new WordStone(docx).岩塊エネルギ計算書(stone, counter);
 						break;
 					}
@@ -241,28 +241,28 @@ namespace CalroNix.Pages
 
 			switch (Project.ActiveCounter.Type)
 			{
-			case ECounterType.Pocket:
+			case ECounterType.ポケット式防護網:
 				page.AddH(4, "衝突位置標高(ポケット式落石防護網工)");
 				page.P = "落石が金網に衝突すると想定される標高を記入します。";
 				page.AddImage(Path.Combine(AppConst.AppResourceDir, "Pocket標高.svg"), "");
 
 				break;
-			case ECounterType.Pole:
+			case ECounterType.落石防護柵擁壁:
 				page.AddH(4, "施設標高(落石防護柵工 擁壁基礎)");
 				page.P = "道路面の標高を記入します。";
 				page.AddImage(Path.Combine(AppConst.AppResourceDir, "擁壁標高.svg"), "");
 				break;
-			case ECounterType.PWall:
+			case ECounterType.落石防護擁壁:
 				page.AddH(4, "施設標高(落石防護擁壁工)");
 				page.P = "道路面の標高を記入します。";
 				page.AddImage(Path.Combine(AppConst.AppResourceDir, "擁壁標高.svg"), "");
 				break;
-			case ECounterType.Old3:
+			case ECounterType.落石防護柵土中:
 				page.AddH(4, "施設標高(落石防護柵工 各種基礎)");
 				page.P = "道路面の標高を記入します。";
 				page.AddImage(Path.Combine(AppConst.AppResourceDir, "土中標高.svg"), "");
 				break;
-			case ECounterType.Other:
+			case ECounterType.特殊工法:
 				page.AddH(4, "施設標高(特殊工法)");
 				page.P = "落石時、施設への衝突が予想される標高を入力します。";
 				break;
@@ -659,7 +659,7 @@ namespace CalroNix.Pages
 		private void chkBoxPocketβ_CheckedChanged(object sender, EventArgs e)
 		{
 			if (m_counter is null) { return; }
-			if (m_counter.Type != ECounterType.Pocket) { return; }
+			if (m_counter.Type != ECounterType.ポケット式防護網) { return; }
 			if (m_flgDataToUi) { return; }
 
 
@@ -758,7 +758,7 @@ namespace CalroNix.Pages
 				counter.FlgEnergyReductionByCollidion = (bool)cell.Value;
 			}
 
-			if (m_counter.Type == ECounterType.Pocket)
+			if (m_counter.Type == ECounterType.ポケット式防護網)
 			{
 				CtPocket.ModelPocket model = (CtPocket.ModelPocket)m_counter;
 				model.Flgβ = chkBoxPocketβ.Checked;
@@ -787,14 +787,14 @@ namespace CalroNix.Pages
 			cell = SheetC.Cells[0, C回転エネルギ];
 			switch (m_counter.Type)
 			{
-				case ECounterType.Pocket:
+				case ECounterType.ポケット式防護網:
                     if (((CtPocket.ModelPocket)m_counter).Flgβ)
                         UiUtil.SetCellStat(cell, EcellStat.Input);
                     else
                         UiUtil.SetCellStat(cell, EcellStat.Disuse);
 
                     break;
-                case ECounterType.PWall:
+                case ECounterType.落石防護擁壁:
 					UiUtil.SetCellStat(cell, EcellStat.Disuse);
 					break;
 				default:
@@ -811,7 +811,7 @@ namespace CalroNix.Pages
 			UiUtil.SetCellStat(cell, m_flgPwall ? EcellStat.Disuse : EcellStat.Input);
 			cell.Value = counter.FlgEnergyReductionByCollidion;
 
-			if (m_counter.Type == ECounterType.Pocket)
+			if (m_counter.Type == ECounterType.ポケット式防護網)
 			{
                 CtPocket.ModelPocket model = (CtPocket.ModelPocket)m_counter; 
                 chkBoxPocketβ.Checked = model.Flgβ;

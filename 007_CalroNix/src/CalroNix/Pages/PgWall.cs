@@ -110,8 +110,8 @@ namespace CalroNix.Pages
 		{
 			get {
 				switch ( Ckind ) {
-				case ECounterType.Pw: return ((CtPwall.ModelPwall)m_counter).Wall;
-				case ECounterType.Fw: return ((CtFwall.ModelFwall)m_counter).Wall;
+				case ECounterType.落石防護擁壁: return ((CtPwall.ModelPwall)m_counter).Wall;
+				case ECounterType.落石防護柵擁壁: return ((CtFwall.ModelFwall)m_counter).Wall;
 				}
 				return null;
 			}
@@ -123,7 +123,7 @@ namespace CalroNix.Pages
 		private ModelFence Fence
 		{
 			get {
-				if ( Ckind == ECounterType.Fw ) {
+				if ( Ckind == ECounterType.落石防護柵擁壁 ) {
 					return ((CtFwall.ModelFwall)m_counter).Fence;
 				}
 				return null;
@@ -492,13 +492,13 @@ namespace CalroNix.Pages
 			using ( FmWallPressure frm = new FmWallPressure( Project, MainForm ) ) {
 				ModelWall backupWall = null;	// 退避
 				switch ( Ckind ) {
-				case ECounterType.Pw: backupWall = ((CtPwall.ModelPwall)m_counter).Wall.Clone( m_counter ); break;
-				case ECounterType.Fw: backupWall = ((CtFwall.ModelFwall)m_counter).Wall.Clone( m_counter ); break;
+				case ECounterType.落石防護擁壁: backupWall = ((CtPwall.ModelPwall)m_counter).Wall.Clone( m_counter ); break;
+				case ECounterType.落石防護柵擁壁: backupWall = ((CtFwall.ModelFwall)m_counter).Wall.Clone( m_counter ); break;
 				}
 				if ( frm.ShowDialog() != DialogResult.OK ) {
 					switch ( Ckind ) {
-					case ECounterType.Pw: ((CtPwall.ModelPwall)m_counter).Wall = backupWall.Clone( m_counter ); break;
-					case ECounterType.Fw: ((CtFwall.ModelFwall)m_counter).Wall = backupWall.Clone( m_counter ); break;
+					case ECounterType.落石防護擁壁: ((CtPwall.ModelPwall)m_counter).Wall = backupWall.Clone( m_counter ); break;
+					case ECounterType.落石防護柵擁壁: ((CtFwall.ModelFwall)m_counter).Wall = backupWall.Clone( m_counter ); break;
 					}
 				}
 				Wall.ClearTmp();
@@ -514,8 +514,8 @@ namespace CalroNix.Pages
 			using ( FmWallRockfall frm = new FmWallRockfall( Wall, Fence, m_counter ) ) {
 				if ( frm.ShowDialog() == DialogResult.OK ) {
 					switch ( Ckind ) {
-					case ECounterType.Pw: ((CtPwall.ModelPwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
-					case ECounterType.Fw: ((CtFwall.ModelFwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
+					case ECounterType.落石防護擁壁: ((CtPwall.ModelPwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
+					case ECounterType.落石防護柵擁壁: ((CtFwall.ModelFwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
 					}
 				}
 				Wall.ClearTmp();
@@ -531,8 +531,8 @@ namespace CalroNix.Pages
 			using ( FmWallEarthquake frm = new FmWallEarthquake( Wall, m_counter ) ) {
 				if ( frm.ShowDialog() == DialogResult.OK ) {
 					switch ( Ckind ) {
-					case ECounterType.Pw: ((CtPwall.ModelPwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
-					case ECounterType.Fw: ((CtFwall.ModelFwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
+					case ECounterType.落石防護擁壁: ((CtPwall.ModelPwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
+					case ECounterType.落石防護柵擁壁: ((CtFwall.ModelFwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
 					}
 				}
 				Wall.ClearTmp();
@@ -548,8 +548,8 @@ namespace CalroNix.Pages
 			using ( FmWallSnow frm = new FmWallSnow( m_counter, MainForm ) ) {
 				if ( frm.ShowDialog() == DialogResult.OK ) {
 					switch ( Ckind ) {
-					case ECounterType.Pw: ((CtPwall.ModelPwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
-					case ECounterType.Fw:
+					case ECounterType.落石防護擁壁: ((CtPwall.ModelPwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
+					case ECounterType.落石防護柵擁壁:
 						((CtFwall.ModelFwall)m_counter).Wall = frm.Wall.Clone( m_counter );
 						((CtFwall.ModelFwall)m_counter).Fence = frm.Fence.Clone( m_counter );
 						break;
@@ -568,8 +568,8 @@ namespace CalroNix.Pages
 			using ( FmWallPressureAdd frm = new FmWallPressureAdd( Wall, m_counter ) ) {
 				if ( frm.ShowDialog() == DialogResult.OK ) {
 					switch ( Ckind ) {
-					case ECounterType.Pw: ((CtPwall.ModelPwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
-					case ECounterType.Fw: ((CtFwall.ModelFwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
+					case ECounterType.落石防護擁壁: ((CtPwall.ModelPwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
+					case ECounterType.落石防護柵擁壁: ((CtFwall.ModelFwall)m_counter).Wall = frm.Wall.Clone( m_counter ); break;
 					}
 				}
 				Wall.ClearTmp();
@@ -586,8 +586,8 @@ namespace CalroNix.Pages
 				string path = MainForm.TempDir.NotLockedFilePath( "基礎検討", "docx" );
 				using ( Docx word = new Docx( path, WordBase.ElroRexSectionProp().Build() ) ) {
 					switch ( m_counter.Type ) {
-					case ECounterType.Pw: new CtPwall.WordPwall( word, (CtPwall.ModelPwall)m_counter ).基礎検討(); break;
-					case ECounterType.Fw: new CtFwall.WordFwall( word, (CtFwall.ModelFwall)m_counter ).基礎検討(); break;
+					case ECounterType.落石防護擁壁: new CtPwall.WordPwall( word, (CtPwall.ModelPwall)m_counter ).基礎検討(); break;
+					case ECounterType.落石防護柵擁壁: new CtFwall.WordFwall( word, (CtFwall.ModelFwall)m_counter ).基礎検討(); break;
 					default: break;
 					}
 				}
@@ -609,7 +609,7 @@ namespace CalroNix.Pages
 			switch ( e.Row ) {
 			case SRコンクリート: {
 				switch ( m_counter.Type ) {
-				case ECounterType.Pw:
+				case ECounterType.落石防護擁壁:
 				using ( FmConcrete frm = new FmConcrete() ) {
 					frm.Mode = EfmMode.選択;
 					frm.Project = Project;
@@ -620,7 +620,7 @@ namespace CalroNix.Pages
 					}
 				}
 				break;
-				case ECounterType.Fw:			// 連杭
+				case ECounterType.落石防護柵擁壁:			// 連杭
 					helpコンクリート();
 					break;
 				}
@@ -630,7 +630,7 @@ namespace CalroNix.Pages
 				helpBaseWidth();
 				return;
 			case SR背面勾配:
-				if ( m_counter.Type == ECounterType.Fw ) {
+				if ( m_counter.Type == ECounterType.落石防護柵擁壁 ) {
 					help背面勾配();
 				}
 				break;
@@ -710,11 +710,11 @@ namespace CalroNix.Pages
 			if ( rb模式図.Checked ) {
 				pbImage.Visible = false;
 				switch ( m_counter.Type ) {
-				case ECounterType.Pw:
+				case ECounterType.落石防護擁壁:
 					pbPicture.Visible = true;
 					pbPicture2.Visible = false;
 					break;
-				case ECounterType.Fw:
+				case ECounterType.落石防護柵擁壁:
 					pbPicture.Visible = false;
 					pbPicture2.Visible = true;
 					break;
@@ -786,12 +786,12 @@ namespace CalroNix.Pages
 			cb堆積落石.Checked = wall.SituationIsOn( Esituation.堆積落石 );
 			cb堆積積雪.Checked = wall.SituationIsOn( Esituation.堆積積雪 );
 			switch ( Ckind ) {
-			case ECounterType.Pw:
+			case ECounterType.落石防護擁壁:
 				cb落石柵.Enabled = false;
 				cb堆積落石.Enabled = false;
 				cb堆積積雪.Enabled = false;
 				break;
-			case ECounterType.Fw:
+			case ECounterType.落石防護柵擁壁:
 				cb落石柵.Enabled = true;
 				cb堆積落石.Enabled = true;
 				cb堆積積雪.Enabled = true;
@@ -848,12 +848,12 @@ namespace CalroNix.Pages
 			var flg = Wall.SituationIsAllOff;
 			if ( flg == false || wall.Flg落石衝突検討 ) {
 				switch ( m_counter.Type ) {
-				case ECounterType.Pw:
+				case ECounterType.落石防護擁壁:
 					UiUtil.SetCellStat( sheet.Cells[ SRコンクリート, SC値 ], EcellStat.Selectonly );
 					UiUtil.SetCellStat( sheet.Cells[ SRコンクリート, SC操作 ], EcellStat.Input );
 					UiUtil.SetCellIcon( sheet.Cells[ SRコンクリート, SC操作 ], m_btnS[ SRコンクリート ], EsupportIcon.List );
 					break;
-				case ECounterType.Fw:			// 連杭
+				case ECounterType.落石防護柵擁壁:			// 連杭
 					UiUtil.SetCellStat( sheet.Cells[ SRコンクリート, SC値 ], EcellStat.LockFocus );
 					UiUtil.SetCellStat( sheet.Cells[ SRコンクリート, SC操作 ], EcellStat.Input );
 					UiUtil.SetCellIcon( sheet.Cells[ SRコンクリート, SC操作 ], m_btnS[ SRコンクリート ], EsupportIcon.Help );
@@ -868,12 +868,12 @@ namespace CalroNix.Pages
 			UiUtil.SetCellStat( sheet.Cells[ SR擁壁高, SC操作 ], EcellStat.Disuse );
 			if ( flg == false || wall.Flg落石衝突検討 ) {
 				switch ( m_counter.Type ) {
-				case ECounterType.Pw:
+				case ECounterType.落石防護擁壁:
 					UiUtil.SetCellStat( sheet.Cells[ SR天端幅, SC値 ], EcellStat.Input );
 					UiUtil.SetCellStat( sheet.Cells[ SR天端幅, SC操作 ], EcellStat.Disuse );
 					UiUtil.SetCellIcon( sheet.Cells[ SR天端幅, SC操作 ], m_btnS[ SR天端幅 ], EsupportIcon.None );
 					break;
-				case ECounterType.Fw:			// 連杭
+				case ECounterType.落石防護柵擁壁:			// 連杭
 					UiUtil.SetCellStat( sheet.Cells[ SR天端幅, SC値 ], EcellStat.LockFocus );
 					UiUtil.SetCellStat( sheet.Cells[ SR天端幅, SC操作 ], EcellStat.Input );
 					break;
@@ -884,7 +884,7 @@ namespace CalroNix.Pages
 			}
 			UiUtil.SetCellStat( sheet.Cells[ SR前面勾配, SC値 ], (flg == false || wall.Flg落石衝突検討) ? EcellStat.Input : EcellStat.Disuse );
 			UiUtil.SetCellStat( sheet.Cells[ SR前面勾配, SC操作 ], EcellStat.Disuse );
-			UiUtil.SetCellStat( sheet.Cells[ SR背面勾配, SC値 ], (flg == false && m_counter.Type == ECounterType.Fw) ? EcellStat.Input : EcellStat.Disuse );
+			UiUtil.SetCellStat( sheet.Cells[ SR背面勾配, SC値 ], (flg == false && m_counter.Type == ECounterType.落石防護柵擁壁) ? EcellStat.Input : EcellStat.Disuse );
 			UiUtil.SetCellStat( sheet.Cells[ SR背面勾配, SC操作 ], EcellStat.Disuse );
 			UiUtil.SetCellStat( sheet.Cells[ SR根入長, SC値 ], (flg == false && wall.Flg土圧を考慮する) ? EcellStat.Input : EcellStat.Disuse );
 			UiUtil.SetCellStat( sheet.Cells[ SR根入長, SC操作 ], EcellStat.Disuse );
@@ -915,7 +915,7 @@ namespace CalroNix.Pages
 			UiUtil.SetCellStat( sheet.Cells[ SR付着力, SC値 ], (flg == false) ? EcellStat.Input : EcellStat.Disuse );
 			UiUtil.SetCellStat( sheet.Cells[ SR付着力, SC操作 ], EcellStat.Disuse );
 
-			if ( m_counter.Type == ECounterType.Fw ) {
+			if ( m_counter.Type == ECounterType.落石防護柵擁壁 ) {
 				UiUtil.SetCellStat( sheet.Cells[ SR天端幅, SC操作 ], EcellStat.Input );
 				UiUtil.SetCellIcon( sheet.Cells[ SR天端幅, SC操作 ], m_btnS[ SR天端幅 ], EsupportIcon.Help );
 				UiUtil.SetCellStat( sheet.Cells[ SR背面勾配, SC操作 ], EcellStat.Input );
@@ -1002,7 +1002,7 @@ namespace CalroNix.Pages
 					continue;
 				}
 				switch ( Ckind ) {
-				case ECounterType.Pw:
+				case ECounterType.落石防護擁壁:
 					UiUtil.SetCellStat( sheet.Cells[ AR偏心距離, cc ], EcellStat.Disuse );
 					UiUtil.SetCellStat( sheet.Cells[ AR転倒, cc ], EcellStat.Disuse );
 					UiUtil.SetCellStat( sheet.Cells[ AR転倒, cc + 1 ], EcellStat.Disuse );
@@ -1338,12 +1338,12 @@ namespace CalroNix.Pages
 
 			// 無効項目
 			switch ( Ckind ) {
-			case ECounterType.Pw:
+			case ECounterType.落石防護擁壁:
 				sheet.ColumnHeader.Cells[ 0, AC落石時 ].BackColor = AppConst.ColorCellBackDisuse;
 				sheet.ColumnHeader.Cells[ 0, AC堆積落石時 ].BackColor = AppConst.ColorCellBackDisuse;
 				sheet.ColumnHeader.Cells[ 0, AC堆積積雪時 ].BackColor = AppConst.ColorCellBackDisuse;
 				break;
-			case ECounterType.Fw:
+			case ECounterType.落石防護柵擁壁:
 				sheet.ColumnHeader.Cells[ 0, AC落石時 ].BackColor = AppConst.ColorCellBackHeader;
 				sheet.ColumnHeader.Cells[ 0, AC堆積落石時 ].BackColor = AppConst.ColorCellBackHeader;
 				sheet.ColumnHeader.Cells[ 0, AC堆積積雪時 ].BackColor = AppConst.ColorCellBackHeader;

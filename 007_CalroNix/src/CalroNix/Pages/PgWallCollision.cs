@@ -95,10 +95,10 @@ namespace CalroNix.Pages {
 		ModelWall? Wall {
 			get {
 				switch (Ckind) {
-					case ECounterType.P:
+					case ECounterType.落石防護擁壁:
 						var wp = (ModelPwall)m_counter!;
 						return wp.Wall;
-					case ECounterType.F:
+					case ECounterType.落石防護柵擁壁:
 						var wf = (ModelFwall)m_counter!;
 						return wf.Wall;
 
@@ -612,11 +612,11 @@ namespace CalroNix.Pages {
 				string fn = MainForm.TempDir.NotLockedFilePath("地盤の変形エネルギー", "docx");
 				using (var ss = new Docx(fn, WordBase.ElroRexSectionProp().Build())) {
 					switch (Ckind) {
-						case ECounterType.P:
+						case ECounterType.落石防護擁壁:
 							var cp = (ModelPwall)m_counter;
 							new WordPwall(ss, cp).Wall地盤の変形エネルギー();
 							break;
-						case ECounterType.F:
+						case ECounterType.落石防護柵擁壁:
 							var cf = (ModelFwall)m_counter;
 							new WordFwall(ss, cf).Wall地盤の変形エネルギー();
 							break;
@@ -644,11 +644,11 @@ namespace CalroNix.Pages {
 				string fn = MainForm.TempDir.NotLockedFilePath("可能吸収エネルギー", "docx");
 				using (var ss = new Docx(fn,WordBase.ElroRexSectionProp().Build())) {
 					switch (Ckind) {
-						case ECounterType.P:
+						case ECounterType.落石防護擁壁:
 							var cp = (ModelPwall)m_counter;
 							new WordPwall(ss, cp).Wall可能吸収エネルギー();
 							break;
-						case ECounterType.F:
+						case ECounterType.落石防護柵擁壁:
 							var cf = (ModelFwall)m_counter;
 							new WordFwall(ss, cf).Wall可能吸収エネルギー();
 							break;

@@ -39,12 +39,12 @@ public partial class FmAutoAnchor : Form
 
         switch (tp)
         {
-            case ECounterType.接地:
+            case ECounterType.覆式落石防護網工:
                 rbArrange.Text = "横ロープ用と縦ロープ用を同一アンカーボルトにする";
                 rbIndividual.Text = "横ロープ用と縦ロープ用個別に選定する";
                 break;
 
-            case ECounterType.屋根:
+            case ECounterType.ポケット式防護網:
                 rbArrange.Text = "吊ロープ用と横ロープ用を同一アンカーボルトにする";
                 rbIndividual.Text = "吊ロープ用と横ロープ用個別に選定する";
                 break;

@@ -323,7 +323,7 @@ namespace CalroNix.Pages
               btnStd_Click(null, null);
               break;
             }
-            using (var form = new FmWiremesh(ElroRex.ECounterType.Pocket) {
+            using (var form = new FmWiremesh(ElroRex.ECounterType.ポケット式防護網) {
               Mode = EfmMode.選択,
               Project = this.Project,
               SelectedName = m_pocket.WiremeshName,

@@ -115,8 +115,8 @@ namespace CalroNix.Pages
                 m_counter = Project.ActiveCounter;
                 switch (m_counter.Type)
                 {
-                    case ECounterType.FenceWall: m_fence = ((ModelFwall)m_counter).Fence; break;
-                    case ECounterType.FenceUnder: m_fence = ((ModelFunder)m_counter).Fence; break;
+                    case ECounterType.落石防護柵擁壁: m_fence = ((ModelFwall)m_counter).Fence; break;
+                    case ECounterType.落石防護柵土中: m_fence = ((ModelFunder)m_counter).Fence; break;
                 }
             }
 
@@ -355,10 +355,10 @@ namespace CalroNix.Pages
 			{
 				switch (m_counter.Type)
 				{
-					case ECounterType.FenceWall:
+					case ECounterType.落石防護柵擁壁:
 						new WordFwall(docx, (ModelFwall)m_counter).吸収エネルギー();
 						break;
-					case ECounterType.FenceUnder:
+					case ECounterType.落石防護柵土中:
 						new WordFunder(docx, (ModelFunder)m_counter).吸収エネルギー();
 						break;
 				}
@@ -382,10 +382,10 @@ namespace CalroNix.Pages
 			{
 				switch (m_counter.Type)
 				{
-					case ECounterType.FenceWall:
+					case ECounterType.落石防護柵擁壁:
 						new WordFwall(docx, (ModelFwall)m_counter).柵かぶり();
 						break;
-					case ECounterType.FenceUnder:
+					case ECounterType.落石防護柵土中:
 						new WordFunder(docx, (ModelFunder)m_counter).柵かぶり();
 						break;
 				}

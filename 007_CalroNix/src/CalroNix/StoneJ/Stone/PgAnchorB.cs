@@ -245,8 +245,8 @@ namespace CalroNix.Pages
         {
             if (!m_initFlg) return;
             if (base.ClientSize.Width <= 0) return;
-            if (m_counter.Type == ECounterType.Cover ||
-                m_counter.Type == ECounterType.Pocket)
+            if (m_counter.Type == ECounterType.覆式落石防護網工 ||
+                m_counter.Type == ECounterType.ポケット式防護網)
             {
                 pnlSetting.Top = 31;
                 //
@@ -258,7 +258,7 @@ namespace CalroNix.Pages
                 labelLoad.Text = "岩塊毎照査結果";
                 label10.Text = "アンカー設定";
             }
-            else if (m_counter.Type == ECounterType.WireAnchor)
+            else if (m_counter.Type == ECounterType.掛工アンカ)
             {
                 pnlStoneList.Top = 31;
                 pnlStoneList.Height = this.ClientSize.Height - pnlStoneList.Top - pnlSetting.Height - pnlSub.Height - AppConst.UiSpaceBottom * 2;
@@ -340,18 +340,18 @@ namespace CalroNix.Pages
                 var prop = ElroRex.WordBase.ElroRexSectionProp().Build();
                 using (var doc = new BraleLio.Docx(docpath, prop))
                 {
-                    if (m_counter.Type == ECounterType.Pocket)
+                    if (m_counter.Type == ECounterType.ポケット式防護網)
                     {
                         var word = new WordPocket(doc, ((ModelPocket)m_counter));
                         word.対象岩塊記載();
                         word.〇1アンカーの破断検討();
                     }
-                    else if (m_counter.Type == ECounterType.Cover)
+                    else if (m_counter.Type == ECounterType.覆式落石防護網工)
                     {
                         var word = new WordCover(doc, ((ModelCover)m_counter));
                         word.〇1アンカーの破断検討();
                     }
-                    else if (m_counter.Type == ECounterType.WireAnchor)
+                    else if (m_counter.Type == ECounterType.掛工アンカ)
                     {
                         var word = new WordWireA(doc, ((ModelWireA)m_counter));
                         word.〇1アンカーの破断検討();
@@ -443,7 +443,7 @@ namespace CalroNix.Pages
             //
             switch (m_counter.Type)
             {
-                case ECounterType.WireAnchor:
+                case ECounterType.掛工アンカ:
                     {
                         using (var fm = new FmAutoSetting("設定済みのワイヤロープから、適したアンカーボルトを設定します"))
                         {
@@ -452,18 +452,18 @@ namespace CalroNix.Pages
                             break;
                         }
                     }
-                case ECounterType.Pocket:
+                case ECounterType.ポケット式防護網:
                     {
-                        using (var fm = new FmAutoAnchor(ECounterType.Pocket))
+                        using (var fm = new FmAutoAnchor(ECounterType.ポケット式防護網))
                         {
                             if (fm.ShowDialog() != DialogResult.OK) return;
                             ((ModelPocket)m_counter).AutoAnchor(fm.Method);
                             break;
                         }
                     }
-                case ECounterType.Cover:
+                case ECounterType.覆式落石防護網工:
                     {
-                        using (var fm = new FmAutoAnchor(ECounterType.Cover))
+                        using (var fm = new FmAutoAnchor(ECounterType.覆式落石防護網工))
                         {
                             if (fm.ShowDialog() != DialogResult.OK) return;
                             ((ModelCover)m_counter).AutoAnchor(fm.Method);
@@ -618,18 +618,18 @@ namespace CalroNix.Pages
                             fm.AnchorUse = ElroRex.EanchorAreaDetail.横岩;
                             switch (m_counter.Type)
                             {
-                                case ECounterType.WireAnchor:
+                                case ECounterType.掛工アンカ:
                                     {
                                         m_counter.SetTargetStone(m_counter.UiSelectedStoneId);
                                         fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横岩);
                                         break;
                                     }
-                                case ECounterType.Cover:
+                                case ECounterType.覆式落石防護網工:
                                     {
                                         fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横岩);
                                         break;
                                     }
-                                case ECounterType.Pocket:
+                                case ECounterType.ポケット式防護網:
                                     {
                                         fm.最大荷重 = m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.横岩);
                                         break;
@@ -655,18 +655,18 @@ namespace CalroNix.Pages
                             fm.AnchorUse = ElroRex.EanchorAreaDetail.横土;
                             switch (m_counter.Type)
                             {
-                                case ECounterType.WireAnchor:
+                                case ECounterType.掛工アンカ:
                                     {
                                         m_counter.SetTargetStone(m_counter.UiSelectedStoneId);
                                         fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横土);
                                         break;
                                     }
-                                case ECounterType.Cover:
+                                case ECounterType.覆式落石防護網工:
                                     {
                                         fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横土);
                                         break;
                                     }
-                                case ECounterType.Pocket:
+                                case ECounterType.ポケット式防護網:
                                     {
                                         fm.最大荷重 = m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.横土);
                                         break;
@@ -845,7 +845,7 @@ namespace CalroNix.Pages
             if (m_counter == null) { this.Enabled = false; return; }
             switch (m_counter.Type)
             {
-                case ECounterType.WireAnchor:
+                case ECounterType.掛工アンカ:
                     tbReduction.Enabled = false;
                     textBoxAnchorFactor.Enabled = false;
                     btnHelp2.Enabled = false;
@@ -857,7 +857,7 @@ namespace CalroNix.Pages
                     btnBook.Visible = false;
                     btnBook2.Visible = true;
                     break;
-                case ECounterType.Pocket:
+                case ECounterType.ポケット式防護網:
                     tbReduction.Enabled = true;
                     textBoxAnchorFactor.Enabled = true;
                     btnHelp2.Enabled = true;
@@ -869,7 +869,7 @@ namespace CalroNix.Pages
                     btnBook.Visible = true;
                     btnBook2.Visible = false;
                     break;
-                case ECounterType.Cover:
+                case ECounterType.覆式落石防護網工:
                     tbReduction.Enabled = true;
                     textBoxAnchorFactor.Enabled = true;
                     btnHelp2.Enabled = true;
@@ -887,7 +887,7 @@ namespace CalroNix.Pages
             btnBook.Enabled = (able == ElroRex.ECalcbook.All || able == ElroRex.ECalcbook.Short);
             if (btnBook.Enabled)
             {
-                if (m_counter.Type != ECounterType.Cover)
+                if (m_counter.Type != ECounterType.覆式落石防護網工)
                 {
                     if (m_counter.StoneIds.IsTaget(m_counter.UiSelectedStoneId))
                     {
@@ -1050,7 +1050,7 @@ namespace CalroNix.Pages
             this.textBoxAnchorFactor.Text = ElroRex.PmAnchorBolt.許容応力割増係数.ToTextSpc(m_anchors.許容応力割増係数);
             this.tbReduction.Text = ElroRex.PmAnchorBolt.岩部低減係数.ToTextSpc(m_anchors.岩部低減係数);
             string temp = string.Empty;
-            if (m_counter.Type == ECounterType.Pocket)
+            if (m_counter.Type == ECounterType.ポケット式防護網)
             {
                 temp = "最大荷重(kN) = [ ";
                 temp += $"吊岩盤：{ElroRex.PmAnchorBolt.アンカ荷重.ToText(m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.吊岩), "---")} , ";

@@ -192,14 +192,14 @@ public class PgAnchorP : DockContent, IPage
         {
             switch (m_counter.Type)
             {
-                case ECounterType.WireRingNet:
+                case ECounterType.覆式落石防護網工:
                     ((Control)pnlSetting).Left = 0;
                     ((Control)pnlList).Visible = false;
                     ((Control)labelSetting).Visible = false;
                     ((Control)btnCopy).Visible = false;
                     ((Control)btnBook2).Visible = true;
                     break;
-                case ECounterType.Pocket:
+                case ECounterType.ポケット式防護網:
                     ((Control)pnlSetting).Left = 0;
                     ((Control)pnlList).Visible = true;
                     ((Control)pnlList).Left = ((Control)pnlSetting).Right + AppConst.UiSpaceRight;
@@ -207,7 +207,7 @@ public class PgAnchorP : DockContent, IPage
                     ((Control)btnCopy).Visible = false;
                     ((Control)btnBook2).Visible = false;
                     break;
-                case ECounterType.WireA:
+                case ECounterType.掛工アンカ:
                     ((Control)pnlList).Visible = true;
                     ((Control)pnlList).Left = AppConst.UiSpaceRight / 2;
                     ((Control)pnlSetting).Left = ((Control)pnlList).Right + AppConst.UiSpaceRight / 2;
@@ -249,7 +249,7 @@ public class PgAnchorP : DockContent, IPage
             return;
         }
 
-        if (m_counter.Type != ECounterType.WireA)
+        if (m_counter.Type != ECounterType.掛工アンカ)
         {
             return;
         }
@@ -519,18 +519,18 @@ public class PgAnchorP : DockContent, IPage
             string text = MainForm.TempDir.NotLockedFilePath("アンカー引抜検討", "docx");
             using (BraleLio.Docx docx = new BraleLio.Docx(text, WordBase.ElroRexSectionProp().Build()))
             {
-                if (m_counter.Type == ECounterType.Pocket)
+                if (m_counter.Type == ECounterType.ポケット式防護網)
                 {
                     WordPocket wordPocket = new WordPocket(docx, (ModelPocket)m_counter);
                     wordPocket.対象岩塊記載();
                     wordPocket.〇1アンカーの引抜検討();
                 }
-                else if (m_counter.Type == ECounterType.WireRingNet)
+                else if (m_counter.Type == ECounterType.覆式落石防護網工)
                 {
                     WordCover wordCover = new WordCover(docx, (ModelCover)m_counter);
                     wordCover.〇1アンカーの引抜検討();
                 }
-                else if (m_counter.Type == ECounterType.WireA)
+                else if (m_counter.Type == ECounterType.掛工アンカ)
                 {
                     WordWireA wordWireA = new WordWireA(docx, (ModelWireA)m_counter);
                     wordWireA.〇1アンカーの引抜検討();
@@ -642,7 +642,7 @@ public class PgAnchorP : DockContent, IPage
 
     private void btnCopy_Click(object sender, EventArgs e)
     {
-        if (m_counter == null || m_counter.Type != ECounterType.WireA || m_counter.TargetStone == null)
+        if (m_counter == null || m_counter.Type != ECounterType.掛工アンカ || m_counter.TargetStone == null)
         {
             return;
         }
@@ -1267,11 +1267,11 @@ public class PgAnchorP : DockContent, IPage
         sheetView.Cells[R横岩, J根入長].Value = ((anchor != null) ? (object)anchor.根入れ長 : null);
         switch (m_counter.Type)
         {
-            case ECounterType.Pocket:
+            case ECounterType.ポケット式防護網:
                 anchor = Project.AnchorRock.GetAtName(m_anchors[EanchorAreaDetail.C1].AnchorName);
                 sheetView.Cells[R吊岩, J根入長].Value = ((anchor != null) ? (object)anchor.根入れ長 : null);
                 break;
-            case ECounterType.WireRingNet:
+            case ECounterType.覆式落石防護網工:
                 anchor = Project.AnchorRock.GetAtName(m_anchors[EanchorAreaDetail.C9].AnchorName);
                 sheetView.Cells[R縦岩, J根入長].Value = ((anchor != null) ? (object)anchor.根入れ長 : null);
                 break;

@@ -165,7 +165,7 @@ public partial class PgSite : DockContent, IPage {
         if (Project.Cases.ActiveIndex < 0) return ;
         if (MessageBox.Show("対策案" + (Project.Cases.ActiveIndex + 1).ToString() + " をクリアします。", "確認", MessageBoxButtons.OKCancel) == DialogResult.OK) {
             Project.ActiveCase.Clear() ;
-            Project.ActiveCase.Counters.AddNewCounter(ECounterType.工事費集計) ;
+            Project.ActiveCase.Counters.AddNewCounter(ECounterType.無視) ;
             Project.ActiveCase.Memo = "対策案 " + (Project.Cases.ActiveIndex + 1).ToString() ;   // 名称変更
 
             DataToUi() ;

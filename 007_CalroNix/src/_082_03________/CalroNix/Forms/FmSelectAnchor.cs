@@ -233,12 +233,12 @@ public partial class FmSelectAnchor : Form
 		}
 		switch (m_prj.ActiveCounter.Type)
 		{
-		case ECounterType.荷重:
-		case ECounterType.静止時:
+		case ECounterType.掛工アンカ:
+		case ECounterType.ポケット式防護網:
 			label最大荷重.Text = "荷重：" + (Symerix.VmD.IsNull(最大荷重) ? "---" : PmAnchorBolt.アンカ荷重.ToTextSpc(最大荷重)) + " (kN)";
 			break;
 
-		case ECounterType.地震時:
+		case ECounterType.覆式落石防護網工:
 			label最大荷重.Text = "最大荷重：" + (Symerix.VmD.IsNull(最大荷重) ? "---" : PmAnchorBolt.アンカ荷重.ToTextSpc(最大荷重)) + " (kN)";
 			break;
 		}

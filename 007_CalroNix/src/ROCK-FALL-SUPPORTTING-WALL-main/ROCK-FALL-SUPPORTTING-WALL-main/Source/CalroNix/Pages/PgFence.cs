@@ -77,12 +77,12 @@ namespace CalroNix.Pages
 
 				switch (m_counter.Type)
 				{
-					case ECounterType.CtFwall:
+					case ECounterType.落石防護柵擁壁:
 						m_fence =((CtFwall.ModelFwall)m_counter).Fence;
 						pictureBoxWall.Visible = true;
 						pictureBoxGround.Visible = false;
 						break;
-					case ECounterType.CtFunder:
+					case ECounterType.落石防護柵土中:
 						m_fence = ((CtFunder.ModelFunder)m_counter).Fence;
 						pictureBoxWall.Visible = false;
 						pictureBoxGround.Visible = true;
