@@ -134,16 +134,16 @@ namespace CalroNix.Forms
             switch (e.Row)
             {
             case 0:
-                Wall.Enum変形係数推定方法 = E変形係数推定方法.Manual直径0_3m平板載荷試験;
+                Wall.Enum変形係数推定方法 = E変形係数推定方法.平板戴荷試験;
                 break;
             case 1:
-                Wall.Enum変形係数推定方法 = E変形係数推定方法.Manual孔内水平載荷試験;
+                Wall.Enum変形係数推定方法 = E変形係数推定方法.孔内水平戴荷試験;
                 break;
             case 2:
-                Wall.Enum変形係数推定方法 = E変形係数推定方法.Atuke供試体;
+                Wall.Enum変形係数推定方法 = E変形係数推定方法.圧縮試験;
                 break;
             case 3:
-                Wall.Enum変形係数推定方法 = E変形係数推定方法.Ato標準貫入試験値より;
+                Wall.Enum変形係数推定方法 = E変形係数推定方法.標準貫入試験;
                 break;
             }
 
@@ -191,19 +191,19 @@ namespace CalroNix.Forms
             }
             switch (Wall.Enum変形係数推定方法)
             {
-            case E変形係数推定方法.Manual直径0_3m平板載荷試験:
+            case E変形係数推定方法.平板戴荷試験:
                 UiUtil.SetCellStat(SheetE.Cells[0, C方法], EcellStat.Selected);
                 UiUtil.SetCellStat(SheetE.Cells[0, Cαn  ], EcellStat.Selected);
                 break;
-            case E変形係数推定方法.Manual孔内水平載荷試験:
+            case E変形係数推定方法.孔内水平戴荷試験:
                 UiUtil.SetCellStat(SheetE.Cells[1, C方法], EcellStat.Selected);
                 UiUtil.SetCellStat(SheetE.Cells[1, Cαn  ], EcellStat.Selected);
                 break;
-            case E変形係数推定方法.Atuke供試体:
+            case E変形係数推定方法.圧縮試験:
                 UiUtil.SetCellStat(SheetE.Cells[2, C方法], EcellStat.Selected);
                 UiUtil.SetCellStat(SheetE.Cells[2, Cαn  ], EcellStat.Selected);
                 break;
-            case E変形係数推定方法.Ato標準貫入試験値より:
+            case E変形係数推定方法.標準貫入試験:
                 UiUtil.SetCellStat(SheetE.Cells[3, C方法], EcellStat.Selected);
                 UiUtil.SetCellStat(SheetE.Cells[3, Cαn  ], EcellStat.Selected);
                 break;
@@ -212,11 +212,11 @@ namespace CalroNix.Forms
 
             //Eo
             tbEo.Text    = PmWall.Eo.ToTextSpc(Wall.Eo_i);
-            tbEo.Enabled = Wall.Enum変形係数推定方法 != E変形係数推定方法.Ato標準貫入試験値より;
+            tbEo.Enabled = Wall.Enum変形係数推定方法 != E変形係数推定方法.標準貫入試験;
 
             //N
             tbN.Text     = PmWall.Nu.ToTextSpc(Wall.Nu);
-            tbN.Enabled  = Wall.Enum変形係数推定方法 == E変形係数推定方法.Ato標準貫入試験値より;
+            tbN.Enabled  = Wall.Enum変形係数推定方法 == E変形係数推定方法.標準貫入試験;
         }
 
         /**************************************************self UiToData*/

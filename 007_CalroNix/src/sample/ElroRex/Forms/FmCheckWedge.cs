@@ -59,8 +59,8 @@ public partial class FmCheckWedge : Form
       m_counter = Project.ActiveCounter;
       switch (m_counter.Type)
       {
-         case ECounterType.CtPwall: Flg防護壁 = true; Wall = (m_counter as ModelPwall).Wall; break;
-         case ECounterType.CtFwall: Flg防護壁 = false; Wall = (m_counter as ModelFwall).Wall; break;
+         case ECounterType.落石防護擁壁: Flg防護壁 = true; Wall = (m_counter as ModelPwall).Wall; break;
+         case ECounterType.落石防護柵擁壁: Flg防護壁 = false; Wall = (m_counter as ModelFwall).Wall; break;
       }
       SpreadT = fpSpreadTotal;
       UiUtil.InitSpread(SpreadT);
@@ -87,15 +87,15 @@ public partial class FmCheckWedge : Form
       SheetW.SelectionPolicy = SelectionPolicy.Range;
       MakeWedgeHeader(SheetW);
       lbContext.Items.Clear();
-      lbContext.Items.Add(Wall.SituationIsOn(Esituation.Normal) ? "常時" : "---");
-      lbContext.Items.Add(Wall.SituationIsOn(Esituation.Mega) ? "地震時" : "---");
-      lbContext.Items.Add(Wall.SituationIsOn(Esituation.Deposit) ? "堆積時" : "---");
-      lbContext.Items.Add(Wall.SituationIsOn(Esituation.Snow) ? "積雪時" : "---");
+      lbContext.Items.Add(Wall.SituationIsOn(Esituation.常時) ? "常時" : "---");
+      lbContext.Items.Add(Wall.SituationIsOn(Esituation.地震時) ? "地震時" : "---");
+      lbContext.Items.Add(Wall.SituationIsOn(Esituation.堆積時) ? "堆積時" : "---");
+      lbContext.Items.Add(Wall.SituationIsOn(Esituation.積雪時) ? "積雪時" : "---");
       if (Flg防護壁 == false)
       {
-         lbContext.Items.Add(Wall.SituationIsOn(Esituation.Rockfall) ? "落石時" : "---");
-         lbContext.Items.Add(Wall.SituationIsOn(Esituation.DepositRockfall) ? "堆積＋落石時" : "---");
-         lbContext.Items.Add(Wall.SituationIsOn(Esituation.DepositSnow) ? "堆積＋積雪時" : "---");
+         lbContext.Items.Add(Wall.SituationIsOn(Esituation.落石時) ? "落石時" : "---");
+         lbContext.Items.Add(Wall.SituationIsOn(Esituation.堆積と落石時) ? "堆積＋落石時" : "---");
+         lbContext.Items.Add(Wall.SituationIsOn(Esituation.堆積と積雪時) ? "堆積＋積雪時" : "---");
       }
       m_cvs = new CanvasWfm(pbImage.Width, pbImage.Height);
       m_view = new View(m_cvs);
@@ -268,13 +268,13 @@ public partial class FmCheckWedge : Form
          if (wp != null)
          {
             sheet.Cells[0, TC土重量].Value = W.ToSpread(wp.W1);
-            sheet.Cells[0, TC土塊面積].Value = A.ToSpread(wp.A1);
-            sheet.Cells[0, TC土塊重量].Value = V.ToSpread(wp.V1);
+            sheet.Cells[0, TC土塊面積].Value = PmWedgePressure.A.ToSpread(wp.A1);
+            sheet.Cells[0, TC土塊重量].Value = PmWedgePressure.V.ToSpread(wp.V1);
             sheet.Cells[0, TC上載荷重].Value = PmWall.q.ToSpread(wp.q);
             sheet.Cells[0, TC戴荷幅].Value = b.ToSpread(wp.b1);
             sheet.Cells[1, TC土重量].Value = W.ToSpread(wp.W2);
-            sheet.Cells[1, TC土塊面積].Value = A.ToSpread(wp.A2);
-            sheet.Cells[1, TC土塊重量].Value = V.ToSpread(wp.V2);
+            sheet.Cells[1, TC土塊面積].Value = PmWedgePressure.A.ToSpread(wp.A2);
+            sheet.Cells[1, TC土塊重量].Value = PmWedgePressure.V.ToSpread(wp.V2);
             sheet.Cells[1, TC上載荷重].Value = wp.W2.IsNotNull() ? PmWall.q.ToSpread(wp.q) : null;
             sheet.Cells[1, TC戴荷幅].Value = b.ToSpread(wp.b2);
 
@@ -295,7 +295,7 @@ public partial class FmCheckWedge : Form
       }
       sheet.Cells[0, 0].Value = "W1";
       sheet.Cells[1, 0].Value = "W2";
-      cb地震時l.Enabled = (Wall.SituationIsOn(Esituation.Mega) && ctx == 1);
+      cb地震時l.Enabled = (Wall.SituationIsOn(Esituation.地震時) && ctx == 1);
       double Z = Wall.Z;
       lblZ.Text = Z.IsNotNull() ? "粘着高：" + PmWall.Z.ToTextSpc(Z) + "(m)" : "粘着高：---(m)";
       m_drawWall.SetWall(Wall);
@@ -338,9 +338,9 @@ public partial class FmCheckWedge : Form
       UiUtil.SetCellStat(sheet.Columns[0], EcellStat.LockHeader);
       UiUtil.SetColumnRange(sheet.Columns[TC土重量], W);
       UiUtil.SetCellStat(sheet.Columns[TC土重量], EcellStat.LockFocus);
-      UiUtil.SetColumnRange(sheet.Columns[TC土塊面積], A);
+      UiUtil.SetColumnRange(sheet.Columns[TC土塊面積], PmWedgePressure.A);
       UiUtil.SetCellStat(sheet.Columns[TC土塊面積], EcellStat.LockFocus);
-      UiUtil.SetColumnRange(sheet.Columns[TC土塊重量], V);
+      UiUtil.SetColumnRange(sheet.Columns[TC土塊重量], PmWedgePressure.V);
       UiUtil.SetCellStat(sheet.Columns[TC土塊重量], EcellStat.LockFocus);
       UiUtil.SetColumnRange(sheet.Columns[TC上載荷重], P);
       UiUtil.SetCellStat(sheet.Columns[TC上載荷重], EcellStat.LockFocus);
@@ -405,11 +405,11 @@ public partial class FmCheckWedge : Form
          {
             switch (m_counter.Type)
             {
-               case ECounterType.CtPwall:
+               case ECounterType.落石防護擁壁:
                   WordPwall pwall = new WordPwall(docx, m_counter as ModelPwall);
                   pwall.土圧計算出力(ctxs, m_omega);
                   break;
-               case ECounterType.CtFwall:
+               case ECounterType.落石防護柵擁壁:
                   WordFwall fwall = new WordFwall(docx, m_counter as ModelFwall);
                   fwall.土圧計算出力(ctxs, m_omega);
                   break;

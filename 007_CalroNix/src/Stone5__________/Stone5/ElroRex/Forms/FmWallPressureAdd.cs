@@ -75,8 +75,8 @@ namespace CalroNix.Forms
             Wall = wall.Clone(counter);
             switch (Wall.Parent.Type)
             {
-                case ElroRex.ECounterType.防護壁: Flg防護壁 = true; break;
-                case ElroRex.ECounterType.落石防護柵: Flg防護壁 = false; break;
+                case ElroRex.ECounterType.落石防護擁壁: Flg防護壁 = true; break;
+                case ElroRex.ECounterType.落石防護柵擁壁: Flg防護壁 = false; break;
                 default: break;
             }
 
