@@ -48,6 +48,9 @@ namespace CalroNix.Forms
             SheetF.ColumnHeader.Cells[0, C密度].Text = "積雪密度(t/m3)";
             SheetF.ColumnHeader.Cells[0, C単位重量].Text = "単位体積重量(kN/m3)";
             SheetF.ColumnHeader.Cells[0, C係数].Text = "係数 c";
+            SheetF.Columns[C密度].Width = 130;
+            SheetF.Columns[C単位重量].Width = 170;
+            SheetF.Columns[C係数].Width = 80;
             for (int r = 0; r < RHO.Length; r++)
             {
                 SheetF.Cells[r, C密度].Text = RHO[r].ToString("F2");

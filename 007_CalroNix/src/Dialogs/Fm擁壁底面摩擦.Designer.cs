@@ -39,7 +39,7 @@ namespace CalroNix.Forms
             this.fpSpread.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 11F);
             this.fpSpread.Location = new System.Drawing.Point(12, 30);
             this.fpSpread.Name = "fpSpread";
-            this.fpSpread.Size = new System.Drawing.Size(456, 150);
+            this.fpSpread.Size = new System.Drawing.Size(506, 150);
             this.fpSpread.TabIndex = 4;
             this.fpSpread.EnterCell += new FarPoint.Win.Spread.EnterCellEventHandler(this.fpSpread_EnterCell);
             this.fpSpread.CellDoubleClick += new FarPoint.Win.Spread.CellClickEventHandler(this.fpSpread_CellDoubleClick);
@@ -51,14 +51,14 @@ namespace CalroNix.Forms
             this.panelBottom.Controls.Add(this.buttonOk);
             this.panelBottom.Location = new System.Drawing.Point(0, 190);
             this.panelBottom.Name = "panelBottom";
-            this.panelBottom.Size = new System.Drawing.Size(480, 40);
+            this.panelBottom.Size = new System.Drawing.Size(530, 40);
             this.panelBottom.TabIndex = 2;
             // 
             // buttonCancel
             // 
             this.buttonCancel.BackColor = System.Drawing.SystemColors.Control;
             this.buttonCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonCancel.Location = new System.Drawing.Point(368, 8);
+            this.buttonCancel.Location = new System.Drawing.Point(418, 8);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new System.Drawing.Size(96, 23);
             this.buttonCancel.TabIndex = 1;
@@ -70,7 +70,7 @@ namespace CalroNix.Forms
             // 
             this.buttonOk.BackColor = System.Drawing.SystemColors.Control;
             this.buttonOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonOk.Location = new System.Drawing.Point(256, 8);
+            this.buttonOk.Location = new System.Drawing.Point(306, 8);
             this.buttonOk.Name = "buttonOk";
             this.buttonOk.Size = new System.Drawing.Size(96, 23);
             this.buttonOk.TabIndex = 0;
@@ -85,7 +85,7 @@ namespace CalroNix.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
-            this.ClientSize = new System.Drawing.Size(480, 230);
+            this.ClientSize = new System.Drawing.Size(530, 230);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.fpSpread);
             this.Controls.Add(this.panelBottom);

@@ -105,13 +105,13 @@ namespace CalroNix.Forms
         private void MakeHeader(SheetView sheet)
         {
             sheet.ColumnHeader.Cells[0, C地盤].Text = "支持地盤の種類";
-            sheet.ColumnHeader.Cells[0, C状態].Text = "";
+            sheet.ColumnHeader.Cells[0, C状態].Text = "状態";
             sheet.ColumnHeader.Cells[0, Cμ].Text = "摩擦係数μ";
             sheet.ColumnHeader.Cells[0, CCB].Text = "付着力CB(kN/m2)";
-            sheet.Columns[C地盤].Width = 100;
+            sheet.Columns[C地盤].Width = 110;
             sheet.Columns[C状態].Width = 120;
             sheet.Columns[Cμ].Width = 90;
-            sheet.Columns[CCB].Width = 120;
+            sheet.Columns[CCB].Width = 130;
             for (int r = 0; r < R行数; r++)
             {
                 sheet.Cells[r, C地盤].Text = GROUND[r];
