@@ -232,5 +232,30 @@ namespace CalroNix.Tests
             // 安全率 Fs が 1.2 未満なら基礎工は NG
             Assert.Equal(funder.Fs >= 1.2 ? EJudge.Good : EJudge.NoGood, funder.結果_基礎工の計算);
         }
+        [Fact]
+        public void プロジェクト_保存して開き直す()
+        {
+            var (prj, stone, counter) = Build(ECounterType.特殊工法, 10, 120, 100, 0.25, 0.1, 45);
+            string path = Path.Combine(Path.GetTempPath(), "ElroRexTests_" + Guid.NewGuid().ToString("N") + ".dat");
+            try
+            {
+                prj.SaveAs(path);
+                Assert.False(prj.IsChanged());
+                var back = new Project();
+                back.Load(path);
+                var s2 = back.Stones.GetById(stone.Id);
+                Assert.NotNull(s2);
+                Assert.Equal(10.0, s2.Weight, 6);
+                Assert.Equal(120.0, s2.Elevation, 6);
+                var c2 = back.Cases[0].Counters[prj.Cases[0].Counters.IndexOf(counter)];
+                Assert.Equal(ECounterType.特殊工法, c2.Type);
+                Assert.True(c2.SetTargetStone(stone.Id));
+                Assert.Equal(165.0, c2.TargetEnergy.Energy, 6);
+            }
+            finally
+            {
+                if (File.Exists(path)) File.Delete(path);
+            }
+        }
     }
 }
