@@ -257,5 +257,57 @@ namespace CalroNix.Tests
                 if (File.Exists(path)) File.Delete(path);
             }
         }
+        [Fact]
+        public void 岩塊一覧表_xlsxに書いて読み戻す()
+        {
+            var (prj, stone, _) = Build(ECounterType.特殊工法, 10, 120, 100, 0.25, 0.1, 45);
+            stone.StoneNo = "R-7";
+            string path = Path.Combine(Path.GetTempPath(), "ElroRexTests_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            try
+            {
+                prj.CreateRockBook(path);
+                using (var wb = new ClosedXML.Excel.XLWorkbook(path))
+                {
+                    var ws = wb.Worksheet("岩塊一覧表");
+                    bool found = false;
+                    foreach (var cell in ws.CellsUsed())
+                        if (cell.GetString() == "R-7") found = true;
+                    Assert.True(found);
+                }
+            }
+            finally
+            {
+                if (File.Exists(path)) File.Delete(path);
+            }
+        }
+        [Fact]
+        public void 概算工事費_xlsxに書いて読み戻す()
+        {
+            var (prj, _, counter) = Build(ECounterType.特殊工法, 10, 120, 100, 0.25, 0.1, 45);
+            counter.CostCreate();
+            counter.GetCost().InsertRow(0, new PrRow(EprRowKind.Item) { ClassName = "特殊工", Unit = "m", Number = 12, UnitPrice = 1500, Parday = 4 });
+            counter.CostUpdate();
+            string path = Path.Combine(Path.GetTempPath(), "ElroRexTests_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            try
+            {
+                prj.CreateEstimateBook(path);
+                using (var wb = new ClosedXML.Excel.XLWorkbook(path))
+                {
+                    var ws = wb.Worksheet("対策案1内訳");
+                    bool name = false, price = false;
+                    foreach (var cell in ws.CellsUsed())
+                    {
+                        if (cell.GetString() == "特殊工") name = true;
+                        if (cell.GetString() == "18000" || cell.GetString() == "18,000") price = true;
+                    }
+                    Assert.True(name);
+                    Assert.True(price);
+                }
+            }
+            finally
+            {
+                if (File.Exists(path)) File.Delete(path);
+            }
+        }
     }
 }
