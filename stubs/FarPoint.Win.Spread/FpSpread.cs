@@ -601,10 +601,15 @@ namespace FarPoint.Win.Spread
             return base.IsInputKey(keyData);
         }
 
+        /// <summary>The grid does what the key means first (moves, clears, pastes …), then raises KeyDown.</summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            DoKey(e);
             base.OnKeyDown(e);
-            if (e.Handled) { return; }
+        }
+
+        private void DoKey(KeyEventArgs e)
+        {
             var sheet = ActiveSheet;
             if (sheet.RowCount == 0 || sheet.ColumnCount == 0) { return; }
             foreach (var mode in new[] { InputMapMode.WhenFocused, InputMapMode.WhenAncestorOfFocused })
