@@ -63,6 +63,7 @@ namespace FarPoint.Win.Spread
         private (int Row, int Column) editCell;
         private (int Row, int Column)? pressed;
         private (int Row, int Column)? dragAnchor;
+        private int wantedColumn = -1;   // column an up/down move keeps to after passing a span
         private int sortColumn = -1;
         private bool sortAscending;
         private BorderStyle borderStyle = BorderStyle.Fixed3D;
@@ -459,6 +460,7 @@ namespace FarPoint.Win.Spread
             if (!Focused) { Focus(); }
             var (area, row, column) = HitTest(e.Location);
             var sheet = ActiveSheet;
+            wantedColumn = -1;
             if (area == HitArea.ColumnHeader)
             {
                 CellClick?.Invoke(this, new CellClickEventArgs(row, column, e.Button, true));
@@ -689,7 +691,8 @@ namespace FarPoint.Win.Spread
             if (rows > 0 && d != null) { rows += d.RowSpan - 1; }
             if (columns > 0 && d != null) { columns += d.ColumnSpan - 1; }
             var step = (Math.Sign(rows), Math.Sign(columns));
-            var (nr, nc) = (Clamp(r + rows, sheet.RowCount), Clamp(c + columns, sheet.ColumnCount));
+            var from = columns == 0 && wantedColumn >= 0 ? wantedColumn : c;
+            var (nr, nc) = (Clamp(r + rows, sheet.RowCount), Clamp(from + columns, sheet.ColumnCount));
             while ((nr, nc) != (r, c) && (!sheet.CanFocusAt(nr, nc) || !new Column(sheet.DataArea, nc).Visible))
             {
                 var (tr, tc) = (nr + step.Item1, nc + step.Item2);
@@ -704,6 +707,7 @@ namespace FarPoint.Win.Spread
                 dragAnchor = (nr, nc);
             }
             MoveActive(nr, nc, true);
+            wantedColumn = columns == 0 ? from : -1;
         }
 
         private static int Clamp(int i, int count) => Math.Max(0, Math.Min(i, count - 1));
@@ -727,6 +731,7 @@ namespace FarPoint.Win.Spread
         /// <summary>The active cell was set from code.</summary>
         internal void ActiveCellMoved()
         {
+            wantedColumn = -1;
             EndEdit(true);
             ShowRow(0, ActiveSheet.activeRow, VerticalPosition.Nearest);
             ShowColumn(ActiveSheet.activeColumn);
