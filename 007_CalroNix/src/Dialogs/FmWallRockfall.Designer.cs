@@ -42,7 +42,7 @@ namespace CalroNix.Forms
             // cb落石荷重
             // 
             this.cb落石荷重.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cb落石荷重.Location = new System.Drawing.Point(150, 16);
+            this.cb落石荷重.Location = new System.Drawing.Point(210, 16);
             this.cb落石荷重.Name = "cb落石荷重";
             this.cb落石荷重.Size = new System.Drawing.Size(180, 23);
             this.cb落石荷重.TabIndex = 4;
@@ -62,7 +62,7 @@ namespace CalroNix.Forms
             this.tbP1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.tbP1.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.tbP1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbP1.Location = new System.Drawing.Point(150, 50);
+            this.tbP1.Location = new System.Drawing.Point(210, 50);
             this.tbP1.Name = "tbP1";
             this.tbP1.Size = new System.Drawing.Size(96, 23);
             this.tbP1.TabIndex = 6;
@@ -73,7 +73,7 @@ namespace CalroNix.Forms
             this.lblLb.AutoSize = true;
             this.lblLb.Location = new System.Drawing.Point(16, 88);
             this.lblLb.Name = "lblLb";
-            this.lblLb.Size = new System.Drawing.Size(130, 15);
+            this.lblLb.Size = new System.Drawing.Size(180, 15);
             this.lblLb.TabIndex = 7;
             this.lblLb.Text = "転倒ブロックの奥行き Lb (m)";
             // 
@@ -82,7 +82,7 @@ namespace CalroNix.Forms
             this.tbLb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.tbLb.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.tbLb.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbLb.Location = new System.Drawing.Point(150, 84);
+            this.tbLb.Location = new System.Drawing.Point(210, 84);
             this.tbLb.Name = "tbLb";
             this.tbLb.Size = new System.Drawing.Size(96, 23);
             this.tbLb.TabIndex = 8;
@@ -122,14 +122,14 @@ namespace CalroNix.Forms
             this.panelBottom.Controls.Add(this.buttonOk);
             this.panelBottom.Location = new System.Drawing.Point(0, 190);
             this.panelBottom.Name = "panelBottom";
-            this.panelBottom.Size = new System.Drawing.Size(400, 40);
+            this.panelBottom.Size = new System.Drawing.Size(420, 40);
             this.panelBottom.TabIndex = 2;
             // 
             // buttonCancel
             // 
             this.buttonCancel.BackColor = System.Drawing.SystemColors.Control;
             this.buttonCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonCancel.Location = new System.Drawing.Point(288, 8);
+            this.buttonCancel.Location = new System.Drawing.Point(308, 8);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new System.Drawing.Size(96, 23);
             this.buttonCancel.TabIndex = 1;
@@ -141,7 +141,7 @@ namespace CalroNix.Forms
             // 
             this.buttonOk.BackColor = System.Drawing.SystemColors.Control;
             this.buttonOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonOk.Location = new System.Drawing.Point(176, 8);
+            this.buttonOk.Location = new System.Drawing.Point(196, 8);
             this.buttonOk.Name = "buttonOk";
             this.buttonOk.Size = new System.Drawing.Size(96, 23);
             this.buttonOk.TabIndex = 0;
@@ -156,7 +156,7 @@ namespace CalroNix.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
-            this.ClientSize = new System.Drawing.Size(400, 230);
+            this.ClientSize = new System.Drawing.Size(420, 230);
             this.Controls.Add(this.lbl落石荷重);
             this.Controls.Add(this.cb落石荷重);
             this.Controls.Add(this.lblP1);
