@@ -1,4 +1,4 @@
-// Stand-in for GrapeCity SPREAD for Windows Forms (FarPoint.Win.Spread): the enums and small option types
+// Stand-in for GrapeCity SPREAD for Windows Forms (FarPoint.Win.Spread): the enums and small value types
 // the program's grids set. Own code, written from the callers in 007_CalroNix.
 namespace FarPoint.Win.Spread
 {
@@ -7,7 +7,7 @@ namespace FarPoint.Win.Spread
 
     public enum ScrollBarPolicy { AsNeeded, Never, Always }
 
-    public enum TabStripPolicy { AsNeeded, Always, Never }
+    public enum TabStripPolicy { Never }
 
     public enum ScaleMode { Nothing }
 
@@ -17,8 +17,8 @@ namespace FarPoint.Win.Spread
 
     public enum SelectionBlockOptions { Cells }
 
-    /// <summary>Normal lets the user edit; ReadOnly lets the user move only.</summary>
-    public enum OperationMode { Normal, ReadOnly }
+    /// <summary>Normal: the user moves and edits cells.</summary>
+    public enum OperationMode { Normal }
 
     public enum SelectionStyles { SelectionColors }
 
@@ -27,9 +27,9 @@ namespace FarPoint.Win.Spread
 
     public enum CellHorizontalAlignment { General, Left, Center, Right, Distributed, Default }
 
-    public enum VerticalPosition { Nearest, Top, Center, Bottom }
+    public enum VerticalPosition { Nearest, Center, Bottom }
 
-    public enum HorizontalPosition { Nearest, Left, Center, Right }
+    public enum HorizontalPosition { Nearest, Left }
 
     public enum InputMapMode { WhenFocused, WhenAncestorOfFocused }
 
@@ -49,4 +49,21 @@ namespace FarPoint.Win
 
     /// <summary>Index into <see cref="FarPoint.Win.Spread.CellType.CheckBoxCellType.Picture"/>.</summary>
     public enum CheckBoxPictureIndex { False = 0, True = 1 }
+}
+
+namespace FarPoint.Win.Spread.Model
+{
+    /// <summary>A block of cells: its first row and column and how many of each.</summary>
+    public sealed class CellRange
+    {
+        public CellRange(int row, int column, int rowCount, int columnCount)
+        {
+            Row = row; Column = column; RowCount = rowCount; ColumnCount = columnCount;
+        }
+
+        public int Row { get; }
+        public int Column { get; }
+        public int RowCount { get; }
+        public int ColumnCount { get; }
+    }
 }

@@ -50,7 +50,6 @@ namespace FarPoint.Win.Spread
         public void Put(Keystroke keystroke, SpreadActions action) => Map[keystroke.Key] = action;
     }
 
-    [ToolboxItem(true)]
     public class FpSpread : Control, ISupportInitialize
     {
         private readonly List<SheetView> sheets = new();
@@ -70,8 +69,6 @@ namespace FarPoint.Win.Spread
         private IFocusIndicatorRenderer? focusRenderer;
         private ScrollBarPolicy hPolicy;
         private ScrollBarPolicy vPolicy;
-
-        public FpSpread() : this(LegacyBehaviors.None, null) { }
 
         public FpSpread(LegacyBehaviors legacyBehaviors, object? resource)
         {
@@ -201,13 +198,12 @@ namespace FarPoint.Win.Spread
         {
             var sheet = GetSheet(sheetIndex);
             if (row < 0 || row >= sheet.RowCount) { return; }
-            var visible = FullyVisibleRows(row, position == VerticalPosition.Bottom);
+            var above = FullyVisibleRows(row, true);   // rows that fit ending at row
             topRow = position switch
             {
-                VerticalPosition.Top => row,
-                VerticalPosition.Bottom => row - visible + 1,
-                VerticalPosition.Center => row - visible / 2,
-                _ => row < topRow ? row : row >= topRow + FullyVisibleRows(topRow, false) ? row - visible + 1 : topRow,
+                VerticalPosition.Bottom => row - above + 1,
+                VerticalPosition.Center => row - above / 2,
+                _ => row < topRow ? row : row >= topRow + FullyVisibleRows(topRow, false) ? row - above + 1 : topRow,
             };
             topRow = Math.Max(0, topRow);
             LayoutScrollBars();
@@ -420,9 +416,12 @@ namespace FarPoint.Win.Spread
             return layout.Bounds(layout.Rows, layout.Columns, r, c, d?.RowSpan ?? 1, d?.ColumnSpan ?? 1);
         }
 
-        private Rectangle CellBounds(int row, int column) =>
-            Layout() is var layout ? layout.Bounds(layout.Rows, layout.Columns, row, column,
-                ActiveSheet.DataArea.Find(row, column)?.RowSpan ?? 1, ActiveSheet.DataArea.Find(row, column)?.ColumnSpan ?? 1) : Rectangle.Empty;
+        private Rectangle CellBounds(int row, int column)
+        {
+            var layout = Layout();
+            var d = ActiveSheet.DataArea.Find(row, column);
+            return layout.Bounds(layout.Rows, layout.Columns, row, column, d?.RowSpan ?? 1, d?.ColumnSpan ?? 1);
+        }
 
         #endregion
 
@@ -832,9 +831,10 @@ namespace FarPoint.Win.Spread
             if (comboEditor is { } combo)
             {
                 comboEditor = null;
+                var hadFocus = combo.ContainsFocus;
                 Controls.Remove(combo);
-                BeginInvoke(new Action(combo.Dispose));
-                Focus();
+                if (IsHandleCreated && !IsDisposed) { BeginInvoke(new Action(combo.Dispose)); } else { combo.Dispose(); }
+                if (hadFocus) { Focus(); }
             }
         }
 
