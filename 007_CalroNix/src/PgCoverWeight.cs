@@ -369,7 +369,7 @@ namespace CalroNix.Pages {
             SetR(SheetR);
 
             switch(m_model.Enum落石重量入力) {
-                case ElroRex.CtCover.ECover落石重量入力.単位面積重量指定:
+                case ElroRex.CtCover.ECover落石重量入力.単位面積重量入力:
                     this.rbUnit.Checked = true;
                     this.rbUnitCalc.Checked = false;
                     this.rbVspan.Checked = false;
@@ -388,7 +388,7 @@ namespace CalroNix.Pages {
                     SpreadT.Enabled = false;
                     btnAssign.Enabled = false;
                     break;
-                case ElroRex.CtCover.ECover落石重量入力.縦スパン毎重量指定:
+                case ElroRex.CtCover.ECover落石重量入力.スパン毎指定:
                     this.rbUnit.Checked = false;
                     this.rbUnitCalc.Checked = false;
                     this.rbVspan.Checked = true;
@@ -404,7 +404,7 @@ namespace CalroNix.Pages {
             // ガイド文表示
             this.labelHelp1.Visible = MainForm.Setting.FlgGuideString;
 
-            this.lblMaxspan.Visible = m_model.Enum落石重量入力 == ElroRex.CtCover.ECover落石重量入力.縦スパン毎重量指定 &&
+            this.lblMaxspan.Visible = m_model.Enum落石重量入力 == ElroRex.CtCover.ECover落石重量入力.スパン毎指定 &&
                                       m_model.縦スパン数無調整 > WR行数;
 
             m_flgDataToUi = false;
@@ -419,7 +419,7 @@ namespace CalroNix.Pages {
             GetR(SheetR);
 
             if(this.rbUnit.Checked) {
-                m_model.Enum落石重量入力 = ElroRex.CtCover.ECover落石重量入力.単位面積重量指定;
+                m_model.Enum落石重量入力 = ElroRex.CtCover.ECover落石重量入力.単位面積重量入力;
                 return;
             }
             if(this.rbUnitCalc.Checked) {
@@ -428,7 +428,7 @@ namespace CalroNix.Pages {
             }
 
             if(this.rbVspan.Checked) {
-                m_model.Enum落石重量入力 = ElroRex.CtCover.ECover落石重量入力.縦スパン毎重量指定;
+                m_model.Enum落石重量入力 = ElroRex.CtCover.ECover落石重量入力.スパン毎指定;
                 return;
             }
 
@@ -438,7 +438,7 @@ namespace CalroNix.Pages {
         // ブロック毎の重量値 → UI
         //
         private void SetW(SheetView sheet) {
-            var flgSubmit = m_model.Enum落石重量入力 == ElroRex.CtCover.ECover落石重量入力.縦スパン毎重量指定;
+            var flgSubmit = m_model.Enum落石重量入力 == ElroRex.CtCover.ECover落石重量入力.スパン毎指定;
 
             var span = m_model.縦スパン数;
 
@@ -495,14 +495,14 @@ namespace CalroNix.Pages {
         private void SetT(SheetView sheet) {
             CalcTempWnn();
 
-            var flgSubmit = m_model.Enum落石重量入力 == ElroRex.CtCover.ECover落石重量入力.縦スパン毎重量指定;
+            var flgSubmit = m_model.Enum落石重量入力 == ElroRex.CtCover.ECover落石重量入力.スパン毎指定;
 
             var span = m_model.縦スパン数;
 
             for(int i = 0; i < TR行数; i++) {
                 if(i < span) {
                     UiUtil.SetCellStat(sheet.Cells[i, TCスパン], EcellStat.LockFocus);
-                    UiUtil.SetCellStat(sheet.Cells[i, TC岩塊重量], flgSubmit ? EcellStat.LockFocusOver : EcellStat.Disuse);
+                    UiUtil.SetCellStat(sheet.Cells[i, TC岩塊重量], flgSubmit ? EcellStat.LockFocus : EcellStat.Disuse);
 
                     sheet.Cells[i, TC岩塊重量].Value = ElroRex.CtCover.PmCover.Wn.ToSpread(m_TempWnn[i]);
                 } else {
@@ -526,7 +526,7 @@ namespace CalroNix.Pages {
             //
             // 背景色
             switch(m_model.Enum落石重量入力) {
-                case ElroRex.CtCover.ECover落石重量入力.単位面積重量指定:
+                case ElroRex.CtCover.ECover落石重量入力.単位面積重量入力:
                     UiUtil.SetCellStat(sheet.Cells[DR標高, DC値], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Cells[DR重量, DC値], EcellStat.Input);
                     break;
@@ -534,7 +534,7 @@ namespace CalroNix.Pages {
                     UiUtil.SetCellStat(sheet.Cells[DR標高, DC値], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Cells[DR重量, DC値], EcellStat.LockFocus);
                     break;
-                case ElroRex.CtCover.ECover落石重量入力.縦スパン毎重量指定:
+                case ElroRex.CtCover.ECover落石重量入力.スパン毎指定:
                     UiUtil.SetCellStat(sheet.Cells[DR標高, DC値], EcellStat.Input);
                     UiUtil.SetCellStat(sheet.Cells[DR重量, DC値], EcellStat.Disuse);
                     break;
@@ -570,7 +570,7 @@ namespace CalroNix.Pages {
             m_model.h = ElroRex.CtCover.PmCover.h.FromSpread(sheet.Cells[DR横間隔, DC値].Value);
 
             switch(m_model.Enum落石重量入力) {
-                case ElroRex.CtCover.ECover落石重量入力.単位面積重量指定:
+                case ElroRex.CtCover.ECover落石重量入力.単位面積重量入力:
                     m_model.Wn_i = ElroRex.CtCover.PmCover.Wn.FromSpread(sheet.Cells[DR重量, DC値].Value);
                     break;
 
@@ -579,7 +579,7 @@ namespace CalroNix.Pages {
                     // 重量は算定値を利用するので、値は反映しない
                     break;
 
-                case ElroRex.CtCover.ECover落石重量入力.縦スパン毎重量指定:
+                case ElroRex.CtCover.ECover落石重量入力.スパン毎指定:
                     //
                     // スパン、単位面積重量は算定値を利用するので、値は反映しない
                     break;
@@ -669,7 +669,7 @@ namespace CalroNix.Pages {
 
             //算入の書き込み無効
             switch(m_model.Enum落石重量入力) {
-                case ElroRex.CtCover.ECover落石重量入力.単位面積重量指定:
+                case ElroRex.CtCover.ECover落石重量入力.単位面積重量入力:
                     UiUtil.SetCellStat(sheet.Cells[rowNo, RCスパン], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Cells[rowNo, RC算入], EcellStat.Disuse);
                     break;
@@ -678,7 +678,7 @@ namespace CalroNix.Pages {
                     UiUtil.SetCellStat(sheet.Cells[rowNo, RC算入], EcellStat.Input);
 
                     break;
-                case ElroRex.CtCover.ECover落石重量入力.縦スパン毎重量指定:
+                case ElroRex.CtCover.ECover落石重量入力.スパン毎指定:
                     UiUtil.SetCellStat(sheet.Cells[rowNo, RCスパン], EcellStat.LockFocus);
                     UiUtil.SetCellStat(sheet.Cells[rowNo, RC算入], EcellStat.Input);
 

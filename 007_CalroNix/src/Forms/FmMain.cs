@@ -397,7 +397,7 @@ namespace CalroNix.Forms
         /// </summary>
         private void アンカーToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            using FmAnchor frm = new(Project, ElroRex.Parts.EanchorKind.Normal);
+            using FmAnchor frm = new(Project, ElroRex.Parts.EanchorKind.岩盤用);
             frm.MainForm = this; //フォームに値を渡す
             frm.Mode = EfmMode.編集;
             frm.ShowDialog();
@@ -409,7 +409,7 @@ namespace CalroNix.Forms
         /// </summary>
         private void 土中用アンカーボルトToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            using FmAnchor frm = new(Project, ElroRex.Parts.EanchorKind.Deepground);
+            using FmAnchor frm = new(Project, ElroRex.Parts.EanchorKind.土中用);
             frm.MainForm = this;
             frm.Mode = EfmMode.編集;
             frm.ShowDialog();

@@ -143,22 +143,22 @@ namespace CalroNix
             cell.BackColor = AppConst.ColorCellBackDecision;            
             switch (judge)
             {
-                case EJudge.FEM:
+                case EJudge.Impossible:
                     cell.Value = "未";
                     cell.ForeColor = AppConst.ColorNG;
                     cell.Locked = true;
                     break;
-                case EJudge.OUT:
+                case EJudge.NoGood:
                     cell.Value = "OUT";
                     cell.ForeColor = AppConst.ColorNG;
                     cell.Locked = true;
                     break;
-                case EJudge.OK:
+                case EJudge.Good:
                     cell.Value = "OK";
                     cell.ForeColor = AppConst.ColorOK;
                     cell.Locked = true;
                     break;
-                case EJudge.ND:
+                case EJudge.Unnecessary:
                     cell.Value = "－";
                     cell.ForeColor = AppConst.ColorOK;
                     cell.Locked = true;
@@ -259,7 +259,7 @@ namespace CalroNix
         /// </summary>
         /// <param name="column"></param>
         /// <param name="stat"></param>
-        public static void SetCellStat(Column column, EcellStat stat)
+        public static void SetCellStat(this Column column, EcellStat stat)
         {
             switch (stat)
             {

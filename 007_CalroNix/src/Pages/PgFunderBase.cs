@@ -249,7 +249,7 @@ namespace CalroNix.Pages {
             if ( m_flgUpdate ) return;
             if ( m_model == null ) return;
             UiToData();
-            m_model.基礎形状 = EbaseForm.円柱基礎;
+            m_model.基礎形状 = EbaseForm.円柱;
             DataToUi();
         }
 
@@ -313,7 +313,7 @@ namespace CalroNix.Pages {
         /// <summary>データをＵＩに設定</summary>
         private void dataToUi() {
             switch ( m_model.基礎形状 ) {
-                case EbaseForm.円柱基礎:
+                case EbaseForm.円柱:
                     radioButton円柱.Checked = true;
                     pictureBox円柱.Visible = true;
                     pictureBox連続.Visible = false;
@@ -351,7 +351,7 @@ namespace CalroNix.Pages {
 
         /// <summary>選択地山をセット</summary>
         private void SettedStone() {
-            buttonWord.Enabled = m_model != null && m_model.IsCalcbookAble(m_model.UiSelectedStoneId) == ECalcbook.出力可能;
+            buttonWord.Enabled = m_model != null && m_model.IsCalcbookAble(m_model.UiSelectedStoneId) == ECalcbook.可_岩塊の計算書;
             string wd = "　　計算詳細[";
             if ( buttonWord.Enabled ) {
                 Stone tg = Project.Stones.GetById(m_model.UiSelectedStoneId);
@@ -376,7 +376,7 @@ namespace CalroNix.Pages {
 
         /// <summary>サイズのＵＩを設定</summary>
         private void SetSize(SheetView sheet) {
-            double dp = m_model.Fence;
+            double dp = m_model.Fence.d;
 
             int c = SC値;
             sheet.Cells[SR基礎高     ,c].Value = PmFunder.Df.ToSpread(m_model.Df);
@@ -389,7 +389,7 @@ namespace CalroNix.Pages {
             sheet.Cells[SR地盤のφ    ,c].Value = PmFunder.φs.ToSpread(m_model.φs);
             sheet.Cells[SR地盤のC    ,c].Value = PmFunder.Cs.ToSpread(m_model.Cs);
             switch ( m_model.基礎形状 ) { 
-                case EbaseForm.円柱基礎:
+                case EbaseForm.円柱:
                     UiUtil.SetCellStat(sheet.Cells[SR基礎奥行,c], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Cells[SR有効長係数,c], EcellStat.Disuse);
                     break;
@@ -406,7 +406,7 @@ namespace CalroNix.Pages {
 
         /// <summary>サイズの値を取得</summary>
         private void GetSize(SheetView sheet) {
-            double dp = m_model.Fence;
+            double dp = m_model.Fence.d;
 
             int c = SC値;
             m_model.Df        = PmFunder.Df.FromSpread(sheet.Cells[SR基礎高,c].Value);
@@ -487,7 +487,7 @@ namespace CalroNix.Pages {
             cell = SheetL.Cells[rowNo,L水平];
             if ( m_model.基礎形状 == EbaseForm.直接基礎 ) {
                 EJudge js = m_model.結果_基礎工の計算_水平力;
-                if ( js == EJudge.None ) {
+                if ( js == EJudge.Unnecessary ) {
                     cell.Value = null;
                     UiUtil.SetCellStat(cell, EcellStat.Disuse);
                     cell = SheetL.Cells[rowNo,L水平判定];

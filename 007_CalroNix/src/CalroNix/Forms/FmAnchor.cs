@@ -9,6 +9,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using Document = Symerix.Html.Document;
 
 namespace CalroNix.Forms;
 
@@ -86,11 +87,11 @@ public partial class FmAnchor : Form
 
         switch (kind)
         {
-            case EanchorKind.岩盤:
+            case EanchorKind.岩盤用:
                 m_datas = (AnchorAry)m_prj.AnchorRock.Clone();
                 btnSoil.Visible = false;
                 break;
-            case EanchorKind.土中:
+            case EanchorKind.土中用:
                 m_datas = (AnchorAry)m_prj.AnchorSand.Clone();
                 btnSoil.Visible = true;
                 break;
@@ -115,11 +116,11 @@ public partial class FmAnchor : Form
 
         switch (m_kind)
         {
-            case EanchorKind.岩盤:
+            case EanchorKind.岩盤用:
                 this.MaximumSize = new System.Drawing.Size(878, 600);
                 this.MinimumSize = new System.Drawing.Size(878, 300);
                 break;
-            case EanchorKind.土中:
+            case EanchorKind.土中用:
                 this.MaximumSize = new System.Drawing.Size(603, 600);
                 this.MinimumSize = new System.Drawing.Size(603, 300);
                 break;
@@ -139,10 +140,10 @@ public partial class FmAnchor : Form
             case EfmMode.編集:
                 switch (m_kind)
                 {
-                    case EanchorKind.岩盤:
+                    case EanchorKind.岩盤用:
                         Text = "岩盤用アンカーボルト編集";
                         break;
-                    case EanchorKind.土中:
+                    case EanchorKind.土中用:
                         Text = "土中用アンカー編集";
                         break;
                 }
@@ -155,10 +156,10 @@ public partial class FmAnchor : Form
             case EfmMode.選択:
                 switch (m_kind)
                 {
-                    case EanchorKind.岩盤:
+                    case EanchorKind.岩盤用:
                         Text = "岩盤用アンカーボルト選択";
                         break;
-                    case EanchorKind.土中:
+                    case EanchorKind.土中用:
                         Text = "土中用アンカー選択";
                         break;
                 }
@@ -214,10 +215,10 @@ public partial class FmAnchor : Form
                 UiToData();
                 switch (m_kind)
                 {
-                    case EanchorKind.岩盤:
+                    case EanchorKind.岩盤用:
                         m_prj.AnchorRock = (AnchorAry)m_datas.Clone();
                         break;
-                    case EanchorKind.土中:
+                    case EanchorKind.土中用:
                         m_prj.AnchorSand = (AnchorAry)m_datas.Clone();
                         break;
                 }
@@ -248,11 +249,11 @@ public partial class FmAnchor : Form
         Anchor? anchor = null;
         switch (m_kind)
         {
-            case EanchorKind.岩盤:
-                anchor = new Anchor(EanchorKind.岩盤);
+            case EanchorKind.岩盤用:
+                anchor = new Anchor(EanchorKind.岩盤用);
                 break;
-            case EanchorKind.土中:
-                anchor = new Anchor(EanchorKind.土中);
+            case EanchorKind.土中用:
+                anchor = new Anchor(EanchorKind.土中用);
                 break;
         }
         m_datas.Add(anchor);
@@ -305,7 +306,7 @@ public partial class FmAnchor : Form
         // 確認メッセージ
         switch (m_kind)
         {
-            case EanchorKind.岩盤:
+            case EanchorKind.岩盤用:
                 if (MessageBox.Show("現在の岩盤用アンカーボルトを全て削除し、\n新規作成時の初期状態に戻します。\nよろしいですか?",
                                     "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 {
@@ -315,7 +316,7 @@ public partial class FmAnchor : Form
                 m_datas = new AnchorAry();
                 m_datas.SetDefaultRock();
                 break;
-            case EanchorKind.土中:
+            case EanchorKind.土中用:
                 if (MessageBox.Show("現在の土中用アンカーボルトを全て削除し、\n新規作成時の初期状態に戻します。\nよろしいですか?",
                                     "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 {
@@ -503,7 +504,7 @@ public partial class FmAnchor : Form
     {
         buttonAdd.Enabled = (Mode == EfmMode.編集);
         buttonInit.Enabled = (Mode == EfmMode.編集);
-        int divLimit = m_kind == EanchorKind.岩盤 ? 標準品数_岩盤部 : 標準品数_土中部;
+        int divLimit = m_kind == EanchorKind.岩盤用 ? 標準品数_岩盤部 : 標準品数_土中部;
         buttonDelete.Enabled = (Mode == EfmMode.編集) && (Sheet.ActiveRow.Index >= divLimit);
     }
 
@@ -530,8 +531,8 @@ public partial class FmAnchor : Form
         // 1:名称
         cell = sheet.Cells[row, C名称];
         cell.Value = anchor.Name;
-        int divLimit = (m_kind == EanchorKind.岩盤) ? 標準品数_岩盤部 : 標準品数_土中部;
-        UiUtil.SetCellStat(cell, (row < divLimit) ? EcellStat.ReadOnly : EcellStat.Input);
+        int divLimit = (m_kind == EanchorKind.岩盤用) ? 標準品数_岩盤部 : 標準品数_土中部;
+        UiUtil.SetCellStat(cell, (row < divLimit) ? EcellStat.Lock : EcellStat.Input);
 
         // 2:直径
         cell = sheet.Cells[row, C直径];
@@ -548,23 +549,23 @@ public partial class FmAnchor : Form
         // 3:断面積
         cell = sheet.Cells[row, C断面積];
         cell.Value = PmAnchor.CrossArea.ToSpread(anchor.CrossArea);
-        UiUtil.SetCellStat(cell, eCal ? EcellStat.ReadOnly : EcellStat.ReadWrite);
+        UiUtil.SetCellStat(cell, eCal ? EcellStat.Lock : EcellStat.Input);
 
         // 4:許容せん断応力
         cell = sheet.Cells[row, C許容せん断応力];
         cell.Locked = eFixed;
         cell.Value = PmAnchor.Taua.ToSpread(anchor.Taua);
-        UiUtil.SetCellStat(cell, eCal ? EcellStat.ReadOnly : EcellStat.ReadWrite);
+        UiUtil.SetCellStat(cell, eCal ? EcellStat.Lock : EcellStat.Input);
 
         // 6:標準耐力 直接指定
         cell = sheet.Cells[row, C直接指定];
         cell.Value = anchor.Flg直接指定;
-        UiUtil.SetCellStat(cell, (m_kind == EanchorKind.岩盤) ? EcellStat.ReadWrite : EcellStat.ReadOnly);
+        UiUtil.SetCellStat(cell, (m_kind == EanchorKind.岩盤用) ? EcellStat.Input : EcellStat.Lock);
 
         // 7:標準耐力
         cell = sheet.Cells[row, C標準耐力];
         cell.Value = PmAnchor.標準耐力.ToSpread(anchor.標準耐力);
-        UiUtil.SetCellStat(cell, eCal ? EcellStat.ReadWrite : EcellStat.ReadOnly);
+        UiUtil.SetCellStat(cell, eCal ? EcellStat.Input : EcellStat.Lock);
 
         // 5:根入れ長
         cell = sheet.Cells[row, C根入れ長];
@@ -674,7 +675,7 @@ public partial class FmAnchor : Form
         sheet.ColumnHeader.Cells[0, clm].Value = "直径";
         sheet.ColumnHeader.Cells[1, clm].Value = "(mm)";
         UiUtil.SetColumnRange(sheet.Columns[clm], PmAnchor.Diameter);
-        sheet.Columns[clm].Visible = (m_kind == EanchorKind.岩盤);
+        sheet.Columns[clm].Visible = (m_kind == EanchorKind.岩盤用);
 
         // 断面積
         clm = C断面積;
@@ -682,7 +683,7 @@ public partial class FmAnchor : Form
         sheet.ColumnHeader.Cells[0, clm].Value = "断面積";
         sheet.ColumnHeader.Cells[1, clm].Value = "(mm2)";
         UiUtil.SetColumnRange(sheet.Columns[clm], PmAnchor.CrossArea);
-        sheet.Columns[clm].Visible = (m_kind == EanchorKind.岩盤);
+        sheet.Columns[clm].Visible = (m_kind == EanchorKind.岩盤用);
 
         // 許容せん断応力
         clm = C許容せん断応力;
@@ -691,7 +692,7 @@ public partial class FmAnchor : Form
         sheet.ColumnHeader.Cells[0, clm].Font = AppConst.SpreadHeaderFontVerySmall;
         sheet.ColumnHeader.Cells[1, clm].Value = "τa(N/mm2)";
         UiUtil.SetColumnRange(sheet.Columns[clm], PmAnchor.Taua);
-        sheet.Columns[clm].Visible = (m_kind == EanchorKind.岩盤);
+        sheet.Columns[clm].Visible = (m_kind == EanchorKind.岩盤用);
 
         // 標準耐力
         clm = C直接指定;
@@ -714,7 +715,7 @@ public partial class FmAnchor : Form
         sheet.ColumnHeader.Cells[0, clm].Font = AppConst.SpreadHeaderFontSmall;
         sheet.ColumnHeader.Cells[1, clm].Value = "(mm)";
         UiUtil.SetColumnRange(sheet.Columns[clm], PmAnchor.根入れ長);
-        sheet.Columns[clm].Visible = (m_kind == EanchorKind.岩盤);
+        sheet.Columns[clm].Visible = (m_kind == EanchorKind.岩盤用);
 
         // 備考
         clm = C備考;

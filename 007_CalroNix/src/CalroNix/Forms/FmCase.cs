@@ -359,22 +359,22 @@ namespace CalroNix.Forms {
 				Cell c;
 				if(cs.IsValid) {
 					switch(cs.Judge(Project.Stones)) {
-						case EJudge.Null:
+						case EJudge.Impossible:
 							c = sheet.Cells[i, C検討結果];
 							c.Value = "---";
 							c.ForeColor = System.Drawing.Color.Black;
 							break;
-						case EJudge.StoneNG:
+						case EJudge.NoGood:
 							c = sheet.Cells[i, C検討結果];
 							c.Value = "未対策有";
 							c.ForeColor = AppConst.ColorNG;
 							break;
-						case EJudge.StoneOk:
+						case EJudge.Good:
 							c = sheet.Cells[i, C検討結果];
 							c.Value = "全石OK";
 							c.ForeColor = AppConst.ColorOK;
 							break;
-						case EJudge.Lock:
+						case EJudge.Unnecessary:
 							c = sheet.Cells[i, C検討結果];
 							c.Value = "---";
 							c.ForeColor = System.Drawing.Color.Black;

@@ -418,7 +418,7 @@ public partial class FmConcrete : Form
 		// 設計基準強度
 		cell = sheet.Cells[row, C設計基準強度];
 		cell.Value = PmConcrete.BasisStrength.ToSpread(data.BasisStrength);
-		UiUtil.SetCellStat(cell, is標準品 ? EcellStat.標準品 : EcellStat.ユーザ項目);
+		UiUtil.SetCellStat(cell, is標準品 ? EcellStat.Lock : EcellStat.Input);
 
 		// 許容圧縮応力度
 		cell = sheet.Cells[row, C許容圧縮応力度];

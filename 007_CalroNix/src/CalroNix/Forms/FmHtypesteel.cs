@@ -302,22 +302,22 @@ namespace CalroNix.Forms
             {
                 FarPoint.Win.Spread.Cell cell = sheet.Cells[row, CH寸法];
                 cell.Value = PmHtypesteel.H.ToSpread(prop.H);
-                UiUtil.SetCellStat(cell, stand ? EcellStat.NoForeColor : EcellStat.Normal);
+                UiUtil.SetCellStat(cell, stand ? EcellStat.Hide : EcellStat.Input);
             }
             {
                 FarPoint.Win.Spread.Cell cell = sheet.Cells[row, CB寸法];
                 cell.Value = PmHtypesteel.B.ToSpread(prop.B);
-                UiUtil.SetCellStat(cell, stand ? EcellStat.NoForeColor : EcellStat.Normal);
+                UiUtil.SetCellStat(cell, stand ? EcellStat.Hide : EcellStat.Input);
             }
             {
                 FarPoint.Win.Spread.Cell cell = sheet.Cells[row, Ct1寸法];
                 cell.Value = PmHtypesteel.t1.ToSpread(prop.t1);
-                UiUtil.SetCellStat(cell, stand ? EcellStat.NoForeColor : EcellStat.Normal);
+                UiUtil.SetCellStat(cell, stand ? EcellStat.Hide : EcellStat.Input);
             }
             {
                 FarPoint.Win.Spread.Cell cell = sheet.Cells[row, Ct2寸法];
                 cell.Value = PmHtypesteel.t2.ToSpread(prop.t2);
-                UiUtil.SetCellStat(cell, stand ? EcellStat.NoForeColor : EcellStat.Normal);
+                UiUtil.SetCellStat(cell, stand ? EcellStat.Hide : EcellStat.Input);
             }
             {
                 FarPoint.Win.Spread.Cell cell = sheet.Cells[row, C表記];

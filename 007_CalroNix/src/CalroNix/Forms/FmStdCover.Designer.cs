@@ -95,7 +95,9 @@ namespace CalroNix.Forms
             this.Controls.Add(this.panelBottom);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
+#if NET6_0_OR_GREATER // net48/Mono Form lacks it
             this.MdiChildrenMinimizedAnchorBottom = false;
+#endif
             this.MinimizeBox = false;
             this.Name = "FmStdCover";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

@@ -781,7 +781,7 @@ namespace CalroNix.Forms
             cb上載荷重.Checked = Wall.Flg上載荷重土圧反映;
             switch (Wall.EnumSnow)
             {
-                case EsnowLoad.IS12:
+                case EsnowLoad.Auto:
                     rb自動計算.Checked = true;
                     break;
                 case EsnowLoad.Input:
@@ -833,12 +833,12 @@ namespace CalroNix.Forms
         {
             Wall.Flg上載荷重土圧反映 = cb上載荷重.Checked;
             if (rb自動計算.Checked)
-                Wall.EnumSnow = EsnowLoad.IS12;
+                Wall.EnumSnow = EsnowLoad.Auto;
             else if (rb任意入力.Checked)
                 Wall.EnumSnow = EsnowLoad.Input;
             switch (Wall.EnumSnow)
             {
-                case EsnowLoad.IS12: rb自動計算.Checked = true; break;
+                case EsnowLoad.Auto: rb自動計算.Checked = true; break;
                 case EsnowLoad.Input: rb任意入力.Checked = true; break;
             }
             tb任意荷重.Text = PmWall.q.ToTextSpc(Wall.q_i);
@@ -856,7 +856,7 @@ namespace CalroNix.Forms
                 case E防護柵に作用する積雪深.設計積雪深:
                     rbHs.Checked = true;
                     break;
-                case E防護柵に作用する積雪深.基礎天端より上の積雪深:
+                case E防護柵に作用する積雪深.基礎天端より上:
                     rbHs_d.Checked = true;
                     break;
             }
@@ -872,7 +872,7 @@ namespace CalroNix.Forms
             }
             if (rbHs_d.Checked)
             {
-                Fence.Enum柵作用積雪深 = E防護柵に作用する積雪深.基礎天端より上の積雪深;
+                Fence.Enum柵作用積雪深 = E防護柵に作用する積雪深.基礎天端より上;
                 return;
             }
         }

@@ -324,7 +324,7 @@ public partial class PgCalcbook : DockContent, IPage
             Case kase = Project.Cases[r];
             var cell = SheetC.Cells[r, Cケース];
             cell.Value = r + 1;
-            UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Normal);
+            UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Input);
 
             cell = SheetC.Cells[r, C出力];
             cell.Value = Binary.BitTest(B出力, kase.FlgSelect);
@@ -341,16 +341,16 @@ public partial class PgCalcbook : DockContent, IPage
             {
                 switch (kase.Judge(Project.Stones))
                 {
-                    case EJudge.Yet:
+                    case EJudge.Impossible:
                         cell.Value = "---"; cell.ForeColor = System.Drawing.Color.Black;
                         break;
-                    case EJudge.NG:
+                    case EJudge.NoGood:
                         cell.Value = "未対策有"; cell.ForeColor = AppConst.ColorNG;
                         break;
-                    case EJudge.OK:
+                    case EJudge.Good:
                         cell.Value = "全石OK"; cell.ForeColor = AppConst.ColorOK;
                         break;
-                    case EJudge.Full:
+                    case EJudge.Unnecessary:
                         cell.Value = "---"; cell.ForeColor = System.Drawing.Color.Black;
                         break;
                 }

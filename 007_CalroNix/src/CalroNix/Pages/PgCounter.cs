@@ -529,12 +529,12 @@ namespace CalroNix.Pages
                 int id = counter.StoneIds[i];
                 switch (counter.JudgeStone(id))
                 {
-                    case EJudge.未検討:
-                    case EJudge.未対策:
-                    case EJudge.不使用:
+                    case EJudge.Impossible:
+                    case EJudge.NoGood:
+                    case EJudge.Unnecessary:
                     default:
                         continue;
-                    case EJudge.対策済:
+                    case EJudge.Good:
                         break;
                 }
                 ids.Add(id);
@@ -562,12 +562,12 @@ namespace CalroNix.Pages
                 Stone stone = Project.Stones[i];
                 switch (counters.JudgeByStoneId(stone.Id))
                 {
-                    case EJudge.不使用:
-                    case EJudge.対策済:
+                    case EJudge.Unnecessary:
+                    case EJudge.Good:
                         continue;
 
-                    case EJudge.未検討:
-                    case EJudge.未対策:
+                    case EJudge.Impossible:
+                    case EJudge.NoGood:
                         {
                             counter.StoneIds.AddId(stone.Id);
                         }
@@ -772,22 +772,22 @@ namespace CalroNix.Pages
 
                 switch (counter.IsCalcbookAble(stoneId))
                 {
-                    case ECalcbook.不要工:
+                    case ECalcbook.不_未設定:
                         {
                             return;
                         }
-                    case ECalcbook.対象外工種:
+                    case ECalcbook.不_計算書がない工法:
                         {
                             MessageBox.Show("計算書がない工法です。", "確認");
                             return;
                         }
-                    case ECalcbook.岩塊未選択:
+                    case ECalcbook.不_岩塊未選択:
                         {
                             MessageBox.Show("計算書出力対象となる岩塊を選択してください。\n選択対策工の選択岩塊にチェックが必要です。", "確認");
                             return;
                         }
-                    case ECalcbook.OK表東四国:
-                    case ECalcbook.OK表関東西日本:
+                    case ECalcbook.可_岩塊の計算書:
+                    case ECalcbook.可_領域の計算書:
                         {
                             if (Symerix.VmI.IsNotNull(stoneId))
                             {
@@ -868,26 +868,26 @@ namespace CalroNix.Pages
                     switch (counter.IsCalcbookAble(counter.UiSelectedStoneId))
                     {
 
-                        case ECalcbook.岩塊未選択:
+                        case ECalcbook.不_岩塊未選択:
                             {
                                 btnBookStr += "[ 岩塊未選択 ]";
                                 buttonBook.ForeColor = System.Drawing.Color.DarkRed;
                                 buttonBook.Enabled = true;
                             }
                             break;
-                        case ECalcbook.OK表東四国:
+                        case ECalcbook.可_岩塊の計算書:
                             {
                                 btnBookStr += "[" + stone.StoneNo + "]";
                                 buttonBook.Enabled = true;
                             }
                             break;
-                        case ECalcbook.OK表関東西日本:
+                        case ECalcbook.可_領域の計算書:
                             {
                                 buttonBook.Enabled = true;
                             }
                             break;
-                        case ECalcbook.不要工:
-                        case ECalcbook.対象外工種:
+                        case ECalcbook.不_未設定:
+                        case ECalcbook.不_計算書がない工法:
                             break;
 
                     }
@@ -971,16 +971,16 @@ namespace CalroNix.Pages
                             {
                                 switch (counters[j].JudgeStone(stoneId))
                                 {
-                                    case EJudge.未検討:
+                                    case EJudge.Impossible:
                                         cell.BackColor = AppConst.ColorCellBackNone;
                                         break;
-                                    case EJudge.未対策:
+                                    case EJudge.NoGood:
                                         cell.BackColor = AppConst.ColorCellBackNG;
                                         break;
-                                    case EJudge.対策済:
+                                    case EJudge.Good:
                                         cell.BackColor = AppConst.ColorCellBackOK;
                                         break;
-                                    case EJudge.不使用:
+                                    case EJudge.Unnecessary:
                                         cell.BackColor = flgSelected ? System.Drawing.Color.FromArgb(0xff, 0xe6, 0xe6, 0x82) : AppConst.ColorCellBackDisuse;
                                         break;
                                 }
@@ -1105,19 +1105,19 @@ namespace CalroNix.Pages
 
             switch (c.Judge(Project.Stones))
             {
-                case EJudge.未検討:
+                case EJudge.Impossible:
                     labelResult.Text = "---";
                     labelResult.ForeColor = Color.Black;
                     break;
-                case EJudge.未対策:
+                case EJudge.NoGood:
                     labelResult.Text = "未対策有";
                     labelResult.ForeColor = AppConst.ColorNG;
                     break;
-                case EJudge.対策済:
+                case EJudge.Good:
                     labelResult.Text = "全岩塊対策済";
                     labelResult.ForeColor = AppConst.ColorOK;
                     break;
-                case EJudge.不使用:
+                case EJudge.Unnecessary:
                     labelResult.Text = "---";
                     labelResult.ForeColor = Color.Black;
                     break;
@@ -1209,13 +1209,13 @@ namespace CalroNix.Pages
             cell = SheetC.Cells[row, C分類];
             switch (counter.Class)
             {
-                case ECounterClass.Other:
+                case ECounterClass.その他:
                     cell.Value = "その他";
                     break;
-                case ECounterClass.Yobosyo:
+                case ECounterClass.予防工:
                     cell.Value = "予防工";
                     break;
-                case ECounterClass.Bogoyo:
+                case ECounterClass.防護工:
                     cell.Value = "防護工";
                     break;
                 default:
@@ -1250,7 +1250,7 @@ namespace CalroNix.Pages
 
             //対策工見積金額
             cell = SheetC.Cells[row, C金額];
-            decimal price = counter.GetCost().Total;
+            double price = counter.GetCost().Total;
 
             cell.Value = price;
             UiUtil.SetCellStat(cell, EcellStat.LockFocus);
@@ -1483,30 +1483,30 @@ namespace CalroNix.Pages
             EJudgeForView judge = counters.JudgeByStoneIdForView(stone.Id);
             switch (judge)
             {
-                case EJudgeForView.未検討:
+                case EJudgeForView.Impossible:
                     cell.Value = "未";
                     cell.ForeColor = AppConst.ColorNG;
                     break;
 
-                case EJudgeForView.未対策:
+                case EJudgeForView.NoGood:
                     cell.Value = "未";
                     cell.ForeColor = AppConst.ColorNG;
                     break;
-                case EJudgeForView.対策済:
+                case EJudgeForView.Good:
                     cell.Value = "済";
                     cell.ForeColor = AppConst.ColorOK;
                     break;
-                case EJudgeForView.検討中:
+                case EJudgeForView.Unnecessary:
                     cell.Value = "-";
                     cell.ForeColor = AppConst.ColorOK;
                     break;
 
-                case EJudgeForView.除去:
+                case EJudgeForView.Remove:
                     cell.Value = "除去";
                     cell.ForeColor = AppConst.ColorOK;
                     break;
 
-                case EJudgeForView.対策不要:
+                case EJudgeForView.Ignore:
                     cell.Value = "不要";
                     cell.ForeColor = AppConst.ColorOK;
                     break;
@@ -1533,16 +1533,16 @@ namespace CalroNix.Pages
                         {
                             switch (counters[j].JudgeStone(stone.Id))
                             {
-                                case EJudge.未検討:
+                                case EJudge.Impossible:
                                     cell.BackColor = AppConst.ColorCellBackNone;
                                     break;
-                                case EJudge.未対策:
+                                case EJudge.NoGood:
                                     cell.BackColor = AppConst.ColorCellBackNG;
                                     break;
-                                case EJudge.対策済:
+                                case EJudge.Good:
                                     cell.BackColor = AppConst.ColorCellBackOK;
                                     break;
-                                case EJudge.不使用:
+                                case EJudge.Unnecessary:
                                     cell.BackColor = AppConst.ColorCellBackDisuse;
                                     break;
                             }

@@ -6,6 +6,7 @@ using CalroNix.Forms;
 using Symerix.Html;
 using BraleLio;
 using WeifenLuo.WinFormsUI.Docking;
+using FarPoint.Win.Spread.Model;
 
 namespace CalroNix.Pages {
     [System.Runtime.Versioning.SupportedOSPlatform("windows")]
@@ -150,11 +151,11 @@ namespace CalroNix.Pages {
                 //断面性能算出表示の選択
                 case SRFlg網自重自動:
                     switch (this.m_cover.Enum自重計算) {
-                        case ECover自重計算.断面性能算出:
-                            this.m_cover.Enum自重計算 = ECover自重計算.直接入力;
+                        case ECover自重計算.自動:
+                            this.m_cover.Enum自重計算 = ECover自重計算.単位面積当り入力;
                             break;
-                        case ECover自重計算.直接入力:
-                            this.m_cover.Enum自重計算 = ECover自重計算.断面性能算出;
+                        case ECover自重計算.単位面積当り入力:
+                            this.m_cover.Enum自重計算 = ECover自重計算.自動;
                             break;
                     }
                     DataToUi();
@@ -365,7 +366,7 @@ namespace CalroNix.Pages {
             sheet.Cells[SR横主ロープ間隔, c].Value = PmCover.h.ToSpread(m_cover.h);
             sheet.Cells[SRアンカー距離, c].Value = PmCover.Y.ToSpread(m_cover.Y);
             sheet.Cells[SR網単位面積重量, c].Value = PmCover.WN.ToSpread(m_cover.WN);
-            sheet.Cells[SRFlg網自重自動, c].Value = m_cover.Enum自重計算 == ECover自重計算.断面性能算出;
+            sheet.Cells[SRFlg網自重自動, c].Value = m_cover.Enum自重計算 == ECover自重計算.自動;
             sheet.Cells[SRFlg横補強考慮, c].Value = m_cover.Flg横補強ロープ;
             sheet.Cells[SR石単位面積重量, c].Value = PmCover.Wn.ToSpread(m_cover.Wn);
             sheet.Cells[SRFlg3スパン実際, c].Value = m_cover.Flg網全長3スパン未満時実際長;
@@ -383,22 +384,22 @@ namespace CalroNix.Pages {
             UiUtil.SetCellStat(sheet.Cells[SR縦主ロープ間隔, c], EcellStat.LockFocus);
             UiUtil.SetCellStat(sheet.Cells[SR横主ロープ間隔, c], EcellStat.LockFocus);
             switch (this.m_cover.Enum自重計算) {
-                case ECover自重計算.断面性能算出:
+                case ECover自重計算.自動:
                     UiUtil.SetCellStat(sheet.Cells[SR網単位面積重量, c], EcellStat.LockFocus);
                     UiUtil.SetCellStat(sheet.Cells[SRFlg横補強考慮, c], EcellStat.Input);
                     break;
-                case ECover自重計算.直接入力:
+                case ECover自重計算.単位面積当り入力:
                     UiUtil.SetCellStat(sheet.Cells[SR網単位面積重量, c], EcellStat.Input);
                     UiUtil.SetCellStat(sheet.Cells[SRFlg横補強考慮, c], EcellStat.Disuse);
                     break;
             }
             //落石重量 ロープ検討では使用しないデータのためロックする
             switch (m_cover.Enum落石重量入力) {
-                case ECover落石重量入力.落石重量:
-                case ECover落石重量入力.単位体積重量:
+                case ECover落石重量入力.単位面積重量計算:
+                case ECover落石重量入力.スパン毎指定:
                     UiUtil.SetCellStat(sheet.Cells[SR石単位面積重量, c], EcellStat.LockFocus);
                     break;
-                case ECover落石重量入力.直接入力:
+                case ECover落石重量入力.単位面積重量入力:
                     UiUtil.SetCellStat(sheet.Cells[SR石単位面積重量, c], EcellStat.Disuse);
                     break;
             }
@@ -418,13 +419,13 @@ namespace CalroNix.Pages {
             m_cover.h = PmCover.h.FromSpread(sheet.Cells[SR横主ロープ間隔, c].Value);
             m_cover.Y = PmCover.Y.FromSpread(sheet.Cells[SRアンカー距離, c].Value);
             if (UiUtil.CheckCellIsBool(sheet.Cells[SRFlg網自重自動, c])) {
-                m_cover.Enum自重計算 = (bool)sheet.Cells[SRFlg網自重自動, c].Value ? ECover自重計算.断面性能算出 : ECover自重計算.直接入力;
+                m_cover.Enum自重計算 = (bool)sheet.Cells[SRFlg網自重自動, c].Value ? ECover自重計算.自動 : ECover自重計算.単位面積当り入力;
             }
             switch (m_cover.Enum自重計算) {
-                case ECover自重計算.直接入力:
+                case ECover自重計算.単位面積当り入力:
                     m_cover.WN_i = PmCover.WN.FromSpread(sheet.Cells[SR網単位面積重量, c].Value);
                     break;
-                case ECover自重計算.断面性能算出:
+                case ECover自重計算.自動:
                     break;
             }
             if (UiUtil.CheckCellIsBool(sheet.Cells[SRFlg横補強考慮, c])) {

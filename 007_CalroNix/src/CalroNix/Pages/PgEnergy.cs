@@ -12,6 +12,7 @@ using Symerix.App;
 using Symerix.Html;
 using BraleLio;
 using WeifenLuo.WinFormsUI.Docking;
+using CtPocket = ElroRex.CtPocket;
 
 namespace CalroNix.Pages
 {
@@ -398,17 +399,17 @@ namespace CalroNix.Pages
 				{
 					switch (stone.RoadInputMethod)
 					{
-					case EStoneEnergyInputMethod.Hdistance:
+					case EStoneEnergyInputMethod.水平距離:
 						energy.InputMethod_i = stone.RoadInputMethod;
 						energy.HorizontalDistance_i = stone.RoadHorizontalDistance;
 						energy.Theta_i = stone.RoadTheta_i;
 						break;
-					case EStoneEnergyInputMethod.Angle:
+					case EStoneEnergyInputMethod.角度:
 						energy.InputMethod_i = stone.RoadInputMethod;
 						energy.HorizontalDistance_i = stone.RoadHorizontalDistance;
 						energy.Theta_i = stone.RoadTheta_i;
 						break;
-					case EStoneEnergyInputMethod.NotSet:
+					case EStoneEnergyInputMethod.未設定:
 						break;
 					}
 					energy.Mu_i = Project.Stones.Mu;
@@ -837,7 +838,7 @@ namespace CalroNix.Pages
 			UiUtil.SetCellStat(cell, counter.FlgMuByStone ? EcellStat.Disuse : EcellStat.Input);
 			//値μ選択 
 			cell = SheetM.Cells[0, M操作];
-			UiUtil.SetCellStat(cell, counter.FlgMuByStone ? EcellStat.Result : EcellStat.Input);
+			UiUtil.SetCellStat(cell, counter.FlgMuByStone ? EcellStat.Lock : EcellStat.Input);
 		}
 
 		private void GetTheta(Counter counter)
@@ -848,8 +849,8 @@ namespace CalroNix.Pages
 			if (cell.Value is not null)
 			{
 				int value = (int)cell.Value;
-				if (value == EStoneEnergyInputMethod.Hdistance.GetHashCode() ||
-					value == EStoneEnergyInputMethod.Angle.GetHashCode())
+				if (value == EStoneEnergyInputMethod.水平距離.GetHashCode() ||
+					value == EStoneEnergyInputMethod.角度.GetHashCode())
 					counter.InputThitaMethod = (EStoneEnergyInputMethod)value;
 				else
 					counter.InputThitaMethod = PmEnergy.InputMethod.Initial;
@@ -883,10 +884,10 @@ namespace CalroNix.Pages
 			{
 				switch (counter.InputThitaMethod)
 				{
-				case EStoneEnergyInputMethod.Hdistance:
+				case EStoneEnergyInputMethod.水平距離:
 					UiUtil.SetCellStat(cell, EcellStat.Input);
 					break;
-				case EStoneEnergyInputMethod.Angle:
+				case EStoneEnergyInputMethod.角度:
 					UiUtil.SetCellStat(cell, EcellStat.Disuse);
 					break;
 				default:
@@ -904,10 +905,10 @@ namespace CalroNix.Pages
 			}
 			switch (counter.InputThitaMethod)
 			{
-			case EStoneEnergyInputMethod.Hdistance:
+			case EStoneEnergyInputMethod.水平距離:
 				UiUtil.SetCellStat(cell, EcellStat.Disuse);
 				break;
-			case EStoneEnergyInputMethod.Angle:
+			case EStoneEnergyInputMethod.角度:
 				UiUtil.SetCellStat(cell, EcellStat.Input);
 				break;
 			default:
@@ -1059,13 +1060,13 @@ namespace CalroNix.Pages
 			cell.Value = PmEnergy.HorizontalDistance.ToSpread(energy.HorizontalDistance_i);
 			switch (energy.InputMethod_i)
 			{
-			case EStoneEnergyInputMethod.Hdistance:
+			case EStoneEnergyInputMethod.水平距離:
 				UiUtil.SetCellStat(cell, !m_flgPwall && counter.FlgThitaByStone ? EcellStat.Input : EcellStat.Disuse);
 				break;
-			case EStoneEnergyInputMethod.Angle:
+			case EStoneEnergyInputMethod.角度:
 				UiUtil.SetCellStat(cell, EcellStat.Disuse);
 				break;
-			case EStoneEnergyInputMethod.NotSet:
+			case EStoneEnergyInputMethod.未設定:
 				UiUtil.SetCellStat(cell, EcellStat.Disuse);
 				break;
 			}
@@ -1075,13 +1076,13 @@ namespace CalroNix.Pages
 			cell.Value = PmEnergy.Theta.ToSpread(energy.Theta_i);
 			switch (energy.InputMethod_i)
 			{
-			case EStoneEnergyInputMethod.Hdistance:
+			case EStoneEnergyInputMethod.水平距離:
 				UiUtil.SetCellStat(cell, EcellStat.Disuse);
 				break;
-			case EStoneEnergyInputMethod.Angle:
+			case EStoneEnergyInputMethod.角度:
 				UiUtil.SetCellStat(cell, !m_flgPwall && counter.FlgThitaByStone ? EcellStat.Input : EcellStat.Disuse);
 				break;
-			case EStoneEnergyInputMethod.NotSet:
+			case EStoneEnergyInputMethod.未設定:
 				UiUtil.SetCellStat(cell, EcellStat.Disuse);
 				break;
 			}
@@ -1092,14 +1093,14 @@ namespace CalroNix.Pages
 			cell.Value = PmEnergy.Energy.ToSpread(energy.Energy);
 			switch (energy.InputMethod_i)
 			{
-			case EStoneEnergyInputMethod.Hdistance:
-				UiUtil.SetCellStat(cell, m_flgPwall ? EcellStat.Disuse : EcellStat.Result);
+			case EStoneEnergyInputMethod.水平距離:
+				UiUtil.SetCellStat(cell, m_flgPwall ? EcellStat.Disuse : EcellStat.Lock);
 				break;
-			case EStoneEnergyInputMethod.Angle:
-				UiUtil.SetCellStat(cell, m_flgPwall ? EcellStat.Disuse : EcellStat.Result);
+			case EStoneEnergyInputMethod.角度:
+				UiUtil.SetCellStat(cell, m_flgPwall ? EcellStat.Disuse : EcellStat.Lock);
 				break;
-			case EStoneEnergyInputMethod.NotSet:
-				UiUtil.SetCellStat(cell, m_flgPwall ? EcellStat.Disuse : EcellStat.Result);
+			case EStoneEnergyInputMethod.未設定:
+				UiUtil.SetCellStat(cell, m_flgPwall ? EcellStat.Disuse : EcellStat.Lock);
 				break;
 			}
 

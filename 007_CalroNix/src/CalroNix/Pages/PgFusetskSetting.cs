@@ -300,7 +300,7 @@ namespace CalroNix.Pages
 
 			switch (m_model.Kind)
 			{
-				case EFusetskKind.Rope:
+				case EFusetskKind.Rnet:
 					m_drawrnet.DrawModel(m_view);
 					break;
 				case EFusetskKind.Plus:
@@ -425,7 +425,7 @@ namespace CalroNix.Pages
             {
                 switch (m_model.Kind)
                 {
-                    case EFusetskKind.Rope:
+                    case EFusetskKind.Rnet:
                         this.labelTitle.Text = "積算用設定(ロープネット)";
                         break;
                     case EFusetskKind.Plus:
@@ -446,7 +446,7 @@ namespace CalroNix.Pages
 			//上の表と連動してる場合がある
             switch (m_model.Kind)
             {
-                case EFusetskKind.Rope:
+                case EFusetskKind.Rnet:
 					MakeHeaderNumber_rnet(this.SheetN);
                     this.setNumber_rnet(this.SheetN);
 
@@ -475,7 +475,7 @@ namespace CalroNix.Pages
         {
             switch (m_model.Kind)
             {
-                case EFusetskKind.Rope:
+                case EFusetskKind.Rnet:
                     m_arearnet = m_model.CreateAreaRnet();
                     m_areaplus = null;
                     m_drawrnet = new DrawRnet(m_arearnet);
@@ -502,7 +502,7 @@ namespace CalroNix.Pages
 
             switch (m_model.Kind)
             {
-                case EFusetskKind.Rope:
+                case EFusetskKind.Rnet:
                     m_drawrnet.ResetView(m_view);
                     break;
 
@@ -520,7 +520,7 @@ namespace CalroNix.Pages
 
             switch (m_model.Kind)
             {
-                case EFusetskKind.Rope:
+                case EFusetskKind.Rnet:
                     setArea_rnet(sheet);
                     break;
 
@@ -543,11 +543,11 @@ namespace CalroNix.Pages
 			//ロープ径
 			switch (m_arearnet.Enumロープ種類)
             {
-                case EFusetskRope.Rope12:
+                case EFusetskRope.φ12:
                     sheet.Cells[AR太さ, AC値].Value = "12φ";
                     break;
 
-                case EFusetskRope.Rope14:
+                case EFusetskRope.φ14:
                     sheet.Cells[AR太さ, AC値].Value = "14φ";
                     break;
             }
@@ -555,13 +555,13 @@ namespace CalroNix.Pages
 			//表面処理
 			switch (m_arearnet.Enum表面処理)
 			{
-				case EFusetskSurface.Gilding:
+				case EFusetskSurface.G:
 					sheet.Cells[AR表面, AC値].Value = 0;
 					break;
-				case EFusetskSurface.Zincing:
+				case EFusetskSurface.ZA:
 					sheet.Cells[AR表面, AC値].Value = 1;
 					break;
-				case EFusetskSurface.TuffCoating:
+				case EFusetskSurface.TF:
 					sheet.Cells[AR表面, AC値].Value = 2;
 					break;
 			}
@@ -592,11 +592,11 @@ namespace CalroNix.Pages
 			//ロープ径
 			switch (m_areaplus.Enumロープ種類)
 			{
-				case EFusetskRope.Rope12:
+				case EFusetskRope.φ12:
 					sheet.Cells[AR太さ, AC値].Value = "12φ";
 					break;
 
-				case EFusetskRope.Rope14:
+				case EFusetskRope.φ14:
 					sheet.Cells[AR太さ, AC値].Value = "14φ";
 					break;
 			}
@@ -604,13 +604,13 @@ namespace CalroNix.Pages
 			//表面処理
 			switch (m_areaplus.Enum表面処理)
 			{
-				case EFusetskSurface.Gilding:
+				case EFusetskSurface.G:
 					sheet.Cells[AR表面, AC値].Value = 0;
 					break;
-				case EFusetskSurface.Zincing:
+				case EFusetskSurface.ZA:
 					sheet.Cells[AR表面, AC値].Value = 1;
 					break;
-				case EFusetskSurface.TuffCoating:
+				case EFusetskSurface.TF:
 					sheet.Cells[AR表面, AC値].Value = 2;
 					break;
 			}
@@ -639,20 +639,20 @@ namespace CalroNix.Pages
 				sheet.Cells[AR表面, ac値].Value = (int)m_model.EnumSurface;
 			}
 
-			EFusetskSurface surface = EFusetskSurface.Gilding;
+			EFusetskSurface surface = EFusetskSurface.G;
 
 			if (sheet.Cells[AR表面, ac値].Value is int)
 			{
 				switch((int)sheet.Cells[AR表面, ac値].Value)
 				{
 					case 0:
-						surface = EFusetskSurface.Gilding;
+						surface = EFusetskSurface.G;
 						break;
 					case 1:
-						surface = EFusetskSurface.Zincing;
+						surface = EFusetskSurface.ZA;
 						break;
 					case 2:
-						surface= EFusetskSurface.TuffCoating;
+						surface= EFusetskSurface.TF;
 						break;
 				}
 
@@ -903,7 +903,7 @@ namespace CalroNix.Pages
 			{
 				switch (m_model.Kind)
 				{
-					case EFusetskKind.Rope:
+					case EFusetskKind.Rnet:
 						UiUtil.SetCellStat(sheet.Cells[AR張左, c], EcellStat.LockFocus);
 						UiUtil.SetCellStat(sheet.Cells[AR張右, c], EcellStat.LockFocus);
 						UiUtil.SetCellStat(sheet.Cells[AR張上, c], EcellStat.LockFocus);

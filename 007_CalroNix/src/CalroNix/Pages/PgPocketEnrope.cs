@@ -386,15 +386,15 @@ namespace CalroNix.Pages {
             textBoxFsV.Text = PmPocket.吊ロープ安全率.ToTextSpc(m_pocket.吊ロープ安全率_許容値);
             textBoxInitTh.Text = PmPocket.T0.ToTextSpc(m_pocket.T0);
             switch (m_pocket.Enum_t0d) {
-                case Et0dMethod.Calculation:
+                case Et0dMethod.防護網と支柱重量:
                     radioButtonCalc.Checked = true;
                     textBoxInitTv.Enabled=false;
                     break;
-                case Et0dMethod.Input:
+                case Et0dMethod.任意入力:
                     radioButtonInput.Checked = true;
                     textBoxInitTv.Enabled=true;
                     break;
-                case Et0dMethod.CalcOrInp:
+                case Et0dMethod.上記２つの大きい方:
                     radioButtonCompare.Checked = true;
                     textBoxInitTv.Enabled = true;
                     break;
@@ -409,11 +409,11 @@ namespace CalroNix.Pages {
             m_pocket.吊ロープ安全率_許容値 = PmPocket.吊ロープ安全率.FromText(textBoxFsV.Text.Trim());
             m_pocket.T0= PmPocket.T0.FromText(textBoxInitTh.Text.Trim());
             if (radioButtonCalc.Checked) {
-                m_pocket.Enum_t0d = Et0dMethod.Calculation;
+                m_pocket.Enum_t0d = Et0dMethod.防護網と支柱重量;
             } else if (radioButtonInput.Checked) {
-                m_pocket.Enum_t0d = Et0dMethod.Input;
+                m_pocket.Enum_t0d = Et0dMethod.任意入力;
             } else if (radioButtonCompare.Checked) {
-                m_pocket.Enum_t0d = Et0dMethod.CalcOrInp;
+                m_pocket.Enum_t0d = Et0dMethod.上記２つの大きい方;
             }
             m_pocket.T0d_i = PmPocket.T0d.FromText(textBoxInitTv.Text.Trim());
         }
@@ -422,13 +422,13 @@ namespace CalroNix.Pages {
             if (m_pocket == null) return;
             checkBoxEnergy150.Checked = m_pocket.FlgEtLimit150;
             switch (m_pocket.EnumEL) {
-                case EelMethod.Active:
+                case EelMethod.エネルギー差考慮有:
                     radioButtonOn.Checked = true;
                     break;
-                case EelMethod.Inactive:
+                case EelMethod.エネルギー差考慮無:
                     radioButtonOff.Checked = true;
                     break;
-                case EelMethod.Active_WithReactRange:
+                case EelMethod.エネルギー差考慮有範囲制限:
                     radioButtonOnLimit.Checked = true;
                     break;
             }
@@ -437,11 +437,11 @@ namespace CalroNix.Pages {
             if (m_pocket == null) return ;
             m_pocket.FlgEtLimit150 = checkBoxEnergy150.Checked;
             if (radioButtonOn.Checked) {
-                m_pocket.EnumEL = EelMethod.Active;
+                m_pocket.EnumEL = EelMethod.エネルギー差考慮有;
             } else if (radioButtonOff.Checked) {
-                m_pocket.EnumEL = EelMethod.Inactive;
+                m_pocket.EnumEL = EelMethod.エネルギー差考慮無;
             } else if (radioButtonOnLimit.Checked) {
-                m_pocket.EnumEL = EelMethod.Active_WithReactRange;
+                m_pocket.EnumEL = EelMethod.エネルギー差考慮有範囲制限;
             }
         }
 
@@ -500,19 +500,19 @@ namespace CalroNix.Pages {
             cell = SheetS.Cells[rowNo, Sエネルギ判定];
             cell.BackColor = AppConst.ColorCellBackDecision;
             switch (m_pocket.結果_Energy) {
-                case EJudge.Unjudged:
+                case EJudge.Impossible:
                     cell.Value = "未";
                     cell.ForeColor = AppConst.ColorNG;
                     break;
-                case EJudge.Out:
+                case EJudge.NoGood:
                     cell.Value = "OUT";
                     cell.ForeColor = AppConst.ColorNG;
                     break;
-                case EJudge.Ok:
+                case EJudge.Good:
                     cell.Value = "OK";
                     cell.ForeColor = AppConst.ColorOK;
                     break;
-                case EJudge.Nouse:
+                case EJudge.Unnecessary:
                     cell.Value = "－";
                     cell.ForeColor = AppConst.ColorOK;
                     break;
@@ -526,19 +526,19 @@ namespace CalroNix.Pages {
             cell = SheetS.Cells[rowNo, S横ロプ判定];
             cell.BackColor = AppConst.ColorCellBackDecision;
             switch (m_pocket.結果_WireropeH) {
-                case EJudge.Unjudged:
+                case EJudge.Impossible:
                     cell.Value = "未";
                     cell.ForeColor = AppConst.ColorNG;
                     break;
-                case EJudge.Out:
+                case EJudge.NoGood:
                     cell.Value = "OUT";
                     cell.ForeColor = AppConst.ColorNG;
                     break;
-                case EJudge.Ok:
+                case EJudge.Good:
                     cell.Value = "OK";
                     cell.ForeColor = AppConst.ColorOK;
                     break;
-                case EJudge.Nouse:
+                case EJudge.Unnecessary:
                     cell.Value = "－";
                     cell.ForeColor = AppConst.ColorOK;
                     break;
@@ -552,19 +552,19 @@ namespace CalroNix.Pages {
             cell = SheetS.Cells[rowNo, S吊ロプ判定];
             cell.BackColor = AppConst.ColorCellBackDecision;
             switch (m_pocket.結果_WireropeD) {
-                case EJudge.Unjudged:
+                case EJudge.Impossible:
                     cell.Value = "未";
                     cell.ForeColor = AppConst.ColorNG;
                     break;
-                case EJudge.Out:
+                case EJudge.NoGood:
                     cell.Value = "OUT";
                     cell.ForeColor = AppConst.ColorNG;
                     break;
-                case EJudge.Ok:
+                case EJudge.Good:
                     cell.Value = "OK";
                     cell.ForeColor = AppConst.ColorOK;
                     break;
-                case EJudge.Nouse:
+                case EJudge.Unnecessary:
                     cell.Value = "－";
                     cell.ForeColor = AppConst.ColorOK;
                     break;

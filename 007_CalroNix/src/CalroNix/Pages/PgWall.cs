@@ -16,6 +16,8 @@ using BraleLio;
 using Symerix.Draw;
 using CalroNix.Forms;
 using System.Runtime.Versioning;
+using CtPwall = ElroRex.CtPwall;
+using CtFwall = ElroRex.CtFwall;
 
 namespace CalroNix.Pages
 {
@@ -736,11 +738,11 @@ namespace CalroNix.Pages
 			var flg = !wall.SituationIsAllOff;
 			btn土圧条件.Enabled = wall.Flg土圧を考慮する & flg;
 			btn追加荷重.Enabled = wall.Flg追加荷重 & flg;
-			btn落石条件.Enabled = wall.SituationIsOn( Esituation.落石柵 ) || wall.SituationIsOn( Esituation.堆積落石 );
-			btn地震条件.Enabled = wall.SituationIsOn( Esituation.地震 );
-			btn積雪条件.Enabled = wall.SituationIsOn( Esituation.積雪 ) || wall.SituationIsOn( Esituation.堆積積雪 );
+			btn落石条件.Enabled = wall.SituationIsOn( Esituation.落石時 ) || wall.SituationIsOn( Esituation.堆積と落石時 );
+			btn地震条件.Enabled = wall.SituationIsOn( Esituation.地震時 );
+			btn積雪条件.Enabled = wall.SituationIsOn( Esituation.積雪時 ) || wall.SituationIsOn( Esituation.堆積と積雪時 );
 
-			cb土圧考慮.Enabled = wall.SituationIsOffTidy( Esituation.堆積 ) & flg;
+			cb土圧考慮.Enabled = wall.SituationIsOffTidy( Esituation.堆積時 ) & flg;
 			cb追加荷重.Enabled = flg;
 
 			btnWord.Enabled = flg;
@@ -779,12 +781,12 @@ namespace CalroNix.Pages
 				return;
 			}
 			cb常時.Checked = wall.SituationIsOn( Esituation.常時 );
-			cb地震.Checked = wall.SituationIsOn( Esituation.地震 );
-			cb堆積.Checked = wall.SituationIsOn( Esituation.堆積 );
-			cb積雪.Checked = wall.SituationIsOn( Esituation.積雪 );
-			cb落石柵.Checked = wall.SituationIsOn( Esituation.落石柵 );
-			cb堆積落石.Checked = wall.SituationIsOn( Esituation.堆積落石 );
-			cb堆積積雪.Checked = wall.SituationIsOn( Esituation.堆積積雪 );
+			cb地震.Checked = wall.SituationIsOn( Esituation.地震時 );
+			cb堆積.Checked = wall.SituationIsOn( Esituation.堆積時 );
+			cb積雪.Checked = wall.SituationIsOn( Esituation.積雪時 );
+			cb落石柵.Checked = wall.SituationIsOn( Esituation.落石時 );
+			cb堆積落石.Checked = wall.SituationIsOn( Esituation.堆積と落石時 );
+			cb堆積積雪.Checked = wall.SituationIsOn( Esituation.堆積と積雪時 );
 			switch ( Ckind ) {
 			case ECounterType.落石防護擁壁:
 				cb落石柵.Enabled = false;
@@ -810,12 +812,12 @@ namespace CalroNix.Pages
 				return;
 			}
 			wall.SetSituation( Esituation.常時, cb常時.Checked );
-			wall.SetSituation( Esituation.落石柵, cb落石柵.Checked );
-			wall.SetSituation( Esituation.地震, cb地震.Checked );
-			wall.SetSituation( Esituation.堆積, cb堆積.Checked );
-			wall.SetSituation( Esituation.積雪, cb積雪.Checked );
-			wall.SetSituation( Esituation.堆積落石, cb堆積落石.Checked );
-			wall.SetSituation( Esituation.堆積積雪, cb堆積積雪.Checked );
+			wall.SetSituation( Esituation.落石時, cb落石柵.Checked );
+			wall.SetSituation( Esituation.地震時, cb地震.Checked );
+			wall.SetSituation( Esituation.堆積時, cb堆積.Checked );
+			wall.SetSituation( Esituation.積雪時, cb積雪.Checked );
+			wall.SetSituation( Esituation.堆積と落石時, cb堆積落石.Checked );
+			wall.SetSituation( Esituation.堆積と積雪時, cb堆積積雪.Checked );
 			wall.Flg落石衝突検討 = cb落石時擁壁.Checked;
 		}
 
@@ -888,7 +890,7 @@ namespace CalroNix.Pages
 			UiUtil.SetCellStat( sheet.Cells[ SR背面勾配, SC操作 ], EcellStat.Disuse );
 			UiUtil.SetCellStat( sheet.Cells[ SR根入長, SC値 ], (flg == false && wall.Flg土圧を考慮する) ? EcellStat.Input : EcellStat.Disuse );
 			UiUtil.SetCellStat( sheet.Cells[ SR根入長, SC操作 ], EcellStat.Disuse );
-			if ( wall.Enum土圧式 == E土圧算出式.試行くさび法 ) {
+			if ( wall.Enum土圧式 == E土圧算出式.盛土部圧 ) {
 				UiUtil.SetCellStat( sheet.Cells[ SR掘削余裕幅, SC値 ], EcellStat.Disuse );
 			} else {
 				UiUtil.SetCellStat( sheet.Cells[ SR掘削余裕幅, SC値 ], (flg == false && wall.Flg土圧を考慮する) ? EcellStat.Input : EcellStat.Disuse );
@@ -897,8 +899,8 @@ namespace CalroNix.Pages
 
 			UiUtil.SetCellStat( sheet.Cells[ SR掘削勾配, SC値 ], (flg == false && wall.Flg土圧を考慮する) ? EcellStat.Input : EcellStat.Disuse );
 			UiUtil.SetCellStat( sheet.Cells[ SR掘削勾配, SC操作 ], EcellStat.Disuse );
-			var flgB = Wall.SituationIsOn( Esituation.堆積 ) || Wall.SituationIsOn( Esituation.堆積積雪 ) || Wall.SituationIsOn( Esituation.堆積落石 );
-			if ( wall.Enum土圧式 == E土圧算出式.朝倉式 || wall.Enum土圧式 == E土圧算出式.石崎式 ) {
+			var flgB = Wall.SituationIsOn( Esituation.堆積時 ) || Wall.SituationIsOn( Esituation.堆積と積雪時 ) || Wall.SituationIsOn( Esituation.堆積と落石時 );
+			if ( wall.Enum土圧式 == E土圧算出式.切土部土圧1 || wall.Enum土圧式 == E土圧算出式.切土部土圧2 ) {
 				UiUtil.SetCellStat( sheet.Cells[ SR法尻距離, SC値 ], flg ? EcellStat.Disuse : EcellStat.Input );
 			} else {
 				UiUtil.SetCellStat( sheet.Cells[ SR法尻距離, SC値 ], flgB ? EcellStat.Input : EcellStat.Disuse );
@@ -980,7 +982,7 @@ namespace CalroNix.Pages
 				} else {
 					sheet.Cells[ AR滑動, cc ].Value = null;
 					UiUtil.SetCellStat( sheet.Cells[ AR滑動, cc ], EcellStat.Disuse );
-					UiUtil.SetCellJudge( sheet.Cells[ AR滑動, cc + 1 ], EJudge.ー );
+					UiUtil.SetCellJudge( sheet.Cells[ AR滑動, cc + 1 ], EJudge.Unnecessary );
 				}
 
 				sheet.Cells[ AR支持q1, cc ].Value = PmWall.q1.ToSpread( wall.q1( sit ) );

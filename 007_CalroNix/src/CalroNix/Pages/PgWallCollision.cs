@@ -191,7 +191,7 @@ namespace CalroNix.Pages {
             SpreadL.Enabled = flgn2;
         }
         void SettedStone() {
-			buttonWord.Enabled = m_counter != null && m_counter.IsCalcbookAble(m_counter.UiSelectedStoneId) == ECalcbook.Word;
+			buttonWord.Enabled = m_counter != null && m_counter.IsCalcbookAble(m_counter.UiSelectedStoneId) == ECalcbook.可_岩塊の計算書;
 			string s = "　　計算詳細[";
 			if (buttonWord.Enabled) {
                 var st = Project.Stones.GetById(m_counter!.UiSelectedStoneId);
@@ -232,7 +232,7 @@ namespace CalroNix.Pages {
 			Cell c;
 			c = sheet.Cells[PRφu, col];
 			c.Value = Symerix.VmI.IsNotNull(wall.φu) ? wall.φu : null;
-            UiUtil.SetCellStat(c,flgn2?EcellStat.Numeric:EcellStat.LockFocus);
+            UiUtil.SetCellStat(c,flgn2?EcellStat.Input:EcellStat.LockFocus);
 			//
 			c = sheet.Cells[PRcu, col];
 			c.Value = PmWall.cu.ToSpread(wall.cu);

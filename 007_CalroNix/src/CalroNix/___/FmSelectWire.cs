@@ -6,7 +6,6 @@ using ElroRex.Parts;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using static ElroRex.PmKeisan;
 
 namespace CalroNix.Forms
 {

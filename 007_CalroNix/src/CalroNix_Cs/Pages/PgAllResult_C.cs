@@ -360,27 +360,27 @@ namespace CalroNix.Pages {
                 cell = SheetC.Cells[iCa, Cメモ];
                 cell.Value = case1.Memo;
                 cell.ForeColor = case1.IsValid ? System.Drawing.Color.Black : System.Drawing.Color.LightGray;
-                UiUtil.SetCellStat(cell, iCa == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Active);
+                UiUtil.SetCellStat(cell, iCa == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
 
                 cell = SheetC.Cells[iCa, C検討結果];
                 if (case1.IsValid) {
                     switch (case1.Judge(Project.Stones)) {
-                    case EJudge.False:
+                    case EJudge.Impossible:
                         cell.Value = "---";
                         cell.ForeColor = System.Drawing.Color.Black;
                         break;
 
-                    case EJudge.NG:
+                    case EJudge.NoGood:
                         cell.Value = "未対策有";
                         cell.ForeColor = AppConst.ColorNG;
                         break;
 
-                    case EJudge.OK:
+                    case EJudge.Good:
                         cell.Value = "全石OK";
                         cell.ForeColor = AppConst.ColorOK;
                         break;
 
-                    case EJudge.NotMeasure:
+                    case EJudge.Unnecessary:
                         cell.Value = "---";
                         cell.ForeColor = System.Drawing.Color.Black;
                         break;
@@ -388,7 +388,7 @@ namespace CalroNix.Pages {
                 } else {
                     cell.Value = null;
                 }
-                UiUtil.SetCellStat(cell, iCa == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Active);
+                UiUtil.SetCellStat(cell, iCa == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
 
                 cell = SheetC.Cells[iCa, C概算金額];
                 if (case1.IsValid) {
@@ -398,11 +398,11 @@ namespace CalroNix.Pages {
                 } else {
                     cell.Value = null;
                 }
-                UiUtil.SetCellStat(cell, iCa == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Active);
+                UiUtil.SetCellStat(cell, iCa == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
 
                 cell = SheetC.Cells[iCa, C対策工];
                 cell.Value = case1.CountersText();
-                UiUtil.SetCellStat(cell, iCa == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Active);
+                UiUtil.SetCellStat(cell, iCa == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
             }
         }
 
@@ -521,22 +521,22 @@ namespace CalroNix.Pages {
             cell = SheetS.Cells[rowNo, S対策];
 
             switch (counters.JudgeByStoneIdForView(stt.Id)) {
-            case EJudgeForView.NotOut1:
+            case EJudgeForView.Impossible:
                 cell.Value = "未";
                 cell.ForeColor = AppConst.ColorNG;
                 break;
 
-            case EJudgeForView.NotOut2:
+            case EJudgeForView.NoGood:
                 cell.Value = "未";
                 cell.ForeColor = AppConst.ColorNG;
                 break;
 
-            case EJudgeForView.OK:
+            case EJudgeForView.Good:
                 cell.Value = "済";
                 cell.ForeColor = AppConst.ColorOK;
                 break;
 
-            case EJudgeForView.UnNessesary:
+            case EJudgeForView.Unnecessary:
                 cell.Value = "-";
                 cell.ForeColor = AppConst.ColorOK;
                 break;
@@ -546,7 +546,7 @@ namespace CalroNix.Pages {
                 cell.ForeColor = AppConst.ColorOK;
                 break;
 
-            case EJudgeForView.NotNessesary:
+            case EJudgeForView.Ignore:
                 cell.Value = "不要";
                 cell.ForeColor = AppConst.ColorOK;
                 break;
@@ -562,22 +562,22 @@ namespace CalroNix.Pages {
                         cell = SheetS.Cells[rowNo, index];
                         EJudge jdg = cou.JudgeStone(stt.Id);
                         switch (jdg) {
-                        case EJudge.False:
+                        case EJudge.Impossible:
                             cell.Value = "未計算";
                             cell.ForeColor = AppConst.ColorNG;
                             break;
 
-                        case EJudge.NG:
+                        case EJudge.NoGood:
                             cell.Value = "OUT";
                             cell.ForeColor = AppConst.ColorNG;
                             break;
 
-                        case EJudge.OK:
+                        case EJudge.Good:
                             cell.Value = "OK";
                             cell.ForeColor = AppConst.ColorOK;
                             break;
 
-                        case EJudge.NotMeasure:
+                        case EJudge.Unnecessary:
                             cell.Value = "－";
                             cell.ForeColor = System.Drawing.Color.Black;
                             break;

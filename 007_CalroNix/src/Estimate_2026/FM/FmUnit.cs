@@ -389,32 +389,32 @@ namespace CalroNix.Forms
 			//項番
 			var cell = SheetU.Cells[row, C項番];
 			cell.Value = row + 1;
-			UiUtil.SetCellStat(cell, row == select ? EcellStat.選択 : EcellStat.連番);
+			UiUtil.SetCellStat(cell, row == select ? EcellStat.Selected : EcellStat.LockHeader);
 
 			//規格名
 			cell = SheetU.Cells[row, C規格名];
 			cell.Value = dat.ItemName;
-			UiUtil.SetCellStat(cell, row == select ? EcellStat.選択 : EcellStat.普通入力);
+			UiUtil.SetCellStat(cell, row == select ? EcellStat.Selected : EcellStat.Input);
 
 			//単位
 			cell = SheetU.Cells[row, C単位];
 			cell.Value = dat.Unit;
-			UiUtil.SetCellStat(cell, row == select ? EcellStat.選択 : EcellStat.普通入力);
+			UiUtil.SetCellStat(cell, row == select ? EcellStat.Selected : EcellStat.Input);
 
 			//条件
 			cell = SheetU.Cells[row, C条件];
 			cell.Value = dat.Condition;
-			UiUtil.SetCellStat(cell, row == select ? EcellStat.選択 : EcellStat.普通入力);
+			UiUtil.SetCellStat(cell, row == select ? EcellStat.Selected : EcellStat.Input);
 
 			//単価
 			cell = SheetU.Cells[row, C単価];
 			cell.Value = dat.UnitPrice;
-			UiUtil.SetCellStat(cell, Mode == EfmMode.編集 ? EcellStat.表示専用 : (row == select ? EcellStat.選択 : EcellStat.普通入力));
+			UiUtil.SetCellStat(cell, Mode == EfmMode.編集 ? EcellStat.Lock : (row == select ? EcellStat.Selected : EcellStat.Input));
 
 			//日当たり施工量
 			cell = SheetU.Cells[row, C日当り];
 			cell.Value = dat.Parday;
-			UiUtil.SetCellStat(cell, Mode == EfmMode.編集 ? EcellStat.表示専用 : (row == select ? EcellStat.選択 : EcellStat.普通入力));
+			UiUtil.SetCellStat(cell, Mode == EfmMode.編集 ? EcellStat.Lock : (row == select ? EcellStat.Selected : EcellStat.Input));
 		}
 
 		private void getItem()

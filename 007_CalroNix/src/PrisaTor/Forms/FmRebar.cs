@@ -244,7 +244,7 @@ namespace CalroNix.Forms
 
 			c = sheet.Cells[row, C名前];
 			c.Value = r.Name;
-			UiUtil.SetCellStat(c, is_default ? EcellStat.Default : EcellStat.ReadOnly);
+			UiUtil.SetCellStat(c, is_default ? EcellStat.Input : EcellStat.Lock);
 
 			c = sheet.Cells[row, C常時];
 			c.Locked = f;

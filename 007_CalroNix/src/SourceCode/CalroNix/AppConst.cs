@@ -108,6 +108,11 @@ namespace CalroNix
 		public static string CaseString = "対策案";
 
 		public static string InitialProjectName = "無題";
+
+		/// <summary>
+		/// 対策案の最大数
+		/// </summary>
+		public static int MaxCase = ElroRex.CaseAry.NUMBER;
 		#endregion
 
 

@@ -99,11 +99,11 @@ public partial class FmAutoAnchor : Form
     {
         if (rbArrange.Checked)
         {
-            Method = EautoAnchor.Arrange;
+            Method = EautoAnchor.同一選択;
         }
         else if (rbIndividual.Checked)
         {
-            Method = EautoAnchor.Individual;
+            Method = EautoAnchor.個々選択;
         }
         DialogResult = DialogResult.OK;
     }

@@ -513,7 +513,7 @@ namespace CalroNix.Pages
 			// 水平距離
 			cell = SheetE.Cells[rowNo, EC道路水平];
 			cell.Value = ElroRex.PmEnergy.HorizontalDistance.ToSpread(stone.RoadHorizontalDistance);
-			if (stone.RoadInputMethod == ElroRex.EStoneEnergyInputMethod.HorizontalDistance)
+			if (stone.RoadInputMethod == ElroRex.EStoneEnergyInputMethod.水平距離)
 				UiUtil.SetCellStat(cell, EcellStat.Input);
 			else
 				UiUtil.SetCellStat(cell, EcellStat.Disuse);
@@ -521,7 +521,7 @@ namespace CalroNix.Pages
 			// 角度
 			cell = SheetE.Cells[rowNo, EC道路角度];
 			cell.Value = ElroRex.PmEnergy.Theta.ToSpread(stone.RoadTheta_i);
-			if (stone.RoadInputMethod == ElroRex.EStoneEnergyInputMethod.Theta)
+			if (stone.RoadInputMethod == ElroRex.EStoneEnergyInputMethod.角度)
 				UiUtil.SetCellStat(cell, EcellStat.Input);
 			else
 				UiUtil.SetCellStat(cell, EcellStat.Disuse);
@@ -559,19 +559,19 @@ namespace CalroNix.Pages
 			cell = SheetE.Cells[rowNo, EC道路入力];
 			if (cell.Value == null)
             {
-				cell.Value = ElroRex.EStoneEnergyInputMethod.None;
+				cell.Value = ElroRex.EStoneEnergyInputMethod.未設定;
 			}
             else if (cell.Value is int)
             {
 				// intへのキャストは避けたいけれど、コントロールの機能によるので仕方がない?
 				if ((int)cell.Value < 0)
                 {
-					cell.Value = ElroRex.EStoneEnergyInputMethod.None;
+					cell.Value = ElroRex.EStoneEnergyInputMethod.未設定;
 				}
 			}
             else
             {
-				cell.Value = ElroRex.EStoneEnergyInputMethod.None;
+				cell.Value = ElroRex.EStoneEnergyInputMethod.未設定;
 			}
 			stone.RoadInputMethod = (ElroRex.EStoneEnergyInputMethod)cell.Value;
 

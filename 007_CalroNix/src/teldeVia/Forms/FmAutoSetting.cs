@@ -23,7 +23,7 @@ namespace CalroNix.Forms
         /// <summary>
         /// 自動設定対象
         /// </summary>
-        public ElroRex.EautoTarget Target { get; set; } = ElroRex.EautoTarget.Other;
+        public ElroRex.EautoTarget Target { get; set; } = ElroRex.EautoTarget.全て;
         /// <summary>
         /// 初期化が済んでいる時ON
         /// </summary>
@@ -82,13 +82,13 @@ namespace CalroNix.Forms
         {
             switch (Target)
             {
-                case ElroRex.EautoTarget.Yet:
+                case ElroRex.EautoTarget.判定が未:
                     rb未.Checked = true;
                     break;
-                case ElroRex.EautoTarget.Except:
+                case ElroRex.EautoTarget.判定がOK以外:
                     rbOK以外.Checked = true;
                     break;
-                case ElroRex.EautoTarget.Other:
+                case ElroRex.EautoTarget.全て:
                     rb全て.Checked = true;
                     break;
             }
@@ -100,17 +100,17 @@ namespace CalroNix.Forms
         {
             if (rb未.Checked == true)
             {
-                Target = ElroRex.EautoTarget.Yet;
+                Target = ElroRex.EautoTarget.判定が未;
                 return;
             }
             if (rbOK以外.Checked == true)
             {
-                Target = ElroRex.EautoTarget.Except;
+                Target = ElroRex.EautoTarget.判定がOK以外;
                 return;
             }
             if (rb全て.Checked == true)
             {
-                Target = ElroRex.EautoTarget.Other;
+                Target = ElroRex.EautoTarget.全て;
                 return;
             }
         }

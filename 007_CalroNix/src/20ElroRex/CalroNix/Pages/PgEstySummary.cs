@@ -227,7 +227,7 @@ namespace CalroNix.Pages
         //ケース番号
         FarPoint.Win.Spread.Cell cell = sheet.Cells[r, Cケース];
         cell.Value = r + 1;
-        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.LockNormal);
+        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
         //出力チェック
         cell = SheetC.Cells[r, C出力];
         cell.Value = Symerix.Number.Binary.BitTest(2, cs.FlgSelect);
@@ -237,24 +237,24 @@ namespace CalroNix.Pages
         cell = sheet.Cells[r, Cメモ];
         cell.Value = cs.Memo;
         cell.ForeColor = cs.IsValid ? System.Drawing.Color.Black : System.Drawing.Color.LightGray;
-        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.ReadOnly);
+        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
         //検討結果
         cell = sheet.Cells[r, C検討結果];
         if (cs.IsValid)
         {
           switch (cs.Judge(Project.Stones))
           {
-            case ElroRex.EJudge.全石OK: cell.Value = "---"; cell.ForeColor = System.Drawing.Color.Black; break;
-            case ElroRex.EJudge.要対策あり: cell.Value = "未対策有"; cell.ForeColor = AppConst.ColorNG; break;
-            case ElroRex.EJudge.全石対策済: cell.Value = "全石OK"; cell.ForeColor = AppConst.ColorOK; break;
-            case ElroRex.EJudge.対象石なし: cell.Value = "---"; cell.ForeColor = System.Drawing.Color.Black; break;
+            case ElroRex.EJudge.Impossible: cell.Value = "---"; cell.ForeColor = System.Drawing.Color.Black; break;
+            case ElroRex.EJudge.NoGood: cell.Value = "未対策有"; cell.ForeColor = AppConst.ColorNG; break;
+            case ElroRex.EJudge.Good: cell.Value = "全石OK"; cell.ForeColor = AppConst.ColorOK; break;
+            case ElroRex.EJudge.Unnecessary: cell.Value = "---"; cell.ForeColor = System.Drawing.Color.Black; break;
           }
         }
         else
         {
           cell.Value = null;
         }
-        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.ReadOnly);
+        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
         cell = sheet.Cells[r, C概算金額];
         if (cs.IsValid)
         {
@@ -264,18 +264,18 @@ namespace CalroNix.Pages
         {
           cell.Value = null;
         }
-        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.ReadOnly);
+        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
 
         cell = sheet.Cells[r, C施日];
         cell.Value = ElroRex.Estimate.PmEstimate.Days.ToSpread(cs.Days());
-        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.ReadOnly);
+        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
         cell = sheet.Cells[r, C施日2];
         cell.Value = ElroRex.Estimate.PmEstimate.Days2.ToSpread(cs.Days2());
-        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.ReadOnly);
+        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
 
         cell = sheet.Cells[r, C対策工];
         cell.Value = cs.CountersText();
-        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.ReadOnly);
+        UiUtil.SetCellStat(cell, r == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
       }
       //ヘッダー1行目逓倍
       sheet.ColumnHeader.Cells[0, 6].Value = string.Format("施工日数×{0:0.0}", Project.Setting.暦日換算率);

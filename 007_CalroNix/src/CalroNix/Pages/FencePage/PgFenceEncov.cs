@@ -487,7 +487,7 @@ namespace CalroNix.Pages
 	{
 		//詳細印刷可否
         buttonWord.Enabled = m_fence != null &&
-            m_counter.IsCalcbookAble(m_counter.UiSelectedStoneId) == ECalcbook.Calcable;
+            m_counter.IsCalcbookAble(m_counter.UiSelectedStoneId) == ECalcbook.可_岩塊の計算書;
         //印刷ボタンテキスト
         string s = "　　計算詳細[";
         if (buttonWord.Enabled)

@@ -19,6 +19,8 @@ using System.IO;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
+using Document = Symerix.Html.Document;
+using Symerix;
 
 namespace CalroNix.Pages
 {
@@ -506,7 +508,7 @@ namespace CalroNix.Pages
                     fm.SetUri(new Uri(path));
                     fm.ShowDialog();
                 }
-                Global.ShowTsk("お問い合わせ先");
+                Global.ShowDravofen("お問い合わせ先");
             }
         }
 
@@ -535,7 +537,7 @@ namespace CalroNix.Pages
                     fm.SetUri(new Uri(path));
                     fm.ShowDialog();
                 }
-                Global.ShowTsk("お問い合わせ先");
+                Global.ShowDravofen("お問い合わせ先");
             }
         }
         #endregion
@@ -573,150 +575,150 @@ namespace CalroNix.Pages
             //
             switch ((ElroRex.EanchorAreaDetail)e.Row)
             {
-                case ElroRex.EanchorAreaDetail.吊岩:
+                case ElroRex.EanchorAreaDetail.吊岩盤:
                     {
                         using (var fm = new FmSelectAnchor(Project, ElroRex.Parts.EanchorKind.岩盤用))
                         {
-                            fm.AnchorUse = ElroRex.EanchorAreaDetail.吊岩;
-                            fm.最大荷重 = m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.吊岩);
+                            fm.AnchorUse = ElroRex.EanchorAreaDetail.吊岩盤;
+                            fm.最大荷重 = m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.吊岩盤);
                             fm.許容応力度割増係数 = m_anchors.許容応力割増係数;
                             fm.低減係数 = m_anchors.岩部低減係数;
-                            fm.SelectedName = m_anchors[ElroRex.EanchorAreaDetail.吊岩].AnchorName;
+                            fm.SelectedName = m_anchors[ElroRex.EanchorAreaDetail.吊岩盤].AnchorName;
 
                             if (fm.ShowDialog() == DialogResult.OK)
                             {
-                                m_anchors[ElroRex.EanchorAreaDetail.吊岩].AnchorName = fm.SelectedName;
+                                m_anchors[ElroRex.EanchorAreaDetail.吊岩盤].AnchorName = fm.SelectedName;
                                 DataToUi();
                                 SpreadA.Refresh();
                             }
                         }
                         break;
                     }
-                case ElroRex.EanchorAreaDetail.吊土:
+                case ElroRex.EanchorAreaDetail.吊土中:
                     {
                         using (var fm = new FmSelectAnchor(Project, ElroRex.Parts.EanchorKind.土中用))
                         {
-                            fm.AnchorUse = ElroRex.EanchorAreaDetail.吊土;
-                            fm.最大荷重 = m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.吊土);
+                            fm.AnchorUse = ElroRex.EanchorAreaDetail.吊土中;
+                            fm.最大荷重 = m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.吊土中);
                             fm.許容応力度割増係数 = m_anchors.許容応力割増係数;
                             fm.低減係数 = m_anchors.岩部低減係数;
-                            fm.SelectedName = m_anchors[ElroRex.EanchorAreaDetail.吊土].AnchorName;
+                            fm.SelectedName = m_anchors[ElroRex.EanchorAreaDetail.吊土中].AnchorName;
 
                             if (fm.ShowDialog() == DialogResult.OK)
                             {
-                                m_anchors[ElroRex.EanchorAreaDetail.吊土].AnchorName = fm.SelectedName;
+                                m_anchors[ElroRex.EanchorAreaDetail.吊土中].AnchorName = fm.SelectedName;
                                 DataToUi();
                                 SpreadA.Refresh();
                             }
                         }
                         break;
                     }
-                case ElroRex.EanchorAreaDetail.横岩:
+                case ElroRex.EanchorAreaDetail.横岩盤:
                     {
                         using (var fm = new FmSelectAnchor(Project, ElroRex.Parts.EanchorKind.岩盤用))
                         {
-                            fm.AnchorUse = ElroRex.EanchorAreaDetail.横岩;
+                            fm.AnchorUse = ElroRex.EanchorAreaDetail.横岩盤;
                             switch (m_counter.Type)
                             {
                                 case ECounterType.掛工アンカ:
                                     {
                                         m_counter.SetTargetStone(m_counter.UiSelectedStoneId);
-                                        fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横岩);
+                                        fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横岩盤);
                                         break;
                                     }
                                 case ECounterType.覆式落石防護網工:
                                     {
-                                        fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横岩);
+                                        fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横岩盤);
                                         break;
                                     }
                                 case ECounterType.ポケット式防護網:
                                     {
-                                        fm.最大荷重 = m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.横岩);
+                                        fm.最大荷重 = m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.横岩盤);
                                         break;
                                     }
                             }
                             fm.許容応力度割増係数 = m_anchors.許容応力割増係数;
                             fm.低減係数 = m_anchors.岩部低減係数;
-                            fm.SelectedName = m_anchors[ElroRex.EanchorAreaDetail.横岩].AnchorName;
+                            fm.SelectedName = m_anchors[ElroRex.EanchorAreaDetail.横岩盤].AnchorName;
 
                             if (fm.ShowDialog() == DialogResult.OK)
                             {
-                                m_anchors[ElroRex.EanchorAreaDetail.横岩].AnchorName = fm.SelectedName;
+                                m_anchors[ElroRex.EanchorAreaDetail.横岩盤].AnchorName = fm.SelectedName;
                                 DataToUi();
                                 SpreadA.Refresh();
                             }
                         }
                         break;
                     }
-                case ElroRex.EanchorAreaDetail.横土:
+                case ElroRex.EanchorAreaDetail.横土中:
                     {
                         using (var fm = new FmSelectAnchor(Project, ElroRex.Parts.EanchorKind.土中用))
                         {
-                            fm.AnchorUse = ElroRex.EanchorAreaDetail.横土;
+                            fm.AnchorUse = ElroRex.EanchorAreaDetail.横土中;
                             switch (m_counter.Type)
                             {
                                 case ECounterType.掛工アンカ:
                                     {
                                         m_counter.SetTargetStone(m_counter.UiSelectedStoneId);
-                                        fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横土);
+                                        fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横土中);
                                         break;
                                     }
                                 case ECounterType.覆式落石防護網工:
                                     {
-                                        fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横土);
+                                        fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横土中);
                                         break;
                                     }
                                 case ECounterType.ポケット式防護網:
                                     {
-                                        fm.最大荷重 = m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.横土);
+                                        fm.最大荷重 = m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.横土中);
                                         break;
                                     }
                             }
                             fm.許容応力度割増係数 = m_anchors.許容応力割増係数;
                             fm.低減係数 = m_anchors.岩部低減係数;
-                            fm.SelectedName = m_anchors[ElroRex.EanchorAreaDetail.横土].AnchorName;
+                            fm.SelectedName = m_anchors[ElroRex.EanchorAreaDetail.横土中].AnchorName;
 
                             if (fm.ShowDialog() == DialogResult.OK)
                             {
-                                m_anchors[ElroRex.EanchorAreaDetail.横土].AnchorName = fm.SelectedName;
+                                m_anchors[ElroRex.EanchorAreaDetail.横土中].AnchorName = fm.SelectedName;
                                 DataToUi();
                                 SpreadA.Refresh();
                             }
                         }
                         break;
                     }
-                case ElroRex.EanchorAreaDetail.縦岩:
+                case ElroRex.EanchorAreaDetail.縦岩盤:
                     {
                         using (var fm = new FmSelectAnchor(Project, ElroRex.Parts.EanchorKind.岩盤用))
                         {
-                            fm.AnchorUse = ElroRex.EanchorAreaDetail.縦岩;
-                            fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.縦岩);
+                            fm.AnchorUse = ElroRex.EanchorAreaDetail.縦岩盤;
+                            fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.縦岩盤);
                             fm.許容応力度割増係数 = m_anchors.許容応力割増係数;
                             fm.低減係数 = m_anchors.岩部低減係数;
-                            fm.SelectedName = m_anchors[ElroRex.EanchorAreaDetail.縦岩].AnchorName;
+                            fm.SelectedName = m_anchors[ElroRex.EanchorAreaDetail.縦岩盤].AnchorName;
 
                             if (fm.ShowDialog() == DialogResult.OK)
                             {
-                                m_anchors[ElroRex.EanchorAreaDetail.縦岩].AnchorName = fm.SelectedName;
+                                m_anchors[ElroRex.EanchorAreaDetail.縦岩盤].AnchorName = fm.SelectedName;
                                 DataToUi();
                                 SpreadA.Refresh();
                             }
                         }
                         break;
                     }
-                case ElroRex.EanchorAreaDetail.縦土:
+                case ElroRex.EanchorAreaDetail.縦土中:
                     {
                         using (var fm = new FmSelectAnchor(Project, ElroRex.Parts.EanchorKind.土中用))
                         {
-                            fm.AnchorUse = ElroRex.EanchorAreaDetail.縦土;
-                            fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.縦土);
+                            fm.AnchorUse = ElroRex.EanchorAreaDetail.縦土中;
+                            fm.最大荷重 = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.縦土中);
                             fm.許容応力度割増係数 = m_anchors.許容応力割増係数;
                             fm.低減係数 = m_anchors.岩部低減係数;
-                            fm.SelectedName = m_anchors[ElroRex.EanchorAreaDetail.縦土].AnchorName;
+                            fm.SelectedName = m_anchors[ElroRex.EanchorAreaDetail.縦土中].AnchorName;
 
                             if (fm.ShowDialog() == DialogResult.OK)
                             {
-                                m_anchors[ElroRex.EanchorAreaDetail.縦土].AnchorName = fm.SelectedName;
+                                m_anchors[ElroRex.EanchorAreaDetail.縦土中].AnchorName = fm.SelectedName;
                                 DataToUi();
                                 SpreadA.Refresh();
                             }
@@ -884,7 +886,7 @@ namespace CalroNix.Pages
             }
             //
             ElroRex.ECalcbook able = m_counter.IsCalcbookAble(m_counter.UiSelectedStoneId);
-            btnBook.Enabled = (able == ElroRex.ECalcbook.All || able == ElroRex.ECalcbook.Short);
+            btnBook.Enabled = (able == ElroRex.ECalcbook.可_岩塊の計算書 || able == ElroRex.ECalcbook.可_領域の計算書);
             if (btnBook.Enabled)
             {
                 if (m_counter.Type != ECounterType.覆式落石防護網工)
@@ -930,15 +932,15 @@ namespace CalroNix.Pages
             //
             for (int i = 0; i < AR行数; i++)
             {
-                ElroRex.EanchorAreaDetail iDetail = ElroRex.EanchorAreaDetail.吊岩;
+                ElroRex.EanchorAreaDetail iDetail = ElroRex.EanchorAreaDetail.吊岩盤;
                 switch (i)
                 {
-                    case AR吊岩: iDetail = ElroRex.EanchorAreaDetail.吊岩; break;
-                    case AR吊土: iDetail = ElroRex.EanchorAreaDetail.吊土; break;
-                    case AR横岩: iDetail = ElroRex.EanchorAreaDetail.横岩; break;
-                    case AR横土: iDetail = ElroRex.EanchorAreaDetail.横土; break;
-                    case AR縦岩: iDetail = ElroRex.EanchorAreaDetail.縦岩; break;
-                    case AR縦土: iDetail = ElroRex.EanchorAreaDetail.縦土; break;
+                    case AR吊岩: iDetail = ElroRex.EanchorAreaDetail.吊岩盤; break;
+                    case AR吊土: iDetail = ElroRex.EanchorAreaDetail.吊土中; break;
+                    case AR横岩: iDetail = ElroRex.EanchorAreaDetail.横岩盤; break;
+                    case AR横土: iDetail = ElroRex.EanchorAreaDetail.横土中; break;
+                    case AR縦岩: iDetail = ElroRex.EanchorAreaDetail.縦岩盤; break;
+                    case AR縦土: iDetail = ElroRex.EanchorAreaDetail.縦土中; break;
                 }
                 ElroRex.EanchorArea i2Area = ElroRex.ModelAnchorSet.AnchorDetailToArea(iDetail);
                 if (m_anchors.IsExist(i2Area))
@@ -958,12 +960,12 @@ namespace CalroNix.Pages
                     double val = m_anchors[iDetail].τ;
                     cell.Value = ElroRex.PmAnchorBolt.τ.ToSpread(val);
                     // 判定
-                    ElroRex.EJudge judge = ElroRex.EJudge.Normal;
+                    ElroRex.EJudge judge = ElroRex.EJudge.Impossible;
                     if (dbl != double.MinValue && dbl.IsNotNull())
                     {
                         judge = (dbl <= val)
-                            ? ElroRex.EJudge.OK
-                            : ElroRex.EJudge.NG;
+                            ? ElroRex.EJudge.Good
+                            : ElroRex.EJudge.NoGood;
                     }
                     //
                     UiUtil.SetCellJudge(SheetA.Cells[i, A判定], judge);
@@ -988,15 +990,15 @@ namespace CalroNix.Pages
             for (int i = 0; i < AR行数; i++)
             {
 
-                ElroRex.EanchorAreaDetail iAreaDetail = ElroRex.EanchorAreaDetail.吊岩;
+                ElroRex.EanchorAreaDetail iAreaDetail = ElroRex.EanchorAreaDetail.吊岩盤;
                 switch (i)
                 {
-                    case AR吊岩: iAreaDetail = ElroRex.EanchorAreaDetail.吊岩; break;
-                    case AR吊土: iAreaDetail = ElroRex.EanchorAreaDetail.吊土; break;
-                    case AR横岩: iAreaDetail = ElroRex.EanchorAreaDetail.横岩; break;
-                    case AR横土: iAreaDetail = ElroRex.EanchorAreaDetail.横土; break;
-                    case AR縦岩: iAreaDetail = ElroRex.EanchorAreaDetail.縦岩; break;
-                    case AR縦土: iAreaDetail = ElroRex.EanchorAreaDetail.縦土; break;
+                    case AR吊岩: iAreaDetail = ElroRex.EanchorAreaDetail.吊岩盤; break;
+                    case AR吊土: iAreaDetail = ElroRex.EanchorAreaDetail.吊土中; break;
+                    case AR横岩: iAreaDetail = ElroRex.EanchorAreaDetail.横岩盤; break;
+                    case AR横土: iAreaDetail = ElroRex.EanchorAreaDetail.横土中; break;
+                    case AR縦岩: iAreaDetail = ElroRex.EanchorAreaDetail.縦岩盤; break;
+                    case AR縦土: iAreaDetail = ElroRex.EanchorAreaDetail.縦土中; break;
                 }
                 ElroRex.EanchorArea iArea = ElroRex.ModelAnchorSet.AnchorDetailToArea(iAreaDetail);
                 if (m_anchors.IsExist(iArea))
@@ -1004,32 +1006,32 @@ namespace CalroNix.Pages
                     var t = m_prjAnchor.GetLoadType(iAreaDetail);
                     switch (iAreaDetail)
                     {
-                        case ElroRex.EanchorAreaDetail.吊岩:
+                        case ElroRex.EanchorAreaDetail.吊岩盤:
                             sheet.Cells[LR張力, i + 1].Value = (t == ElroRex.EloadType.Tension);
-                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Allow);
+                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Tension);
                             if (t == ElroRex.EloadType.Tension) load = true;
                             break;
-                        case ElroRex.EanchorAreaDetail.吊土:
+                        case ElroRex.EanchorAreaDetail.吊土中:
                             sheet.Cells[LR張力, i + 1].Value = (t == ElroRex.EloadType.Tension);
-                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Allow);
+                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Tension);
                             break;
-                        case ElroRex.EanchorAreaDetail.横岩:
+                        case ElroRex.EanchorAreaDetail.横岩盤:
                             sheet.Cells[LR張力, i + 1].Value = (t == ElroRex.EloadType.Tension);
-                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Allow);
+                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Tension);
                             if (t == ElroRex.EloadType.Tension) load = true;
                             break;
-                        case ElroRex.EanchorAreaDetail.横土:
+                        case ElroRex.EanchorAreaDetail.横土中:
                             sheet.Cells[LR張力, i + 1].Value = (t == ElroRex.EloadType.Tension);
-                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Allow);
+                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Tension);
                             break;
-                        case ElroRex.EanchorAreaDetail.縦岩:
+                        case ElroRex.EanchorAreaDetail.縦岩盤:
                             sheet.Cells[LR張力, i + 1].Value = (t == ElroRex.EloadType.Tension);
-                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Allow);
+                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Tension);
                             if (t == ElroRex.EloadType.Tension) load = true;
                             break;
-                        case ElroRex.EanchorAreaDetail.縦土:
+                        case ElroRex.EanchorAreaDetail.縦土中:
                             sheet.Cells[LR張力, i + 1].Value = (t == ElroRex.EloadType.Tension);
-                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Allow);
+                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Tension);
                             break;
                     }
                     UiUtil.SetCellStat(SheetL.Columns[i + 1], EcellStat.Input);
@@ -1053,10 +1055,10 @@ namespace CalroNix.Pages
             if (m_counter.Type == ECounterType.ポケット式防護網)
             {
                 temp = "最大荷重(kN) = [ ";
-                temp += $"吊岩盤：{ElroRex.PmAnchorBolt.アンカ荷重.ToText(m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.吊岩), "---")} , ";
-                temp += $"吊土中：{ElroRex.PmAnchorBolt.アンカ荷重.ToText(m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.吊土), "---")} , ";
-                temp += $"横岩盤：{ElroRex.PmAnchorBolt.アンカ荷重.ToText(m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.横岩), "---")} , ";
-                temp += $"横土中：{ElroRex.PmAnchorBolt.アンカ荷重.ToText(m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.横土), "---")}";
+                temp += $"吊岩盤：{ElroRex.PmAnchorBolt.アンカ荷重.ToText(m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.吊岩盤), "---")} , ";
+                temp += $"吊土中：{ElroRex.PmAnchorBolt.アンカ荷重.ToText(m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.吊土中), "---")} , ";
+                temp += $"横岩盤：{ElroRex.PmAnchorBolt.アンカ荷重.ToText(m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.横岩盤), "---")} , ";
+                temp += $"横土中：{ElroRex.PmAnchorBolt.アンカ荷重.ToText(m_prjAnchor.アンカ荷重_最大(ElroRex.EanchorAreaDetail.横土中), "---")}";
                 temp += " ]";
             }
             lblMaxload.Text = temp;
@@ -1182,51 +1184,51 @@ namespace CalroNix.Pages
                 //
                 //
                 ElroRex.EJudge judge;
-                if (m_anchors != null && m_anchors.IsExist(ElroRex.EanchorArea.岩盤1))
+                if (m_anchors != null && m_anchors.IsExist(ElroRex.EanchorArea.吊))
                 {
                     cell = sheet.Cells[rowNo, S吊荷重岩];
-                    double dbl = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.吊岩);
+                    double dbl = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.吊岩盤);
                     cell.Value = dbl.IsNotNull()
                        ? ElroRex.PmAnchorBolt.アンカ荷重.ToSpread(dbl)
                        : null;
 
                     cell = sheet.Cells[rowNo, S吊荷重土];
-                    dbl = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.吊土);
+                    dbl = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.吊土中);
                     cell.Value = dbl.IsNotNull()
                        ? ElroRex.PmAnchorBolt.アンカ荷重.ToSpread(dbl)
                        : null;
                 }
                 //
-                if (m_anchors != null && m_anchors.IsExist(ElroRex.EanchorArea.岩盤2))
+                if (m_anchors != null && m_anchors.IsExist(ElroRex.EanchorArea.横))
                 {
                     cell = sheet.Cells[rowNo, S横荷重岩];
-                    double dbl = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横岩);
+                    double dbl = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横岩盤);
                     cell.Value = dbl.IsNotNull()
                        ? ElroRex.PmAnchorBolt.アンカ荷重.ToSpread(dbl)
                        : null;
                     cell = sheet.Cells[rowNo, S横荷重土];
-                    dbl = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横土);
+                    dbl = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.横土中);
                     cell.Value = dbl.IsNotNull()
                        ? ElroRex.PmAnchorBolt.アンカ荷重.ToSpread(dbl)
                        : null;
                 }
                 //
-                if (m_anchors != null && m_anchors.IsExist(ElroRex.EanchorArea.岩盤3))
+                if (m_anchors != null && m_anchors.IsExist(ElroRex.EanchorArea.縦))
                 {
                     cell = sheet.Cells[rowNo, S縦荷重岩];
-                    double dbl = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.縦岩);
+                    double dbl = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.縦岩盤);
                     cell.Value = dbl.IsNotNull()
                        ? ElroRex.PmAnchorBolt.アンカ荷重.ToSpread(dbl)
                        : null;
                     cell = sheet.Cells[rowNo, S縦荷重土];
-                    dbl = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.縦土);
+                    dbl = m_prjAnchor.アンカ荷重(ElroRex.EanchorAreaDetail.縦土中);
                     cell.Value = dbl.IsNotNull()
                        ? ElroRex.PmAnchorBolt.アンカ荷重.ToSpread(dbl)
                        : null;
                 }
                 //
                 cell = sheet.Cells[rowNo, S判定];
-                judge = ElroRex.EJudge.None;
+                judge = ElroRex.EJudge.Unnecessary;
                 for (int i = 0; i < 6; i++)
                 {
                     ElroRex.EanchorArea iArea = ElroRex.ModelAnchorSet.AnchorDetailToArea((ElroRex.EanchorAreaDetail)i);
@@ -1293,7 +1295,7 @@ namespace CalroNix.Pages
             cell.Value = "吊ロープ用";
             cell.RowSpan = 2;
             sheet.Cells[AR吊岩, A土質].Value = "岩盤用";
-            if (m_anchors != null && m_anchors.IsExist(ElroRex.EanchorArea.岩盤1))
+            if (m_anchors != null && m_anchors.IsExist(ElroRex.EanchorArea.吊))
             {
                 UiUtil.SetCellStat(sheet.Cells[AR吊岩, Aアンカ], EcellStat.Selectonly);
                 UiUtil.SetCellStat(sheet.Cells[AR吊土, Aアンカ], EcellStat.Selectonly);
@@ -1314,7 +1316,7 @@ namespace CalroNix.Pages
             cell.Value = "横ロープ用";
             cell.RowSpan = 2;
             sheet.Cells[AR横岩, A土質].Value = "岩盤用";
-            if (m_anchors != null && m_anchors.IsExist(ElroRex.EanchorArea.岩盤2))
+            if (m_anchors != null && m_anchors.IsExist(ElroRex.EanchorArea.横))
             {
                 UiUtil.SetCellStat(sheet.Cells[AR横岩, Aアンカ], EcellStat.Selectonly);
                 UiUtil.SetCellStat(sheet.Cells[AR横土, Aアンカ], EcellStat.Selectonly);
@@ -1335,7 +1337,7 @@ namespace CalroNix.Pages
             cell.Value = "縦ロープ用";
             cell.RowSpan = 2;
             sheet.Cells[AR縦岩, A土質].Value = "岩盤用";
-            if (m_anchors != null && m_anchors.IsExist(ElroRex.EanchorArea.岩盤3))
+            if (m_anchors != null && m_anchors.IsExist(ElroRex.EanchorArea.縦))
             {
                 UiUtil.SetCellStat(sheet.Cells[AR縦岩, Aアンカ], EcellStat.Selectonly);
                 UiUtil.SetCellStat(sheet.Cells[AR縦土, Aアンカ], EcellStat.Selectonly);
@@ -1513,17 +1515,17 @@ namespace CalroNix.Pages
             //
             if (m_anchors != null)
             {
-                if (!m_anchors.IsExist(ElroRex.EanchorArea.岩盤1))
+                if (!m_anchors.IsExist(ElroRex.EanchorArea.吊))
                 {
                     UiUtil.SetCellStat(sheet.Columns[S吊荷重岩], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Columns[S吊荷重土], EcellStat.Disuse);
                 }
-                if (!m_anchors.IsExist(ElroRex.EanchorArea.岩盤2))
+                if (!m_anchors.IsExist(ElroRex.EanchorArea.横))
                 {
                     UiUtil.SetCellStat(sheet.Columns[S横荷重岩], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Columns[S横荷重土], EcellStat.Disuse);
                 }
-                if (!m_anchors.IsExist(ElroRex.EanchorArea.岩盤3))
+                if (!m_anchors.IsExist(ElroRex.EanchorArea.縦))
                 {
                     UiUtil.SetCellStat(sheet.Columns[S縦荷重岩], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Columns[S縦荷重土], EcellStat.Disuse);
@@ -1597,17 +1599,17 @@ namespace CalroNix.Pages
             //
             if (m_anchors != null)
             {
-                if (!m_anchors.IsExist(ElroRex.EanchorArea.岩盤1))
+                if (!m_anchors.IsExist(ElroRex.EanchorArea.吊))
                 {
                     UiUtil.SetCellStat(sheet.Columns[LC吊岩], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Columns[LC吊土], EcellStat.Disuse);
                 }
-                if (!m_anchors.IsExist(ElroRex.EanchorArea.岩盤2))
+                if (!m_anchors.IsExist(ElroRex.EanchorArea.横))
                 {
                     UiUtil.SetCellStat(sheet.Columns[LC横岩], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Columns[LC横土], EcellStat.Disuse);
                 }
-                if (!m_anchors.IsExist(ElroRex.EanchorArea.岩盤3))
+                if (!m_anchors.IsExist(ElroRex.EanchorArea.縦))
                 {
                     UiUtil.SetCellStat(sheet.Columns[LC縦岩], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Columns[LC縦土], EcellStat.Disuse);

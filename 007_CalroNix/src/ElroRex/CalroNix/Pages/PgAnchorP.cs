@@ -17,6 +17,7 @@ using ElroRex.Parts;
 using CalroNix.Forms;
 using Symerix.App;
 using Symerix.Html;
+using WeifenLuo.WinFormsUI.Docking;
 
 namespace CalroNix.Pages;
 
@@ -449,13 +450,13 @@ public class PgAnchorP : DockContent, IPage
                     switch (e.Row)
                     {
                         case 0:
-                            m_anchors[EanchorAreaDetail.C1].τpa = fmTaupa.SelectedTaupa;
+                            m_anchors[EanchorAreaDetail.吊岩盤].τpa = fmTaupa.SelectedTaupa;
                             break;
                         case 1:
-                            m_anchors[EanchorAreaDetail.C5].τpa = fmTaupa.SelectedTaupa;
+                            m_anchors[EanchorAreaDetail.横岩盤].τpa = fmTaupa.SelectedTaupa;
                             break;
                         case 2:
-                            m_anchors[EanchorAreaDetail.C9].τpa = fmTaupa.SelectedTaupa;
+                            m_anchors[EanchorAreaDetail.縦岩盤].τpa = fmTaupa.SelectedTaupa;
                             break;
                     }
                     dataToUi();
@@ -467,17 +468,17 @@ public class PgAnchorP : DockContent, IPage
                     using FmConcrete fmConcrete = new FmConcrete();
                     fmConcrete.Project = Project;
                     fmConcrete.Mode = EfmMode.選択;
-                    EanchorAreaDetail eanchorAreaDetail = EanchorAreaDetail.C1;
+                    EanchorAreaDetail eanchorAreaDetail = EanchorAreaDetail.吊岩盤;
                     switch (e.Row)
                     {
                         case 0:
-                            eanchorAreaDetail = EanchorAreaDetail.C1;
+                            eanchorAreaDetail = EanchorAreaDetail.吊岩盤;
                             break;
                         case 1:
-                            eanchorAreaDetail = EanchorAreaDetail.C5;
+                            eanchorAreaDetail = EanchorAreaDetail.横岩盤;
                             break;
                         case 2:
-                            eanchorAreaDetail = EanchorAreaDetail.C9;
+                            eanchorAreaDetail = EanchorAreaDetail.縦岩盤;
                             break;
                     }
 
@@ -718,17 +719,17 @@ public class PgAnchorP : DockContent, IPage
     {
         switch (m_anchors.Enum引抜力算出方法)
         {
-            case EanchorCalcTv.An作用力:
+            case EanchorCalcTv.作用力:
                 rb作用力.Checked = true;
                 ((Control)pbTv1).Visible = true;
                 ((Control)pbTv2).Visible = false;
                 break;
-            case EanchorCalcTv.An角度考慮:
+            case EanchorCalcTv.角度を考慮:
                 rb角度考慮.Checked = true;
                 ((Control)pbTv1).Visible = false;
                 ((Control)pbTv2).Visible = true;
                 break;
-            case EanchorCalcTv.An直接入力:
+            case EanchorCalcTv.直接入力:
                 rb直接入力.Checked = true;
                 ((Control)pbTv1).Visible = true;
                 ((Control)pbTv2).Visible = false;
@@ -740,15 +741,15 @@ public class PgAnchorP : DockContent, IPage
     {
         if (rb作用力.Checked)
         {
-            m_anchors.Enum引抜力算出方法 = EanchorCalcTv.An作用力;
+            m_anchors.Enum引抜力算出方法 = EanchorCalcTv.作用力;
         }
         else if (rb角度考慮.Checked)
         {
-            m_anchors.Enum引抜力算出方法 = EanchorCalcTv.An角度考慮;
+            m_anchors.Enum引抜力算出方法 = EanchorCalcTv.角度を考慮;
         }
         else if (rb直接入力.Checked)
         {
-            m_anchors.Enum引抜力算出方法 = EanchorCalcTv.An直接入力;
+            m_anchors.Enum引抜力算出方法 = EanchorCalcTv.直接入力;
         }
     }
 
@@ -760,7 +761,7 @@ public class PgAnchorP : DockContent, IPage
             return;
         }
         ECalcbook eCalcbook = m_counter.IsCalcbookAble(m_counter.UiSelectedStoneId);
-        ((Control)btnBook).Enabled = eCalcbook == ECalcbook.Enable || eCalcbook == ECalcbook.Comment;
+        ((Control)btnBook).Enabled = eCalcbook == ECalcbook.可_岩塊の計算書 || eCalcbook == ECalcbook.可_領域の計算書;
         if (((Control)btnBook).Enabled)
         {
             if (m_counter.StoneIds.IsTaget(m_counter.UiSelectedStoneId))
@@ -911,19 +912,19 @@ public class PgAnchorP : DockContent, IPage
         {
             switch (m_anchors.Enum引抜力算出方法)
             {
-                case EanchorCalcTv.An作用力:
+                case EanchorCalcTv.作用力:
                     UiUtil.SetCellStat(sheet.Columns[P作用力], EcellStat.LockFocus);
                     UiUtil.SetCellStat(sheet.Columns[Pθ1], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Columns[Pθ2], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Columns[P引抜力_i], EcellStat.Disuse);
                     break;
-                case EanchorCalcTv.An角度考慮:
+                case EanchorCalcTv.角度を考慮:
                     UiUtil.SetCellStat(sheet.Columns[P作用力], EcellStat.LockFocus);
                     UiUtil.SetCellStat(sheet.Columns[Pθ1], EcellStat.Input);
                     UiUtil.SetCellStat(sheet.Columns[Pθ2], EcellStat.Input);
                     UiUtil.SetCellStat(sheet.Columns[P引抜力_i], EcellStat.Disuse);
                     break;
-                case EanchorCalcTv.An直接入力:
+                case EanchorCalcTv.直接入力:
                     UiUtil.SetCellStat(sheet.Columns[P作用力], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Columns[Pθ1], EcellStat.Disuse);
                     UiUtil.SetCellStat(sheet.Columns[Pθ2], EcellStat.Disuse);
@@ -954,15 +955,15 @@ public class PgAnchorP : DockContent, IPage
         }
         switch (m_anchors.Pattern)
         {
-            case EanchorPattern.C吊1横:
+            case EanchorPattern.吊横:
                 UiUtil.SetCellStat(sheet.Rows[2], EcellStat.Disuse);
                 sheet.Rows[2].BackColor = AppConst.ColorCellBackOutrange;
                 break;
-            case EanchorPattern.A横1吊:
+            case EanchorPattern.縦横:
                 UiUtil.SetCellStat(sheet.Rows[0], EcellStat.Disuse);
                 sheet.Rows[0].BackColor = AppConst.ColorCellBackOutrange;
                 break;
-            case EanchorPattern.A横1吊1縦:
+            case EanchorPattern.横:
                 UiUtil.SetCellStat(sheet.Rows[0], EcellStat.Disuse);
                 sheet.Rows[0].BackColor = AppConst.ColorCellBackOutrange;
                 UiUtil.SetCellStat(sheet.Rows[2], EcellStat.Disuse);
@@ -1039,15 +1040,15 @@ public class PgAnchorP : DockContent, IPage
         }
         switch (m_anchors.Pattern)
         {
-            case EanchorPattern.C吊1横:
+            case EanchorPattern.吊横:
                 UiUtil.SetCellStat(sheet.Rows[2], EcellStat.Disuse);
                 sheet.Rows[2].BackColor = AppConst.ColorCellBackOutrange;
                 break;
-            case EanchorPattern.A横1吊:
+            case EanchorPattern.縦横:
                 UiUtil.SetCellStat(sheet.Rows[0], EcellStat.Disuse);
                 sheet.Rows[0].BackColor = AppConst.ColorCellBackOutrange;
                 break;
-            case EanchorPattern.A横1吊1縦:
+            case EanchorPattern.横:
                 UiUtil.SetCellStat(sheet.Rows[0], EcellStat.Disuse);
                 sheet.Rows[0].BackColor = AppConst.ColorCellBackOutrange;
                 UiUtil.SetCellStat(sheet.Rows[2], EcellStat.Disuse);
@@ -1141,15 +1142,15 @@ public class PgAnchorP : DockContent, IPage
         Set根入長();
         switch (m_anchors.Pattern)
         {
-            case EanchorPattern.C吊1横:
+            case EanchorPattern.吊横:
                 UiUtil.SetCellStat(sheet.Rows[2], EcellStat.Disuse);
                 sheet.Rows[2].BackColor = AppConst.ColorCellBackOutrange;
                 break;
-            case EanchorPattern.A横1吊:
+            case EanchorPattern.縦横:
                 UiUtil.SetCellStat(sheet.Rows[0], EcellStat.Disuse);
                 sheet.Rows[0].BackColor = AppConst.ColorCellBackOutrange;
                 break;
-            case EanchorPattern.A横1吊1縦:
+            case EanchorPattern.横:
                 UiUtil.SetCellStat(sheet.Rows[0], EcellStat.Disuse);
                 sheet.Rows[0].BackColor = AppConst.ColorCellBackOutrange;
                 UiUtil.SetCellStat(sheet.Rows[2], EcellStat.Disuse);
@@ -1263,16 +1264,16 @@ public class PgAnchorP : DockContent, IPage
     private void Set根入長()
     {
         SheetView sheetView = SheetJ;
-        var anchor = Project.AnchorRock.GetAtName(m_anchors[EanchorAreaDetail.C5].AnchorName);
+        var anchor = Project.AnchorRock.GetAtName(m_anchors[EanchorAreaDetail.横岩盤].AnchorName);
         sheetView.Cells[R横岩, J根入長].Value = ((anchor != null) ? (object)anchor.根入れ長 : null);
         switch (m_counter.Type)
         {
             case ECounterType.ポケット式防護網:
-                anchor = Project.AnchorRock.GetAtName(m_anchors[EanchorAreaDetail.C1].AnchorName);
+                anchor = Project.AnchorRock.GetAtName(m_anchors[EanchorAreaDetail.吊岩盤].AnchorName);
                 sheetView.Cells[R吊岩, J根入長].Value = ((anchor != null) ? (object)anchor.根入れ長 : null);
                 break;
             case ECounterType.覆式落石防護網工:
-                anchor = Project.AnchorRock.GetAtName(m_anchors[EanchorAreaDetail.C9].AnchorName);
+                anchor = Project.AnchorRock.GetAtName(m_anchors[EanchorAreaDetail.縦岩盤].AnchorName);
                 sheetView.Cells[R縦岩, J根入長].Value = ((anchor != null) ? (object)anchor.根入れ長 : null);
                 break;
         }

@@ -251,7 +251,7 @@ public partial class PgSite : DockContent, IPage {
             // ケース番号
             cell = SheetC.Cells[row, Cケース];
             cell.Value = row + 1 ;
-            UiUtil.SetCellStat(cell, row == Project.Cases.ActiveIndex ? EcellStat.NoInputFocus : EcellStat.NoInput);
+            UiUtil.SetCellStat(cell, row == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
 
             // 検討結果
             cell = SheetC.Cells[row, C検討結果];
@@ -261,28 +261,28 @@ public partial class PgSite : DockContent, IPage {
 
             else {
                 switch (cs.Judge(Project.Stones)) {
-                    case EJudge.Non:
+                    case EJudge.Unnecessary:
                         cell.Value = "---";
                         cell.ForeColor = Color.Black;
                         break;
 
-                    case EJudge.基準外有:
+                    case EJudge.NoGood:
                         cell.Value = "未対策有";
                         cell.ForeColor = AppConst.ColorNG;
                         break;
 
-                    case EJudge.基準内のみ:
+                    case EJudge.Good:
                         cell.Value = "全石OK";
                         cell.ForeColor = AppConst.ColorOK;
                         break;
 
-                    case EJudge.不明:
+                    case EJudge.Impossible:
                         cell.Value = "---";
                         cell.ForeColor = Color.Black ;
                         break;
                 }
             }
-            UiUtil.SetCellStat(cell, row == Project.Cases.ActiveIndex ? EcellStat.NoInputFocus : EcellStat.ReadOnly);
+            UiUtil.SetCellStat(cell, row == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
 
             // 概算金額
             cell = SheetC.Cells[row, C概算金額];
@@ -292,12 +292,12 @@ public partial class PgSite : DockContent, IPage {
                 cell.Value = Symerix.VmD.IsNull(wd) ? null : wd;
             }
 
-            UiUtil.SetCellStat(cell, row == Project.Cases.ActiveIndex ? EcellStat.NoInputFocus : EcellStat.ReadOnly);
+            UiUtil.SetCellStat(cell, row == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
 
             // 対策工
             cell = SheetC.Cells[row, C対策工];
             cell.Value = cs.CountersText();
-            UiUtil.SetCellStat(cell, row == Project.Cases.ActiveIndex ? EcellStat.NoInputFocus : EcellStat.ReadOnly);
+            UiUtil.SetCellStat(cell, row == Project.Cases.ActiveIndex ? EcellStat.LockFocus : EcellStat.Lock);
 
             // メモ
             cell = SheetC.Cells[row, Cメモ];

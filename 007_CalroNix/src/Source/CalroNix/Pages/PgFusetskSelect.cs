@@ -91,12 +91,12 @@ namespace CalroNix.Pages
 		//岩塊シートの型式列の並び順
 		private static EFusetskType[] TYPE_ORDER = new EFusetskType[]
 		{
-			EFusetskType.PSA12,
-			EFusetskType.Rロ12,
-			EFusetskType.PSA14,
-			EFusetskType.Rロ14,
-			EFusetskType.PSB12,
-			EFusetskType.PSB14
+			EFusetskType.PlusA12,
+			EFusetskType.Rnet12,
+			EFusetskType.PlusA14,
+			EFusetskType.Rnet14,
+			EFusetskType.PlusB12,
+			EFusetskType.PlusB14
 		};
 		#endregion
 
@@ -343,28 +343,28 @@ namespace CalroNix.Pages
 				case SC選択:
 					switch (row)
 					{
-						case (int)EFusetskType.Rロ12:
-							this.m_model.EnumFuseType = EFusetskType.Rロ12;
+						case (int)EFusetskType.Rnet12:
+							this.m_model.EnumFuseType = EFusetskType.Rnet12;
 							break;
 
-						case (int)EFusetskType.Rロ14:
-							this.m_model.EnumFuseType = EFusetskType.Rロ14;
+						case (int)EFusetskType.Rnet14:
+							this.m_model.EnumFuseType = EFusetskType.Rnet14;
 							break;
 
-						case (int)EFusetskType.PSA12:
-							this.m_model.EnumFuseType = EFusetskType.PSA12;
+						case (int)EFusetskType.PlusA12:
+							this.m_model.EnumFuseType = EFusetskType.PlusA12;
 							break;
 
-						case (int)EFusetskType.PSA14:
-							this.m_model.EnumFuseType = EFusetskType.PSA14;
+						case (int)EFusetskType.PlusA14:
+							this.m_model.EnumFuseType = EFusetskType.PlusA14;
 							break;
 
-						case (int)EFusetskType.PSB12:
-							this.m_model.EnumFuseType = EFusetskType.PSB12;
+						case (int)EFusetskType.PlusB12:
+							this.m_model.EnumFuseType = EFusetskType.PlusB12;
 							break;
 
-						case (int)EFusetskType.PSB14:
-							this.m_model.EnumFuseType = EFusetskType.PSB14;
+						case (int)EFusetskType.PlusB14:
+							this.m_model.EnumFuseType = EFusetskType.PlusB14;
 							break;
 					}
 
@@ -374,15 +374,15 @@ namespace CalroNix.Pages
 				case SC操作:
 					switch (row)
 					{
-						case (int)EFusetskType.Rロ12:
-						case (int)EFusetskType.Rロ14:
+						case (int)EFusetskType.Rnet12:
+						case (int)EFusetskType.Rnet14:
 							this.Helpロープネット();
 							break;
 
-						case (int)EFusetskType.PSA12:
-						case (int)EFusetskType.PSA14:
-						case (int)EFusetskType.PSB12:
-						case (int)EFusetskType.PSB14:
+						case (int)EFusetskType.PlusA12:
+						case (int)EFusetskType.PlusA14:
+						case (int)EFusetskType.PlusB12:
+						case (int)EFusetskType.PlusB14:
 							this.Helpプラスネット();
 							break;
 					}
@@ -604,12 +604,12 @@ namespace CalroNix.Pages
 				return;
 
 			//共通複数部品準備
-			this.m_CalcR12 = new CalcRnet(ERnetType.RPN12, this.m_model.FlgMesh, this.m_model.μ, this.m_model.τ, this.m_model.τa);
-			this.m_CalcR14 = new CalcRnet(ERnetType.RPN14, this.m_model.FlgMesh, this.m_model.μ, this.m_model.τ, this.m_model.τa);
-			this.m_CalcPA12 = new CalcPlus(EPlusType.PSA12, this.m_model.FlgMesh, this.m_model.μ, this.m_model.τ, this.m_model.τa);
-			this.m_CalcPA14 = new CalcPlus(EPlusType.PSA14, this.m_model.FlgMesh, this.m_model.μ, this.m_model.τ, this.m_model.τa);
-			this.m_CalcPB12 = new CalcPlus(EPlusType.PSB12, this.m_model.FlgMesh, this.m_model.μ, this.m_model.τ, this.m_model.τa);
-			this.m_CalcPB14 = new CalcPlus(EPlusType.PSB14, this.m_model.FlgMesh, this.m_model.μ, this.m_model.τ, this.m_model.τa);
+			this.m_CalcR12 = new CalcRnet(ERnetType.B12G, this.m_model.FlgMesh, this.m_model.μ, this.m_model.τ, this.m_model.τa);
+			this.m_CalcR14 = new CalcRnet(ERnetType.B14G, this.m_model.FlgMesh, this.m_model.μ, this.m_model.τ, this.m_model.τa);
+			this.m_CalcPA12 = new CalcPlus(EPlusType.A12G, this.m_model.FlgMesh, this.m_model.μ, this.m_model.τ, this.m_model.τa);
+			this.m_CalcPA14 = new CalcPlus(EPlusType.A14G, this.m_model.FlgMesh, this.m_model.μ, this.m_model.τ, this.m_model.τa);
+			this.m_CalcPB12 = new CalcPlus(EPlusType.B12G, this.m_model.FlgMesh, this.m_model.μ, this.m_model.τ, this.m_model.τa);
+			this.m_CalcPB14 = new CalcPlus(EPlusType.B14G, this.m_model.FlgMesh, this.m_model.μ, this.m_model.τ, this.m_model.τa);
 
 			//ザックリ考えて全信表示する
 			for (int r = 0; r < sheet.Rows.Count; r++)
@@ -705,13 +705,13 @@ namespace CalroNix.Pages
 			cell = sheet.Cells[rowNo, RCロ12];
 			cell.BackColor = AppConst.ColorCellBackDecision;
 			UiUtil.SetCellJudge(cell, this.m_CalcR12.Judge(stone));
-			cell.BackColor = (this.m_model.EnumFuseType == EFusetskType.Rロ12) //条件
+			cell.BackColor = (this.m_model.EnumFuseType == EFusetskType.Rnet12) //条件
 				? AppConst.ColorCellBackSelect //true
 				: AppConst.ColorCellBackDecision; //false 
 			cell = sheet.Cells[rowNo, RCロ14];
 			cell.BackColor = AppConst.ColorCellBackDecision;
 			UiUtil.SetCellJudge(cell, this.m_CalcR14.Judge(stone));
-			cell.BackColor = (this.m_model.EnumFuseType == EFusetskType.Rロ14)
+			cell.BackColor = (this.m_model.EnumFuseType == EFusetskType.Rnet14)
 				? AppConst.ColorCellBackSelect
 				: AppConst.ColorCellBackDecision;
 
@@ -719,25 +719,25 @@ namespace CalroNix.Pages
 			cell = sheet.Cells[rowNo, RCプA12];
 			cell.BackColor = AppConst.ColorCellBackDecision;
 			UiUtil.SetCellJudge(cell, this.m_CalcPA12.Judge(stone));
-			cell.BackColor = (this.m_model.EnumFuseType == EFusetskType.PSA12) //条件
+			cell.BackColor = (this.m_model.EnumFuseType == EFusetskType.PlusA12) //条件
 				? AppConst.ColorCellBackSelect //true
 				: AppConst.ColorCellBackDecision; //false 
 			cell = sheet.Cells[rowNo, RCプA14];
 			cell.BackColor = AppConst.ColorCellBackDecision;
 			UiUtil.SetCellJudge(cell, this.m_CalcPA14.Judge(stone));
-			cell.BackColor = (this.m_model.EnumFuseType == EFusetskType.PSA14) //条件
+			cell.BackColor = (this.m_model.EnumFuseType == EFusetskType.PlusA14) //条件
 				? AppConst.ColorCellBackSelect //true
 				: AppConst.ColorCellBackDecision; //false 
 			cell = sheet.Cells[rowNo, RCプB12];
 			cell.BackColor = AppConst.ColorCellBackDecision;
 			UiUtil.SetCellJudge(cell, this.m_CalcPB12.Judge(stone));
-			cell.BackColor = (this.m_model.EnumFuseType == EFusetskType.PSB12) //条件
+			cell.BackColor = (this.m_model.EnumFuseType == EFusetskType.PlusB12) //条件
 				? AppConst.ColorCellBackSelect //true
 				: AppConst.ColorCellBackDecision; //false 
 			cell = sheet.Cells[rowNo, RCプB14];
 			cell.BackColor = AppConst.ColorCellBackDecision;
 			UiUtil.SetCellJudge(cell, this.m_CalcPB14.Judge(stone));
-			cell.BackColor = (this.m_model.EnumFuseType == EFusetskType.PSB14) //条件
+			cell.BackColor = (this.m_model.EnumFuseType == EFusetskType.PlusB14) //条件
 				? AppConst.ColorCellBackSelect //true
 				: AppConst.ColorCellBackDecision; //false 
 		}
@@ -745,7 +745,7 @@ namespace CalroNix.Pages
 		private void SettedStone()
 		{
 			this.buttonWord.Enabled = (this.m_model != null
-				&& this.m_model.IsCalcbookAble(this.m_model.UiSelectedStoneId) == ECalcbook.Full);
+				&& this.m_model.IsCalcbookAble(this.m_model.UiSelectedStoneId) == ECalcbook.可_岩塊の計算書);
 
 			string str = "　　計算詳細[";
 			if (this.buttonWord.Enabled)

@@ -51,8 +51,8 @@ public partial class FmSelectAnchor : Form
 
 		switch (kind)
 		{
-		case Parts.EanchorKind.岩: m_datas = m_prj.AnchorRock.Clone(); break;
-		case Parts.EanchorKind.土: m_datas = m_prj.AnchorSand.Clone(); break;
+		case Parts.EanchorKind.岩盤用: m_datas = (Parts.AnchorAry)m_prj.AnchorRock.Clone(); break;
+		case Parts.EanchorKind.土中用: m_datas = (Parts.AnchorAry)m_prj.AnchorSand.Clone(); break;
 		}
 
 		Spread = fpSpread;
@@ -69,11 +69,11 @@ public partial class FmSelectAnchor : Form
 
 		switch (m_kind)
 		{
-		case Parts.EanchorKind.岩:
+		case Parts.EanchorKind.岩盤用:
 			MaximumSize = new Size(638, 800);
 			MinimumSize = new Size(638, 400);
 			break;
-		case Parts.EanchorKind.土:
+		case Parts.EanchorKind.土中用:
 			MaximumSize = new Size(543, 800);
 			MinimumSize = new Size(543, 400);
 			break;
@@ -96,19 +96,19 @@ public partial class FmSelectAnchor : Form
 
 		switch (AnchorUse)
 		{
-		case EanchorAreaDetail.岩吊ロープ用アンカーボルト: this.Text = "岩盤用アンカーボルト選択 ( 吊ロープ用アンカーボルト )"; break;
-		case EanchorAreaDetail.土中吊ロープ用アンカー: this.Text = "土中用アンカー選択 ( 吊ロープ用アンカー )"; break;
-		case EanchorAreaDetail.岩横ロープ用アンカーボルト: this.Text = "岩盤用アンカーボルト選択 ( 横ロープ用アンカーボルト )"; break;
-		case EanchorAreaDetail.土中横ロープ用アンカー: this.Text = "土中用アンカー選択 ( 横ロープ用アンカー )"; break;
-		case EanchorAreaDetail.岩縦ロープ用アンカーボルト: this.Text = "岩盤用アンカーボルト選択 ( 縦ロープ用アンカーボルト )"; break;
-		case EanchorAreaDetail.土中縦ロープ用アンカー: this.Text = "土中用アンカー選択 ( 縦ロープ用アンカー )"; break;
+		case EanchorAreaDetail.吊岩盤: this.Text = "岩盤用アンカーボルト選択 ( 吊ロープ用アンカーボルト )"; break;
+		case EanchorAreaDetail.吊土中: this.Text = "土中用アンカー選択 ( 吊ロープ用アンカー )"; break;
+		case EanchorAreaDetail.横岩盤: this.Text = "岩盤用アンカーボルト選択 ( 横ロープ用アンカーボルト )"; break;
+		case EanchorAreaDetail.横土中: this.Text = "土中用アンカー選択 ( 横ロープ用アンカー )"; break;
+		case EanchorAreaDetail.縦岩盤: this.Text = "岩盤用アンカーボルト選択 ( 縦ロープ用アンカーボルト )"; break;
+		case EanchorAreaDetail.縦土中: this.Text = "土中用アンカー選択 ( 縦ロープ用アンカー )"; break;
 		default: this.Text = "？？？"; break;
 		}
 
 		switch (m_kind)
 		{
-		case Parts.EanchorKind.岩: break;
-		case Parts.EanchorKind.土:
+		case Parts.EanchorKind.岩盤用: break;
+		case Parts.EanchorKind.土中用:
 			label低減係数.Visible = false;
 			label割増係数.Visible = false;
 			break;
@@ -248,13 +248,13 @@ public partial class FmSelectAnchor : Form
 	{
 		if (Symerix.VmD.IsNull(tau))
 		{
-			return EJudge.NA;
+			return EJudge.Impossible;
 		}
 		if (Symerix.VmD.IsNull(最大荷重))
 		{
-			return EJudge.NA;
+			return EJudge.Impossible;
 		}
-		return 最大荷重 <= tau ? EJudge.OK : EJudge.NG;
+		return 最大荷重 <= tau ? EJudge.Good : EJudge.NoGood;
 	}
 
 	void SetRow(SheetView sheet, int row, Parts.Anchor anchor)
@@ -299,7 +299,7 @@ public partial class FmSelectAnchor : Form
 
 		c = sheet.Cells[row, C許容せん断力];
 		{
-			double 許容せん断力 = anchor.τ(m_kind == Parts.EanchorKind.岩 ? 許容応力度割増係数 : 1, m_kind == Parts.EanchorKind.岩 ? 低減係数 : 1);
+			double 許容せん断力 = anchor.τ(m_kind == Parts.EanchorKind.岩盤用 ? 許容応力度割増係数 : 1, m_kind == Parts.EanchorKind.岩盤用 ? 低減係数 : 1);
 			c.Value = PmAnchorBolt.τ.ToSpread(許容せん断力);
 			UiUtil.SetCellJudge(sheet.Cells[row, C破断判定], τjudge(許容せん断力));
 		}
@@ -337,7 +337,7 @@ public partial class FmSelectAnchor : Form
 			sheet.ColumnHeader.Cells[0, col].Value = "断面積";
 			sheet.ColumnHeader.Cells[1, col].Value = "(mm2)";
 			UiUtil.SetColumnRange(sheet.Columns[col], Parts.PmAnchor.CrossArea);
-			sheet.Columns[col].Visible = m_kind == Parts.EanchorKind.岩;
+			sheet.Columns[col].Visible = m_kind == Parts.EanchorKind.岩盤用;
 		}
 		col = 4;
 		{
@@ -346,7 +346,7 @@ public partial class FmSelectAnchor : Form
 			sheet.ColumnHeader.Cells[0, col].Font = AppConst.SpreadHeaderFontVerySmall;
 			sheet.ColumnHeader.Cells[1, col].Value = "τa(N/mm2)";
 			UiUtil.SetColumnRange(sheet.Columns[col], Parts.PmAnchor.Taua);
-			sheet.Columns[col].Visible = m_kind == Parts.EanchorKind.岩;
+			sheet.Columns[col].Visible = m_kind == Parts.EanchorKind.岩盤用;
 		}
 		col = 5;
 		{
@@ -354,7 +354,7 @@ public partial class FmSelectAnchor : Form
 			sheet.ColumnHeader.Cells[0, col].Value = "標準耐力";
 			sheet.ColumnHeader.Cells[1, col].Value = "(kN)";
 			UiUtil.SetColumnRange(sheet.Columns[col], Parts.PmAnchor.標準耐力);
-			sheet.Columns[col].Visible = m_kind == Parts.EanchorKind.土;
+			sheet.Columns[col].Visible = m_kind == Parts.EanchorKind.土中用;
 		}
 		col = 6;
 		{

@@ -8,6 +8,9 @@ using Miterio;
 using Miterio.Chart;
 using Miterio.Draw;
 using WeifenLuo.WinFormsUI.Docking;
+using Range2D = Symerix.Range2D;
+using Pos2I = Symerix.Pos2I;
+using Size2F = Symerix.Size2F;
 
 namespace CalroNix.Pages;
 
@@ -118,43 +121,43 @@ public partial class PgRfPicture : DockContent, IPage
 
     private void btnCover_Click(object sender, EventArgs e)
     {
-        Project.Charts.Preset(m_chart, 覆工.PatternCode);
+        Project.Charts.Preset(m_chart, PresetPattern.覆式);
         pbZu.Invalidate();
     }
 
     private void btnFuse_Click(object sender, EventArgs e)
     {
-        Project.Charts.Preset(m_chart, 伏工.PatternCode);
+        Project.Charts.Preset(m_chart, PresetPattern.伏工);
         pbZu.Invalidate();
     }
 
     private void btnKake_Click(object sender, EventArgs e)
     {
-        Project.Charts.Preset(m_chart, 掛工.PatternCode);
+        Project.Charts.Preset(m_chart, PresetPattern.掛工);
         pbZu.Invalidate();
     }
 
     private void btnRemove_Click(object sender, EventArgs e)
     {
-        Project.Charts.Preset(m_chart, 除去工.PatternCode);
+        Project.Charts.Preset(m_chart, PresetPattern.除去工);
         pbZu.Invalidate();
     }
 
     private void btnPocket_Click(object sender, EventArgs e)
     {
-        Project.Charts.Preset(m_chart, ポケット.PatternCode);
+        Project.Charts.Preset(m_chart, PresetPattern.ポケット);
         pbZu.Invalidate();
     }
 
     private void btnWall_Click(object sender, EventArgs e)
     {
-        Project.Charts.Preset(m_chart, 防護擁壁.PatternCode);
+        Project.Charts.Preset(m_chart, PresetPattern.防護擁壁);
         pbZu.Invalidate();
     }
 
     private void btnFenceS_Click(object sender, EventArgs e)
     {
-        Project.Charts.Preset(m_chart, 防護柵.PatternCode);
+        Project.Charts.Preset(m_chart, PresetPattern.防護柵);
         pbZu.Invalidate();
     }
 

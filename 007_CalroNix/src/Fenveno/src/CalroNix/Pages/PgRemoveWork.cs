@@ -8,6 +8,7 @@ using ElroRex.Model;
 using CalroNix.Forms;
 using SeltaTro;
 using WeifenLuo.WinFormsUI.Docking;
+using Symerix;
 
 namespace CalroNix.Pages
 {
@@ -250,17 +251,17 @@ namespace CalroNix.Pages
         /// </summary>
         private void SetTemporary(SheetView sheet)
         {
-            EtempItem eItem = EtempItem.モノレール架設;
+            EtempItem eItem = EtempItem.モノレール仮設;
             double number = this.m_temporary.Number_i[(int)eItem];
             sheet.Cells[(int)eItem, TC数量].Value = PmRemoval.TotalVolume.ToSpread(this.m_temporary.Number_calc(eItem));
             sheet.Cells[(int)eItem, TC入力].Value = PmRemoval.TotalVolume.ToSpread(number);
             sheet.Cells[(int)eItem, TC単価].Value = PmEstimate.Price.ToSpread(this.m_temporary.UnitPrice(eItem));
             sheet.Cells[(int)eItem, TC金額].Value = PmEstimate.Price.ToSpread(this.m_temporary.Price(eItem));
 
-            eItem = EtempItem.ロープウェイ金網;
+            eItem = EtempItem.ロープ金網設置;
             number = this.m_temporary.Number_i[(int)eItem];
             sheet.Cells[(int)eItem, TC数量].Value = PmRemoval.TotalVolume.ToSpread(this.m_temporary.Number_calc(eItem));
-            UiUtil.SetCellStat(sheet.Cells[(int)eItem, TC数量], number.IsNotNull() ? EcellStat.LockNumber : EcellStat.YellowNumber);
+            UiUtil.SetCellStat(sheet.Cells[(int)eItem, TC数量], number.IsNotNull() ? EcellStat.Lock : EcellStat.DoubleClick);
             sheet.Cells[(int)eItem, TC入力].Value = PmRemoval.TotalVolume.ToSpread(number);
             sheet.Cells[(int)eItem, TC単価].Value = PmEstimate.Price.ToSpread(this.m_temporary.UnitPrice(eItem));
             sheet.Cells[(int)eItem, TC金額].Value = PmEstimate.Price.ToSpread(this.m_temporary.Price(eItem));
@@ -268,7 +269,7 @@ namespace CalroNix.Pages
             eItem = EtempItem.モノレール運搬;
             number = this.m_temporary.Number_i[(int)eItem];
             sheet.Cells[(int)eItem, TC数量].Value = PmRemoval.TotalVolume.ToSpread(this.m_temporary.Number_calc(eItem));
-            UiUtil.SetCellStat(sheet.Cells[(int)eItem, TC数量], number.IsNotNull() ? EcellStat.LockNumber : EcellStat.YellowNumber);
+            UiUtil.SetCellStat(sheet.Cells[(int)eItem, TC数量], number.IsNotNull() ? EcellStat.Lock : EcellStat.DoubleClick);
             sheet.Cells[(int)eItem, TC入力].Value = PmRemoval.TotalVolume.ToSpread(number);
             sheet.Cells[(int)eItem, TC単価].Value = PmEstimate.Price.ToSpread(this.m_temporary.UnitPrice(eItem));
             sheet.Cells[(int)eItem, TC金額].Value = PmEstimate.Price.ToSpread(this.m_temporary.Price(eItem));
@@ -276,7 +277,7 @@ namespace CalroNix.Pages
             eItem = EtempItem.土砂等運搬;
             number = this.m_temporary.Number_i[(int)eItem];
             sheet.Cells[(int)eItem, TC数量].Value = PmRemoval.TotalVolume.ToSpread(this.m_temporary.Number_calc(eItem));
-            UiUtil.SetCellStat(sheet.Cells[(int)eItem, TC数量], number.IsNotNull() ? EcellStat.LockNumber : EcellStat.YellowNumber);
+            UiUtil.SetCellStat(sheet.Cells[(int)eItem, TC数量], number.IsNotNull() ? EcellStat.Lock : EcellStat.DoubleClick);
             sheet.Cells[(int)eItem, TC入力].Value = PmRemoval.TotalVolume.ToSpread(number);
             sheet.Cells[(int)eItem, TC単価].Value = PmEstimate.Price.ToSpread(this.m_temporary.UnitPrice(eItem));
             sheet.Cells[(int)eItem, TC金額].Value = PmEstimate.Price.ToSpread(this.m_temporary.Price(eItem));
@@ -284,7 +285,7 @@ namespace CalroNix.Pages
             eItem = EtempItem.現場内小運搬;
             number = this.m_temporary.Number_i[(int)eItem];
             sheet.Cells[(int)eItem, TC数量].Value = PmRemoval.TotalVolume.ToSpread(this.m_temporary.Number_calc(eItem));
-            UiUtil.SetCellStat(sheet.Cells[(int)eItem, TC数量], number.IsNotNull() ? EcellStat.LockNumber : EcellStat.YellowNumber);
+            UiUtil.SetCellStat(sheet.Cells[(int)eItem, TC数量], number.IsNotNull() ? EcellStat.Lock : EcellStat.DoubleClick);
             sheet.Cells[(int)eItem, TC入力].Value = PmRemoval.TotalVolume.ToSpread(number);
             sheet.Cells[(int)eItem, TC単価].Value = PmEstimate.Price.ToSpread(this.m_temporary.UnitPrice(eItem));
             sheet.Cells[(int)eItem, TC金額].Value = PmEstimate.Price.ToSpread(this.m_temporary.Price(eItem));
@@ -292,7 +293,7 @@ namespace CalroNix.Pages
             eItem = EtempItem.処分費;
             number = this.m_temporary.Number_i[(int)eItem];
             sheet.Cells[(int)eItem, TC数量].Value = PmRemoval.TotalVolume.ToSpread(this.m_temporary.Number_calc(eItem));
-            UiUtil.SetCellStat(sheet.Cells[(int)eItem, TC数量], number.IsNotNull() ? EcellStat.LockNumber : EcellStat.YellowNumber);
+            UiUtil.SetCellStat(sheet.Cells[(int)eItem, TC数量], number.IsNotNull() ? EcellStat.Lock : EcellStat.DoubleClick);
             sheet.Cells[(int)eItem, TC入力].Value = PmRemoval.TotalVolume.ToSpread(number);
             sheet.Cells[(int)eItem, TC単価].Value = PmEstimate.Price.ToSpread(this.m_temporary.UnitPrice(eItem));
             sheet.Cells[(int)eItem, TC金額].Value = PmEstimate.Price.ToSpread(this.m_temporary.Price(eItem));
@@ -305,8 +306,8 @@ namespace CalroNix.Pages
         /// <param name="sheet"></param>
         private void GetTemporary(SheetView sheet)
         {
-            this.m_temporary.Number_i[(int)EtempItem.モノレール架設] = PmTemporary.Volume.FromSpread(sheet.Cells[0, 3].Value);
-            this.m_temporary.Number_i[(int)EtempItem.ロープウェイ金網] = PmTemporary.Volume.FromSpread(sheet.Cells[1, 3].Value);
+            this.m_temporary.Number_i[(int)EtempItem.モノレール仮設] = PmTemporary.Volume.FromSpread(sheet.Cells[0, 3].Value);
+            this.m_temporary.Number_i[(int)EtempItem.ロープ金網設置] = PmTemporary.Volume.FromSpread(sheet.Cells[1, 3].Value);
             this.m_temporary.Number_i[(int)EtempItem.モノレール運搬] = PmTemporary.Volume.FromSpread(sheet.Cells[2, 3].Value);
             this.m_temporary.Number_i[(int)EtempItem.土砂等運搬] = PmTemporary.Volume.FromSpread(sheet.Cells[3, 3].Value);
             this.m_temporary.Number_i[(int)EtempItem.現場内小運搬] = PmTemporary.Volume.FromSpread(sheet.Cells[4, 3].Value);
@@ -326,8 +327,8 @@ namespace CalroNix.Pages
             sheet.ColumnHeader.Columns[k].Width = 150;
             sheet.ColumnHeader.Cells[0, k].Value = "項目";
             sheet.ColumnHeader.Cells[0, k].RowSpan = 2;
-            sheet.Cells[0, k].Value = ModelTemporary.ItemName(EtempItem.モノレール架設);
-            sheet.Cells[1, k].Value = ModelTemporary.ItemName(EtempItem.ロープウェイ金網);
+            sheet.Cells[0, k].Value = ModelTemporary.ItemName(EtempItem.モノレール仮設);
+            sheet.Cells[1, k].Value = ModelTemporary.ItemName(EtempItem.ロープ金網設置);
             sheet.Cells[2, k].Value = ModelTemporary.ItemName(EtempItem.モノレール運搬);
             sheet.Cells[3, k].Value = ModelTemporary.ItemName(EtempItem.土砂等運搬);
             sheet.Cells[4, k].Value = ModelTemporary.ItemName(EtempItem.現場内小運搬);
@@ -339,8 +340,8 @@ namespace CalroNix.Pages
             sheet.ColumnHeader.Cells[0, k].Value = "単位";
             sheet.ColumnHeader.Cells[0, k].RowSpan = 2;
             sheet.Columns[k].HorizontalAlignment = CellHorizontalAlignment.Center;
-            sheet.Cells[0, k].Value = ModelTemporary.UnitName(EtempItem.モノレール架設);
-            sheet.Cells[1, k].Value = ModelTemporary.UnitName(EtempItem.ロープウェイ金網);
+            sheet.Cells[0, k].Value = ModelTemporary.UnitName(EtempItem.モノレール仮設);
+            sheet.Cells[1, k].Value = ModelTemporary.UnitName(EtempItem.ロープ金網設置);
             sheet.Cells[2, k].Value = ModelTemporary.UnitName(EtempItem.モノレール運搬);
             sheet.Cells[3, k].Value = ModelTemporary.UnitName(EtempItem.土砂等運搬);
             sheet.Cells[4, k].Value = ModelTemporary.UnitName(EtempItem.現場内小運搬);

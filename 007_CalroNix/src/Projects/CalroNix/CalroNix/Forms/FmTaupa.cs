@@ -356,7 +356,7 @@ public partial class FmTaupa : Form
 
         cell = sheet.Cells[row, C地盤種類];
         cell.Value = data.Name;
-        UiUtil.SetCellStat(cell, isStandard ? EcellStat.ReadOnly : EcellStat.Normal);
+        UiUtil.SetCellStat(cell, isStandard ? EcellStat.Lock : EcellStat.Input);
 
         cell = sheet.Cells[row, C採用値];
         cell.Locked = isSelect;

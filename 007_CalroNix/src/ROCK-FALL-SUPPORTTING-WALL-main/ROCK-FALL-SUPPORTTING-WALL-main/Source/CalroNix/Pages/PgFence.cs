@@ -10,6 +10,9 @@ using Symerix;
 using Symerix.App;
 using Symerix.Html;
 using WeifenLuo.WinFormsUI.Docking;
+using CtFwall = ElroRex.CtFwall;
+using CtFunder = ElroRex.CtFunder;
+using Model = ElroRex.Model;
 
 namespace CalroNix.Pages
 {
@@ -343,13 +346,13 @@ namespace CalroNix.Pages
 			//セル状態設定
 			switch (m_fence.Get基礎形状())
 			{
-				case Model.EbaseForm.Cir:
+				case Model.EbaseForm.円柱:
 					UiUtil.SetCellStat(sheet.Cells[S偏心量, c], EcellStat.Input);
 					break;
-				case Model.EbaseForm.None:
+				case Model.EbaseForm.連続基礎:
 					UiUtil.SetCellStat(sheet.Cells[S偏心量, c], EcellStat.Disuse);
 					break;
-				case Model.EbaseForm.Rect:
+				case Model.EbaseForm.直接基礎:
 					UiUtil.SetCellStat(sheet.Cells[S偏心量, c], EcellStat.Input);
 					break;
 			}
