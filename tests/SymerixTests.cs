@@ -96,7 +96,10 @@ namespace CalroNix.Tests
                 var page = doc["index"];
                 page.AddH(4, "アンカーボルト 引抜検討");
                 page.P = "アンカーは極力せん断力で抵抗するようにするのがよい。";
+                page.AddFormula("Ｅ ＝ (1＋β) @bracket{1－@frac{μ}{tanθ}} ｍ・ｇ・Ｈ");
                 Assert.True(doc.Save());
+                var img = Directory.GetFiles(doc.ImageDirPath, "*.svg").Single();
+                Assert.Contains("<svg", File.ReadAllText(img));
                 var html = File.ReadAllText(Path.Combine(td.Path, "work", "index.html"));
                 Assert.Contains("<h4", html);
                 Assert.Contains("アンカーボルト 引抜検討", html);
@@ -126,6 +129,39 @@ namespace CalroNix.Tests
             Assert.Equal("|", c.PickChar());
             Assert.Equal("!x!", c.PickAll());
             Assert.Equal("", c.PickChar());
+        }
+
+        // 主画面の作業の流れ (Flow/Stage): 段階の見出しを押すと段階番号が知らされ、GDI+ に描ける
+        [Fact]
+        public void UiFlow_StageClickedAndDrawnWithCanvasWfm()
+        {
+            var flow = new Symerix.Ui.Flow { Width = 170, Height = 400 };
+            flow.SetAppearance(new Symerix.Ui.AppearanceFlow());
+            var survey = new Symerix.Ui.Stage(0) { Text = "現地調査" };
+            var design = new Symerix.Ui.Stage(1) { Text = "対策工設計" };
+            foreach (var st in new[] { survey, design }) { st.SetAppearance(new Symerix.Ui.AppearanceStage()); flow.ChildAddStage(st); }
+            design.ChildAddCommand(new Symerix.Ui.Command(7) { Text = "防護柵" });
+            flow.InitSelect();
+            Assert.Equal(0, flow.SelectedStageId);
+
+            int clicked = -1;
+            design.DelegateEventClicked += (s, e) => clicked = e.StageId;
+            double y = flow.StageArea.Top + design.Top + design.TitleBar.Height / 2;
+            flow.MouseDown(10, y);
+            flow.MouseUp();
+            Assert.Equal(1, clicked);
+
+            flow.OpenStage(1);
+            Assert.Equal(1, flow.SelectedStageId);
+            Assert.Equal(7, flow.SelectedCommandId);
+
+            using (var cvs = new CanvasWfm(flow.Width, flow.Height) { Resource = Symerix.Ui.Flow.CreateResource() })
+            {
+                cvs.BeginDraw();
+                flow.Draw(cvs);
+                cvs.EndDraw();
+                Assert.Equal(170, cvs.GetImage().Width);
+            }
         }
 
         // 落石対策工選定図 (Miterio) を DeviceSVG で描く

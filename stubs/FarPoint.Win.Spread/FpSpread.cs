@@ -50,7 +50,6 @@ namespace FarPoint.Win.Spread
         public void Put(Keystroke keystroke, SpreadActions action) => Map[keystroke.Key] = action;
     }
 
-    [ToolboxItem(true)]
     public class FpSpread : Control, ISupportInitialize
     {
         private readonly List<SheetView> sheets = new();
@@ -64,14 +63,13 @@ namespace FarPoint.Win.Spread
         private (int Row, int Column) editCell;
         private (int Row, int Column)? pressed;
         private (int Row, int Column)? dragAnchor;
+        private int wantedColumn = -1;   // column an up/down move keeps to after passing a span
         private int sortColumn = -1;
         private bool sortAscending;
         private BorderStyle borderStyle = BorderStyle.Fixed3D;
         private IFocusIndicatorRenderer? focusRenderer;
         private ScrollBarPolicy hPolicy;
         private ScrollBarPolicy vPolicy;
-
-        public FpSpread() : this(LegacyBehaviors.None, null) { }
 
         public FpSpread(LegacyBehaviors legacyBehaviors, object? resource)
         {
@@ -201,13 +199,12 @@ namespace FarPoint.Win.Spread
         {
             var sheet = GetSheet(sheetIndex);
             if (row < 0 || row >= sheet.RowCount) { return; }
-            var visible = FullyVisibleRows(row, position == VerticalPosition.Bottom);
+            var above = FullyVisibleRows(row, true);   // rows that fit ending at row
             topRow = position switch
             {
-                VerticalPosition.Top => row,
-                VerticalPosition.Bottom => row - visible + 1,
-                VerticalPosition.Center => row - visible / 2,
-                _ => row < topRow ? row : row >= topRow + FullyVisibleRows(topRow, false) ? row - visible + 1 : topRow,
+                VerticalPosition.Bottom => row - above + 1,
+                VerticalPosition.Center => row - above / 2,
+                _ => row < topRow ? row : row >= topRow + FullyVisibleRows(topRow, false) ? row - above + 1 : topRow,
             };
             topRow = Math.Max(0, topRow);
             LayoutScrollBars();
@@ -420,9 +417,12 @@ namespace FarPoint.Win.Spread
             return layout.Bounds(layout.Rows, layout.Columns, r, c, d?.RowSpan ?? 1, d?.ColumnSpan ?? 1);
         }
 
-        private Rectangle CellBounds(int row, int column) =>
-            Layout() is var layout ? layout.Bounds(layout.Rows, layout.Columns, row, column,
-                ActiveSheet.DataArea.Find(row, column)?.RowSpan ?? 1, ActiveSheet.DataArea.Find(row, column)?.ColumnSpan ?? 1) : Rectangle.Empty;
+        private Rectangle CellBounds(int row, int column)
+        {
+            var layout = Layout();
+            var d = ActiveSheet.DataArea.Find(row, column);
+            return layout.Bounds(layout.Rows, layout.Columns, row, column, d?.RowSpan ?? 1, d?.ColumnSpan ?? 1);
+        }
 
         #endregion
 
@@ -460,6 +460,7 @@ namespace FarPoint.Win.Spread
             if (!Focused) { Focus(); }
             var (area, row, column) = HitTest(e.Location);
             var sheet = ActiveSheet;
+            wantedColumn = -1;
             if (area == HitArea.ColumnHeader)
             {
                 CellClick?.Invoke(this, new CellClickEventArgs(row, column, e.Button, true));
@@ -602,10 +603,15 @@ namespace FarPoint.Win.Spread
             return base.IsInputKey(keyData);
         }
 
+        /// <summary>The grid does what the key means first (moves, clears, pastes …), then raises KeyDown.</summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            DoKey(e);
             base.OnKeyDown(e);
-            if (e.Handled) { return; }
+        }
+
+        private void DoKey(KeyEventArgs e)
+        {
             var sheet = ActiveSheet;
             if (sheet.RowCount == 0 || sheet.ColumnCount == 0) { return; }
             foreach (var mode in new[] { InputMapMode.WhenFocused, InputMapMode.WhenAncestorOfFocused })
@@ -685,7 +691,8 @@ namespace FarPoint.Win.Spread
             if (rows > 0 && d != null) { rows += d.RowSpan - 1; }
             if (columns > 0 && d != null) { columns += d.ColumnSpan - 1; }
             var step = (Math.Sign(rows), Math.Sign(columns));
-            var (nr, nc) = (Clamp(r + rows, sheet.RowCount), Clamp(c + columns, sheet.ColumnCount));
+            var from = columns == 0 && wantedColumn >= 0 ? wantedColumn : c;
+            var (nr, nc) = (Clamp(r + rows, sheet.RowCount), Clamp(from + columns, sheet.ColumnCount));
             while ((nr, nc) != (r, c) && (!sheet.CanFocusAt(nr, nc) || !new Column(sheet.DataArea, nc).Visible))
             {
                 var (tr, tc) = (nr + step.Item1, nc + step.Item2);
@@ -700,6 +707,7 @@ namespace FarPoint.Win.Spread
                 dragAnchor = (nr, nc);
             }
             MoveActive(nr, nc, true);
+            wantedColumn = columns == 0 ? from : -1;
         }
 
         private static int Clamp(int i, int count) => Math.Max(0, Math.Min(i, count - 1));
@@ -723,6 +731,7 @@ namespace FarPoint.Win.Spread
         /// <summary>The active cell was set from code.</summary>
         internal void ActiveCellMoved()
         {
+            wantedColumn = -1;
             EndEdit(true);
             ShowRow(0, ActiveSheet.activeRow, VerticalPosition.Nearest);
             ShowColumn(ActiveSheet.activeColumn);
@@ -832,9 +841,10 @@ namespace FarPoint.Win.Spread
             if (comboEditor is { } combo)
             {
                 comboEditor = null;
+                var hadFocus = combo.ContainsFocus;
                 Controls.Remove(combo);
-                BeginInvoke(new Action(combo.Dispose));
-                Focus();
+                if (IsHandleCreated && !IsDisposed) { BeginInvoke(new Action(combo.Dispose)); } else { combo.Dispose(); }
+                if (hadFocus) { Focus(); }
             }
         }
 
