@@ -605,7 +605,9 @@ namespace CalroNix.Forms
             Text = "FmMain";
             FormClosing += FmMain_FormClosing;
             Shown += FmMain_Shown;
+#if NET6_0_OR_GREATER // Mono has no DpiChangedEventHandler
             DpiChanged += FmMain_DpiChanged;
+#endif
             DragDrop += FmMain_DragDrop;
             DragOver += FmMain_DragOver;
             Resize += FmMain_Resize;
