@@ -219,7 +219,7 @@ namespace CalroNix.Forms
 
                     // 選択しているセルはロック解除
                     EcellStat stat = (m_x == k && m_y == i)
-                                   ? EcellStat.UnLock
+                                   ? EcellStat.Selected
                                    : EcellStat.Lock;
                     UiUtil.SetCellStat(cell, stat);
                 }

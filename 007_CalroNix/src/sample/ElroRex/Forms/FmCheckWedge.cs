@@ -258,7 +258,7 @@ public partial class FmCheckWedge : Form
          sheet.Cells[i, 1].Value = P.ToSpread(wp.P);
          sheet.Cells[i, 2].Value = PH.ToSpread(wp.PH);
          sheet.Cells[i, 3].Value = PV.ToSpread(wp.PV);
-         UiUtil.SetCellStat(sheet.Rows[i], i == pre_row ? EcellStat.ActiveRow : EcellStat.NotProtect);
+         UiUtil.SetCellStat(sheet.Rows[i], i == pre_row ? EcellStat.Selected : EcellStat.Selectable);
       }
       // SpreadT
       sheet = SheetT;
