@@ -6,6 +6,7 @@ namespace CalroNix.Forms
 {
     /// <summary>
     /// 岩塊ファイル読込　読込方法(クリア読込／上書き／追加)と読込ファイルの指定
+    /// Excelファイル(岩塊入力書式サンプル.xlsx の書式)は先頭シートをcsvに書き出し、そのcsvを読込ファイルとする
     /// </summary>
     public partial class FmStoneImport : Form
     {
@@ -14,7 +15,10 @@ namespace CalroNix.Forms
         /// <summary>読込方法</summary>
         public EImportSone ImportStone { get; private set; } = EImportSone.クリア読込;
 
-        /// <summary>読込ファイル</summary>
+        /// <summary>Excelから書き出すcsv</summary>
+        private static readonly string CSVPATH = Path.Combine(Path.GetTempPath(), "CalroNix岩塊読込.csv");
+
+        /// <summary>読込ファイル(csv)</summary>
         public string Filepath { get; private set; } = string.Empty;
 
         /// <summary>コンストラクタ</summary>
@@ -55,7 +59,7 @@ namespace CalroNix.Forms
         {
             using (var dlg = new OpenFileDialog())
             {
-                dlg.Filter = "CSVファイル(*.csv)|*.csv";
+                dlg.Filter = "Excelファイル(*.xlsx)|*.xlsx|CSVファイル(*.csv)|*.csv";
                 dlg.Title = "岩塊  ファイルから読込";
                 if (dlg.ShowDialog(this) != DialogResult.OK) { return; }
                 tbFile.Text = dlg.FileName;
@@ -68,7 +72,24 @@ namespace CalroNix.Forms
             if (rb上書き.Checked) { ImportStone = EImportSone.上書き; }
             else if (rb追加.Checked) { ImportStone = EImportSone.追加; }
             else { ImportStone = EImportSone.クリア読込; }
-            Filepath = tbFile.Text;
+            string path = tbFile.Text;
+            if (string.Equals(Path.GetExtension(path), ".xlsx", StringComparison.OrdinalIgnoreCase))
+            {
+                try
+                {
+                    using (var book = new SeltaTro.Document(path))
+                    {
+                        book.SaveCsvCamma(CSVPATH);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                path = CSVPATH;
+            }
+            Filepath = path;
             this.DialogResult = DialogResult.OK;
         }
 
