@@ -22,7 +22,7 @@ public class InterLogY  // 係数Nbなどの場合に使用している。決ま
     return log10.Rmap(fai);
   }
   private int indexL(double fai) {
-    var idx= int.MinValue;
+    var idx= VmI.NULL;
     for (var i= 0; i < Points.Count; i++) {
       var pos= Points[i];   if (pos.Y.IsNull()) { continue; }
 
@@ -37,7 +37,7 @@ public class InterLogY  // 係数Nbなどの場合に使用している。決ま
       if (pos.X <  fai) { continue; }
       if (pos.X >= fai) { return i; }
     }
-    return int.MinValue;
+    return VmI.NULL;
   }
 }
 }
