@@ -1008,30 +1008,30 @@ namespace CalroNix.Pages
                     {
                         case ElroRex.EanchorAreaDetail.吊岩盤:
                             sheet.Cells[LR張力, i + 1].Value = (t == ElroRex.EloadType.Tension);
-                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Tension);
+                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Breaking);
                             if (t == ElroRex.EloadType.Tension) load = true;
                             break;
                         case ElroRex.EanchorAreaDetail.吊土中:
                             sheet.Cells[LR張力, i + 1].Value = (t == ElroRex.EloadType.Tension);
-                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Tension);
+                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Breaking);
                             break;
                         case ElroRex.EanchorAreaDetail.横岩盤:
                             sheet.Cells[LR張力, i + 1].Value = (t == ElroRex.EloadType.Tension);
-                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Tension);
+                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Breaking);
                             if (t == ElroRex.EloadType.Tension) load = true;
                             break;
                         case ElroRex.EanchorAreaDetail.横土中:
                             sheet.Cells[LR張力, i + 1].Value = (t == ElroRex.EloadType.Tension);
-                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Tension);
+                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Breaking);
                             break;
                         case ElroRex.EanchorAreaDetail.縦岩盤:
                             sheet.Cells[LR張力, i + 1].Value = (t == ElroRex.EloadType.Tension);
-                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Tension);
+                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Breaking);
                             if (t == ElroRex.EloadType.Tension) load = true;
                             break;
                         case ElroRex.EanchorAreaDetail.縦土中:
                             sheet.Cells[LR張力, i + 1].Value = (t == ElroRex.EloadType.Tension);
-                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Tension);
+                            sheet.Cells[LR許容荷重, i + 1].Value = (t == ElroRex.EloadType.Breaking);
                             break;
                     }
                     UiUtil.SetCellStat(SheetL.Columns[i + 1], EcellStat.Input);
