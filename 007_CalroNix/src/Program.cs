@@ -9,6 +9,7 @@ static class Program
     static void Main()
     {
         ApplicationConfiguration.Initialize();
+        ElroRex.Flags.SetFlags();
         Global.OpenSplash();
         Application.Run(new Forms.FmMain());
     }

@@ -99,14 +99,16 @@ namespace ElroRex
 
         public override int GetHashCode()
         {
-            return (this.Setting, this.Site, this.Stones, this.Cases, this.AnchorRock, this.AnchorSand,
-                this.Htypesteels, this.Concretes, this.Wireropes, this.WiremeshCover, this.WiremeshPocket, 
-                this.Rebars, this.RebarDes, this.Taupaes, this.UnitTable, this.UserPriceList, this.Charts).GetHashCode();
+            // 8要素以上のタプルは末尾8要素しかハッシュに入らないので、7要素以下に分ける
+            return ((this.Setting, this.Site, this.Stones, this.Cases, this.AnchorRock, this.AnchorSand,
+                this.Htypesteels), (this.Concretes, this.Wireropes, this.WiremeshCover, this.WiremeshPocket, 
+                this.Rebars, this.RebarDes, this.Taupaes), (this.UnitTable, this.UserPriceList, this.Charts)).GetHashCode();
         }
 
         public void PrintHashCode()
         {
             string str = $"start：{this.m_preHashcode:X8}　now：{this.GetHashCode():X8}";
+            Flags.WriteLine(str);
         }
 
         /// <summary>オブジェクトを複製する</summary>

@@ -7,12 +7,19 @@ namespace Symerix {
 		/// <param name="line">実行ライン</param>
 		public static void Execute(string line)
 		{
-			System.Diagnostics.Process.Start(
-				new System.Diagnostics.ProcessStartInfo
-				{
-					FileName = line,
-					UseShellExecute = true
-				});
+			try
+			{
+				System.Diagnostics.Process.Start(
+					new System.Diagnostics.ProcessStartInfo
+					{
+						FileName = line,
+						UseShellExecute = true
+					});
+			}
+			catch (System.ComponentModel.Win32Exception ex) // 関連付けられたプログラムがない（Linux で xdg-open がない時など）
+			{
+				System.Windows.Forms.MessageBox.Show($"{line}\n{ex.Message}", "シェル実行");
+			}
 		}
 
 		/// <summary>
@@ -30,7 +37,16 @@ namespace Symerix {
                 pinfo.UseShellExecute = false;
             }
  
-            System.Diagnostics.Process? p = System.Diagnostics.Process.Start(pinfo);
+            System.Diagnostics.Process? p;
+            try
+            {
+                p = System.Diagnostics.Process.Start(pinfo);
+            }
+            catch (System.ComponentModel.Win32Exception ex) // 関連付けられたプログラムがない
+            {
+                System.Windows.Forms.MessageBox.Show($"{line}\n{ex.Message}", "シェル実行");
+                return;
+            }
 			p?.WaitForExit() ;
 		}
 
