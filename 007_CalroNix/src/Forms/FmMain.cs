@@ -269,7 +269,7 @@ namespace CalroNix.Forms
                 return;
             }
 
-            e.Effect = DragDropEffects.Move;
+            e.Effect = DragDropEffects.Copy; // ファイルは開くだけ（Move を受けないドラッグ元もある）
         }
 
         /// <summary>
