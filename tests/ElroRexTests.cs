@@ -13,6 +13,15 @@ namespace CalroNix.Tests
 {
     public class ElroRexTests
     {
+        // 支持力係数Nr: 曲線の範囲外の tanθ は値なし (例外にしない)
+        [Fact]
+        public void 支持力係数Nr_曲線外は値なし()
+        {
+            var nr = new ElroRex.Ubcap.FncNr();
+            nr.SetFai(30);
+            Assert.Equal(-1.71E+308, nr.Nr1(-0.1));
+        }
+
         // 岩塊1つ(重量入力)と対策工1つを持つプロジェクトを、プログラムと同じ手順で組む
         private static (Project prj, Stone stone, Counter counter) Build(ECounterType type, double weight, double stoneElevation, double counterElevation, double mu, double beta, double theta)
         {

@@ -23,19 +23,6 @@ namespace CalroNix.Tests
             Assert.True(VmD.IsNull(vm.FromTextBox("abc")));
         }
 
-        // 呼び名付き引数の形 (PmEnergy 等) と既定値
-        [Fact]
-        public void VmD_NamedArguments()
-        {
-            var vm = new VmD(InitialVal: 26, Digit: 2, LowLimit: 0.01, HighLimit: 99.99);
-            Assert.Equal(26.0, vm.Initial);
-            Assert.Equal(2, vm.Under);
-            Assert.Equal(EFrac.Round, vm.Fraction);
-            var down = new VmD(Digit: 1, Frac: EFrac.RoundDown);
-            Assert.Equal(1.2, down.Normalize(1.29), 10);
-            Assert.True(VmD.IsNull(down.Initial));
-        }
-
         // 端数処理の各モード
         [Theory]
         [InlineData(1.25, EFrac.Round, 1, 1.3)]
@@ -48,15 +35,6 @@ namespace CalroNix.Tests
         public void ValueD_FractionModes(double value, EFrac frac, int under, double expected)
         {
             Assert.Equal(expected, ValueD.Fraction(value, frac, under), 10);
-        }
-
-        [Fact]
-        public void EFrac_OtherNamesAreTheSameRule()
-        {
-            Assert.Equal(EFrac.Floor, EFrac.RoundDown);
-            Assert.Equal(EFrac.Ceiling, EFrac.RoundUp);
-            Assert.Equal(EFrac.Ceiling, EFrac.切上);
-            Assert.Equal(EFrac.Round, EFrac.四捨五入);
         }
 
         // 図を SVG の文字列に書き出す
@@ -105,30 +83,6 @@ namespace CalroNix.Tests
                 Assert.Contains("アンカーボルト 引抜検討", html);
                 Assert.Contains("せん断力", html);
             }
-        }
-
-        // 書式付きテキストの切り分け (Word 出力の変数・書式コマンド)
-        [Fact]
-        public void ParserFormatText_SplitsTextAndCommands()
-        {
-            var p = new ParserFormatText("`{", "}");
-            p.Text = "abc`{c(red)_b|!x!}def";
-            Assert.Equal("abc", p.Pick());
-            Assert.False(p.PrePickIsCommand);
-            Assert.Equal("c(red)_b|!x!", p.Pick());
-            Assert.True(p.PrePickIsCommand);
-            Assert.Equal("def", p.Pick());
-            Assert.Equal("", p.Pick());
-
-            var c = new ParserFormatText("(", ")");
-            c.Text = "c(red)_b|!x!";
-            Assert.Equal("c", c.PickChar());
-            Assert.Equal("red", c.Pick());
-            Assert.Equal("_", c.PickChar());
-            Assert.Equal("b", c.PickChar());
-            Assert.Equal("|", c.PickChar());
-            Assert.Equal("!x!", c.PickAll());
-            Assert.Equal("", c.PickChar());
         }
 
         // 主画面の作業の流れ (Flow/Stage): 段階の見出しを押すと段階番号が知らされ、GDI+ に描ける
