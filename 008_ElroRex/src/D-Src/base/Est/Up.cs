@@ -310,6 +310,7 @@ public class UpClass : List<UpType>, ICloneable
 				{
 					id.Unit = detail.Unit;
 					id.UnitPrice = detail.UnitPrice;
+					id.Parday = detail.Parday;
 					return;
 				}
 			}
