@@ -413,7 +413,7 @@ namespace CalroNix.Forms
 
 			//日当たり施工量
 			cell = SheetU.Cells[row, C日当り];
-			cell.Value = dat.Parday;
+			cell.Value = Parday.ToSpread(dat.Parday);
 			UiUtil.SetCellStat(cell, Mode == EfmMode.編集 ? EcellStat.Lock : (row == select ? EcellStat.Selected : EcellStat.Input));
 		}
 
