@@ -107,11 +107,10 @@ namespace CalroNix.Pages
             ElroRex.Counter counter = getSelectedCounter();
             if (counter != null && counter.StoneIds.Length > 0)
             {
-                if (Symerix.VmI.IsNotNull(counter.UiSelectedStoneId))
+                if (Symerix.VmI.IsNull(counter.UiSelectedStoneId))
                 {
-                    return;
+                    counter.UiSelectedStoneId = counter.StoneIds[0];
                 }
-                counter.UiSelectedStoneId = counter.StoneIds[0];
             }
 
             MainForm.UpdateFlowConter();
