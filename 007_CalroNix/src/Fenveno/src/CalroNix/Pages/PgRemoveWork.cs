@@ -308,9 +308,9 @@ namespace CalroNix.Pages
         {
             this.m_temporary.Number_i[(int)EtempItem.モノレール仮設] = PmTemporary.Volume.FromSpread(sheet.Cells[0, 3].Value);
             this.m_temporary.Number_i[(int)EtempItem.ロープ金網設置] = PmTemporary.Volume.FromSpread(sheet.Cells[1, 3].Value);
-            this.m_temporary.Number_i[(int)EtempItem.モノレール運搬] = PmTemporary.Volume.FromSpread(sheet.Cells[2, 3].Value);
-            this.m_temporary.Number_i[(int)EtempItem.土砂等運搬] = PmTemporary.Volume.FromSpread(sheet.Cells[3, 3].Value);
-            this.m_temporary.Number_i[(int)EtempItem.現場内小運搬] = PmTemporary.Volume.FromSpread(sheet.Cells[4, 3].Value);
+            this.m_temporary.Number_i[(int)EtempItem.モノレール運搬] = PmTemporary.Volume.FromSpread(sheet.Cells[3, 3].Value);
+            this.m_temporary.Number_i[(int)EtempItem.土砂等運搬] = PmTemporary.Volume.FromSpread(sheet.Cells[4, 3].Value);
+            this.m_temporary.Number_i[(int)EtempItem.現場内小運搬] = PmTemporary.Volume.FromSpread(sheet.Cells[2, 3].Value);
             this.m_temporary.Number_i[(int)EtempItem.処分費] = PmTemporary.Volume.FromSpread(sheet.Cells[5, 3].Value);
         }
 
@@ -329,9 +329,9 @@ namespace CalroNix.Pages
             sheet.ColumnHeader.Cells[0, k].RowSpan = 2;
             sheet.Cells[0, k].Value = ModelTemporary.ItemName(EtempItem.モノレール仮設);
             sheet.Cells[1, k].Value = ModelTemporary.ItemName(EtempItem.ロープ金網設置);
-            sheet.Cells[2, k].Value = ModelTemporary.ItemName(EtempItem.モノレール運搬);
-            sheet.Cells[3, k].Value = ModelTemporary.ItemName(EtempItem.土砂等運搬);
-            sheet.Cells[4, k].Value = ModelTemporary.ItemName(EtempItem.現場内小運搬);
+            sheet.Cells[3, k].Value = ModelTemporary.ItemName(EtempItem.モノレール運搬);
+            sheet.Cells[4, k].Value = ModelTemporary.ItemName(EtempItem.土砂等運搬);
+            sheet.Cells[2, k].Value = ModelTemporary.ItemName(EtempItem.現場内小運搬);
             sheet.Cells[5, k].Value = ModelTemporary.ItemName(EtempItem.処分費);
 
             // 単位
@@ -342,9 +342,9 @@ namespace CalroNix.Pages
             sheet.Columns[k].HorizontalAlignment = CellHorizontalAlignment.Center;
             sheet.Cells[0, k].Value = ModelTemporary.UnitName(EtempItem.モノレール仮設);
             sheet.Cells[1, k].Value = ModelTemporary.UnitName(EtempItem.ロープ金網設置);
-            sheet.Cells[2, k].Value = ModelTemporary.UnitName(EtempItem.モノレール運搬);
-            sheet.Cells[3, k].Value = ModelTemporary.UnitName(EtempItem.土砂等運搬);
-            sheet.Cells[4, k].Value = ModelTemporary.UnitName(EtempItem.現場内小運搬);
+            sheet.Cells[3, k].Value = ModelTemporary.UnitName(EtempItem.モノレール運搬);
+            sheet.Cells[4, k].Value = ModelTemporary.UnitName(EtempItem.土砂等運搬);
+            sheet.Cells[2, k].Value = ModelTemporary.UnitName(EtempItem.現場内小運搬);
             sheet.Cells[5, k].Value = ModelTemporary.UnitName(EtempItem.処分費);
 
             // 数量 計算値
