@@ -37,7 +37,7 @@ namespace CalroNix.Forms
             this.lblMethod.Name = "lblMethod";
             this.lblMethod.Size = new System.Drawing.Size(120, 15);
             this.lblMethod.TabIndex = 3;
-            this.lblMethod.Text = "落石計画高の求め方";
+            this.lblMethod.Text = "斜面勾配の入力方法";
             // 
             // rb水平距離
             // 
@@ -92,7 +92,7 @@ namespace CalroNix.Forms
             this.lblAngle.Name = "lblAngle";
             this.lblAngle.Size = new System.Drawing.Size(60, 15);
             this.lblAngle.TabIndex = 9;
-            this.lblAngle.Text = "斜面勾配";
+            this.lblAngle.Text = "角度";
             // 
             // tbAngle
             // 

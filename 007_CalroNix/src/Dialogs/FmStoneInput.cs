@@ -6,7 +6,7 @@ using Symerix;
 namespace CalroNix.Forms
 {
     /// <summary>
-    /// 落石計画高の求め方(水平距離／角度)の一括入力
+    /// 斜面勾配の入力方法(水平距離／角度)と値の一括入力
     /// </summary>
     public partial class FmStoneInput : Form
     {
@@ -18,7 +18,7 @@ namespace CalroNix.Forms
         /// <summary>水平距離(m)　未入力はnull</summary>
         public double Hdistance { get; set; } = VmD.NULL;
 
-        /// <summary>斜面勾配(度)　未入力はnull</summary>
+        /// <summary>斜面勾配の角度(度)　未入力はnull</summary>
         public double Angle { get; set; } = VmD.NULL;
 
         /// <summary>コンストラクタ</summary>
@@ -59,7 +59,7 @@ namespace CalroNix.Forms
             double a = PmEnergy.Theta.FromTextBox(tbAngle.Text, VmD.OVER);
             if (VmD.IsOver(a))
             {
-                MessageBox.Show("斜面勾配が範囲外です。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("角度が範囲外です。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 tbAngle.Focus();
                 return;
             }
