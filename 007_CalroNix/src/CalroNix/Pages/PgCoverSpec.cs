@@ -396,10 +396,10 @@ namespace CalroNix.Pages {
             //落石重量 ロープ検討では使用しないデータのためロックする
             switch (m_cover.Enum落石重量入力) {
                 case ECover落石重量入力.単位面積重量計算:
-                case ECover落石重量入力.スパン毎指定:
+                case ECover落石重量入力.単位面積重量入力:
                     UiUtil.SetCellStat(sheet.Cells[SR石単位面積重量, c], EcellStat.LockFocus);
                     break;
-                case ECover落石重量入力.単位面積重量入力:
+                case ECover落石重量入力.スパン毎指定:
                     UiUtil.SetCellStat(sheet.Cells[SR石単位面積重量, c], EcellStat.Disuse);
                     break;
             }
