@@ -92,7 +92,7 @@ namespace CalroNix
 				case ECommand.除去工_除去設定: return new PgRemove(m_project, m_frmMain);
 				case ECommand.除去工_仮設運搬処分: return new PgRemoveWork(m_project, m_frmMain);
 
-				case ECommand.ワイヤ_共通設計条件:
+				case ECommand.ワイヤ_共通設計条件: return new PgWireCond(m_project, m_frmMain);
 				case ECommand.ワイヤ_ロープ計算: return new PgWireRope(m_project, m_frmMain);
 				case ECommand.ワイヤ_ボルト計算: return new PgWireBolt(m_project, m_frmMain);
 
