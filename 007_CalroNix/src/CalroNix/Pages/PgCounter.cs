@@ -1171,7 +1171,7 @@ namespace CalroNix.Pages
             }
             if (counters.SelectedIndex > 0)
             {
-                SheetC.Models.Selection.SetSelection(counters.SelectedIndex, 0, 1, 1);
+                SheetC.Models.Selection.SetSelection(counters.SelectedIndex - 1, 0, 1, 1);
             }
         }
 
