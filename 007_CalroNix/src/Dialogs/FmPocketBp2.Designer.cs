@@ -94,7 +94,7 @@ namespace CalroNix.Forms
             this.tbTheta.Name = "tbTheta";
             this.tbTheta.Size = new System.Drawing.Size(80, 23);
             this.tbTheta.TabIndex = 9;
-            this.tbTheta.Leave += new System.EventHandler(this.Input_Changed);
+            this.tbTheta.TextChanged += new System.EventHandler(this.Input_Changed);
             // 
             // lblBetap
             // 

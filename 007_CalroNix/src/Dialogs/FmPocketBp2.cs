@@ -9,7 +9,7 @@ namespace CalroNix.Forms
     /// <summary>
     /// ポケット式落石防護網　吊ロープと支柱の角度βpの算定
     /// 支柱(長さlp)の脚部と吊ロープ(長さlR)の下端が斜面上にある三角形から求める。
-    ///   支柱と斜面(下り方向)のなす角 γ ＝ 90°(斜面に対して90度) ／ 45°＋θ(水平に対して45度)
+    ///   支柱と斜面(上り方向、吊ロープのアンカー側)のなす角 γ ＝ 90°(斜面に対して90度) ／ 180°－45°－θ(水平に対して45度、谷側へ傾く)
     ///   sin α ＝ lp・sin γ ／ lR　(α：吊ロープと斜面のなす角)
     ///   βp ＝ 180° － γ － α
     /// </summary>
@@ -72,7 +72,7 @@ namespace CalroNix.Forms
             else
             {
                 if (VmD.IsNull(theta)) { return VmD.NULL; }
-                γ = 45.0 + theta;
+                γ = 180.0 - 45.0 - theta;
             }
             double sinα = lp * Math.Sin(γ * Math.PI / 180.0) / lR;
             if (sinα < 0 || sinα > 1) { return VmD.NULL; }
