@@ -70,6 +70,8 @@ namespace FarPoint.Win.Spread
         private IFocusIndicatorRenderer? focusRenderer;
         private ScrollBarPolicy hPolicy;
         private ScrollBarPolicy vPolicy;
+        private bool hShown;   // the scroll bars shown (their Visible reads false until the form shows)
+        private bool vShown;
 
         public FpSpread(LegacyBehaviors legacyBehaviors, object? resource)
         {
@@ -271,7 +273,7 @@ namespace FarPoint.Win.Spread
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            if (!vScroll.Visible) { return; }
+            if (!vShown) { return; }
             EndEdit(true);
             topRow = Math.Max(0, Math.Min(topRow - Math.Sign(e.Delta) * 3, vScroll.Maximum - vScroll.LargeChange + 1));
             LayoutScrollBars();
@@ -290,12 +292,13 @@ namespace FarPoint.Win.Spread
         private int RowHeaderWidth() => !ActiveSheet.RowHeaderVisible ? 0 :
             Enumerable.Range(0, ActiveSheet.HeaderColumnAxis.Count).Sum(ActiveSheet.HeaderColumnAxis.Size);
 
-        /// <summary>Where the data cells go, inside the border, headers and scroll bars.</summary>
+        /// <summary>Where the data cells go, inside the headers and the scroll bars shown; without a bar on a side the
+        /// cells reach the edge and the border is drawn over their last grid line.</summary>
         private Rectangle DataBounds()
         {
             var b = BorderWidth;
-            var right = ClientSize.Width - b - (vScroll.Visible ? vScroll.Width : 0);
-            var bottom = ClientSize.Height - b - (hScroll.Visible ? hScroll.Height : 0);
+            var right = ClientSize.Width - (vShown ? b + vScroll.Width : 0);
+            var bottom = ClientSize.Height - (hShown ? b + hScroll.Height : 0);
             var left = b + RowHeaderWidth();
             var top = b + HeaderHeight();
             return Rectangle.FromLTRB(left, top, Math.Max(left, right), Math.Max(top, bottom));
@@ -320,7 +323,9 @@ namespace FarPoint.Win.Spread
             return layout;
         }
 
-        /// <summary>Shows or hides the scroll bars by their policies and sets their ranges.</summary>
+        /// <summary>Shows or hides the scroll bars and sets their ranges. A bar shows when its policy is not Never and the
+        /// cells do not fit: the program sizes its grids with Always to their content (PageFile: "Height = 43; // 1行+ヘッダ"),
+        /// so a bar takes no room from cells that fit.</summary>
         private void LayoutScrollBars()
         {
             if (sheets.Count == 0) { return; }
@@ -328,15 +333,15 @@ namespace FarPoint.Win.Spread
             var b = BorderWidth;
             var totalWidth = Enumerable.Range(0, sheet.ColumnCount).Sum(sheet.ColumnAxis.Size) + RowHeaderWidth();
             var totalHeight = Enumerable.Range(0, sheet.RowCount).Sum(sheet.RowAxis.Size) + HeaderHeight();
-            var roomW = ClientSize.Width - 2 * b;
-            var roomH = ClientSize.Height - 2 * b;
-            var showV = vPolicy == ScrollBarPolicy.Always || (vPolicy == ScrollBarPolicy.AsNeeded && totalHeight > roomH);
-            var showH = hPolicy == ScrollBarPolicy.Always || (hPolicy == ScrollBarPolicy.AsNeeded && totalWidth > roomW - (showV ? vScroll.Width : 0));
-            if (!showV && vPolicy == ScrollBarPolicy.AsNeeded && showH && totalHeight > roomH - hScroll.Height) { showV = true; }
-            vScroll.Visible = showV;
-            hScroll.Visible = showH;
-            vScroll.SetBounds(ClientSize.Width - b - vScroll.Width, b, vScroll.Width, Math.Max(0, roomH - (showH ? hScroll.Height : 0)));
-            hScroll.SetBounds(b, ClientSize.Height - b - hScroll.Height, Math.Max(0, roomW - (showV ? vScroll.Width : 0)), hScroll.Height);
+            var roomW = ClientSize.Width - b;   // the cells start inside the border and may reach the far edge
+            var roomH = ClientSize.Height - b;
+            var showV = vPolicy != ScrollBarPolicy.Never && totalHeight > roomH;
+            var showH = hPolicy != ScrollBarPolicy.Never && totalWidth > roomW - (showV ? b + vScroll.Width : 0);
+            if (!showV && showH && vPolicy != ScrollBarPolicy.Never && totalHeight > roomH - b - hScroll.Height) { showV = true; }
+            vScroll.Visible = vShown = showV;
+            hScroll.Visible = hShown = showH;
+            vScroll.SetBounds(ClientSize.Width - b - vScroll.Width, b, vScroll.Width, Math.Max(0, roomH - b - (showH ? hScroll.Height : 0)));
+            hScroll.SetBounds(b, ClientSize.Height - b - hScroll.Height, Math.Max(0, roomW - b - (showV ? vScroll.Width : 0)), hScroll.Height);
 
             var rows = Math.Max(1, sheet.RowCount);
             var pageRows = Math.Max(1, Math.Min(rows, FullyVisibleRows(Math.Max(0, sheet.RowCount - 1), true)));

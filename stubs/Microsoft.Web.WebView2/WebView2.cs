@@ -77,6 +77,14 @@ public class WebView2 : Control, ISupportInitialize
         ShowSource();
     }
 
+    /// <summary>Lays the address and the text out again once created: Mono's text box takes back its first
+    /// height when its window is made, leaving only the page's first lines to show.</summary>
+    protected override void OnCreateControl()
+    {
+        base.OnCreateControl();
+        PerformLayout();
+    }
+
     private void ShowSource()
     {
         m_address.Text = m_source?.ToString() ?? "";
