@@ -57,6 +57,15 @@ static class PageCheck {
       var dock = frm.Controls.OfType<DockPanel>().Single();
       var pman = new CalroNix.PageManager(frm.Project, frm);
       var counters = frm.Project.Cases.ActiveCase.Counters;
+      // 現場設定の表: プロジェクトの値が表に出て、表で書き換えた値がプロジェクトに戻る
+      frm.Project.Site.Title1 = ""題名A"";
+      var site = (CalroNix.Pages.PgSite)pman.OpenPage(CalroNix.ECommand.現場設定);
+      site.Show(dock, DockState.Document);
+      var sheet = site.SpreadS.ActiveSheet;
+      var cell = Enumerable.Range(0, sheet.RowCount).SelectMany(r => Enumerable.Range(0, sheet.ColumnCount).Select(c => sheet.Cells[r, c])).First(x => (x.Value as string) == ""題名A"");
+      cell.Value = ""題名B"";
+      pman.UiToData();
+      if (frm.Project.Site.Title1 == ""題名B"") Console.WriteLine(""OK site""); else { Console.WriteLine(""FAIL site "" + frm.Project.Site.Title1); fails++; }
       foreach (var arg in args) {
         var parts = arg.Split(':');
         int type = int.Parse(parts[0]);
@@ -94,7 +103,7 @@ static class PageCheck {
         string dir = Path.GetDirectoryName(typeof(CalroNixTests).Assembly.Location)!;
         string exe = Path.Combine(dir, "CalroNixPageCheck.exe");
         var refs = new[] { "System.dll", "System.Core.dll", "System.Windows.Forms.dll", "System.Drawing.dll",
-            Path.Combine(dir, "CalroNix.exe"), Path.Combine(dir, "ElroRex.dll"), Path.Combine(dir, "WeifenLuo.WinFormsUI.Docking.dll") };
+            Path.Combine(dir, "CalroNix.exe"), Path.Combine(dir, "ElroRex.dll"), Path.Combine(dir, "WeifenLuo.WinFormsUI.Docking.dll"), Path.Combine(dir, "FarPoint.Win.Spread.dll") };
         var compiled = new CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters(refs, exe) { GenerateExecutable = true }, CheckSource);
         Assert.False(compiled.Errors.HasErrors, string.Join("\n", compiled.Errors.Cast<CompilerError>()));
 
@@ -109,6 +118,6 @@ static class PageCheck {
         proc.WaitForExit();
 
         Assert.True(proc.ExitCode == 0, output);
-        Assert.Equal(listed.Count, output.Split('\n').Count(l => l.StartsWith("OK ")));
+        Assert.Equal(listed.Count + 1, output.Split('\n').Count(l => l.StartsWith("OK ")));
     }
 }
