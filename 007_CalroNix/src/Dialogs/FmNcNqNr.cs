@@ -67,7 +67,7 @@ namespace CalroNix.Forms
             fnc.IndexQPC = Wall.QpC;
             for (int r = 0; r < R行数; r++)
             {
-                double t = r * 0.1;
+                double t = r / 10.0;
                 SheetF.Cells[r, CtanΘ].Text = PmWall.tanθ.ToText(t);
                 SheetF.Cells[r, CNc].Text = PmWall.Nc.ToText(PmWall.Nc.Normalize(fnc.Nc(t)), "---");
                 SheetF.Cells[r, CNq].Text = PmWall.Nq.ToText(PmWall.Nq.Normalize(fnc.Nq(t)), "---");

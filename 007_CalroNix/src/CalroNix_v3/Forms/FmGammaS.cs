@@ -220,7 +220,7 @@ namespace CalroNix.Forms
                     // 選択しているセルはロック解除
                     EcellStat stat = (m_x == k && m_y == i)
                                    ? EcellStat.Selected
-                                   : EcellStat.Lock;
+                                   : EcellStat.LockFocus;
                     UiUtil.SetCellStat(cell, stat);
                 }
             }
