@@ -140,18 +140,20 @@ namespace CalroNix
 				case ECommand.伏工_積算用設定: return new PgFusetskSetting(m_project, m_frmMain);
 
 				case ECommand.除去工_概算工事費合計:
-				case ECommand.除去工_概算工事費岩塊:
 				case ECommand.ワイヤ_概算工事費:
 				case ECommand.ワイヤアンカ_概算工事合計:
-				case ECommand.ワイヤアンカ_概算工事岩塊:
 				case ECommand.覆式_概算工事費:
 				case ECommand.ポケット_概算工事費:
 				case ECommand.防護擁壁_概算工事費:
 				case ECommand.防護柵擁壁_概算工事費:
 				case ECommand.土中_概算工事費:
 				case ECommand.特殊_概算工事費:
+				case ECommand.伏工_概算工事費: return new PgEstimate(m_project, m_frmMain);
+
+				case ECommand.除去工_概算工事費岩塊:
+				case ECommand.ワイヤアンカ_概算工事岩塊: return new PgEstimate(m_project, m_frmMain, true);
+
 				case ECommand.対策工選定_概算工事費:
-				case ECommand.伏工_概算工事費:
 				case ECommand.概算工事費: return new PgEstySummary(m_project, m_frmMain);
 
 				case ECommand.検討結果一覧: return new PgAllResult(m_project, m_frmMain);

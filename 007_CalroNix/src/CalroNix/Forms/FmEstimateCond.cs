@@ -42,58 +42,58 @@ namespace CalroNix.Forms
             Conditon = (CostCond)cond.Clone();
             switch (tp)
             {
-                case ECounterType.Post:
+                case ECounterType.掛工アンカ:
                     gp柵タイプ.Enabled = false;
                     gp金網面積.Enabled = false;
                     gp掘削土質.Enabled = false;
                     break;
-                case ECounterType.Pole:
+                case ECounterType.掛工ボルト:
                     gp柵タイプ.Enabled = false;
                     gp金網面積.Enabled = false;
                     gp掘削土質.Enabled = false;
                     break;
-                case ECounterType.Fw:
+                case ECounterType.ロープ伏工:
                     gp柵タイプ.Enabled = false;
                     gp金網面積.Enabled = false;
                     gp掘削土質.Enabled = false;
                     break;
-                case ECounterType.Sk:
+                case ECounterType.除去工:
                     gp柵タイプ.Enabled = false;
                     gp金網面積.Enabled = false;
                     gp掘削土質.Enabled = false;
                     break;
-                case ECounterType.Mm: // 金網型落石防護柵
+                case ECounterType.覆式落石防護網工: // 金網型落石防護柵
                     gp柵タイプ.Enabled = false;
                     gp金網面積.Enabled = true;
                     gp掘削土質.Enabled = false;
                     break;
-                case ECounterType.Rw:
+                case ECounterType.落石防護擁壁:
                     gp柵タイプ.Enabled = false;
                     gp金網面積.Enabled = false;
                     gp掘削土質.Enabled = false;
                     break;
 
-                case ECounterType.Mg:// 金網式落石防護柵
+                case ECounterType.ポケット式防護網:// 金網式落石防護柵
                     gp柵タイプ.Enabled = false;
                     gp金網面積.Enabled = true;
                     gp掘削土質.Enabled = false;
                     break;
-                case ECounterType.Sg:
+                case ECounterType.特殊工法:
                     gp柵タイプ.Enabled = false;
                     gp金網面積.Enabled = false;
                     gp掘削土質.Enabled = false;
                     break;
-                case ECounterType.No10: // 落石防護擁壁
+                case ECounterType.落石防護柵擁壁: // 落石防護擁壁
                     gp柵タイプ.Enabled = true;
                     gp金網面積.Enabled = false;
                     gp掘削土質.Enabled = false;
                     break;
-                case ECounterType.No11: // 落石防護擁壁(斜杭)
+                case ECounterType.落石防護柵土中: // 落石防護擁壁(斜杭)
                     gp柵タイプ.Enabled = true;
                     gp金網面積.Enabled = false;
                     gp掘削土質.Enabled = false;
                     break;
-                case ECounterType.No12: // アンカーフレーム
+                default: // アンカーフレーム
                     gp柵タイプ.Enabled = false;
                     gp金網面積.Enabled = false;
                     gp掘削土質.Enabled = false;
@@ -161,10 +161,10 @@ namespace CalroNix.Forms
             }
             switch (Conditon.金網面積)
             {
-                case E金網面積.Up500:
+                case E金網面積.以上500m2:
                     rbUp500.Checked = true;
                     break;
-                case E金網面積.Low500:
+                case E金網面積.未満500m2:
                     rbLow500.Checked = true;
                     break;
             }
@@ -200,7 +200,7 @@ namespace CalroNix.Forms
             {
                 Conditon.DigSoil = EdigSoil.硬岩;
             }
-            Conditon.金網面積 = rbUp500.Checked ? E金網面積.Up500 : E金網面積.Low500;
+            Conditon.金網面積 = rbUp500.Checked ? E金網面積.以上500m2 : E金網面積.未満500m2;
         }
 
         protected override void Dispose(bool disposing)
