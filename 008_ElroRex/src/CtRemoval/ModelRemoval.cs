@@ -300,7 +300,7 @@ namespace ElroRex.CtRemoval
             double num = m_cost.Number( i ) ;
             double unitPrice = m_cost.UnitPrice( i ) ;
             if ( VmD.IsNull( num  ) || VmD.IsNull( unitPrice ) ) {
-              rowUse.Price = double.MinValue ;
+              rowUse.Price = VmD.NULL ;
             } else {
               double price = PmEstimate.Price.Normalize( num * unitPrice ) ;
               rowUse.Price = price ;
@@ -327,8 +327,8 @@ namespace ElroRex.CtRemoval
                     VmD.IsNull( parday ) ||
                     VmD.IsNull( rt ) ||
                     VmD.IsZero( parday ) ) {
-                  rowUse.Days  = double.MinValue ;
-                  rowUse.Days2 = double.MinValue ;
+                  rowUse.Days  = VmD.NULL ;
+                  rowUse.Days2 = VmD.NULL ;
                 } else {
                   double days  = PmEstimate.Days  .Normalize( num / parday ) ;
                   rowUse.Days = days ;
@@ -345,8 +345,8 @@ namespace ElroRex.CtRemoval
                   VmD.IsNull( parday ) ||
                   VmD.IsNull( rt ) ||
                   VmD.IsZero( parday ) ) {
-                rowUse.Days  = double.MinValue ;
-                rowUse.Days2 = double.MinValue ;
+                rowUse.Days  = VmD.NULL ;
+                rowUse.Days2 = VmD.NULL ;
               } else {
                 double days  = PmEstimate.Days  .Normalize( num / parday ) ;
                 rowUse.Days = days ;

@@ -223,8 +223,9 @@ namespace CalroNix.Pages
     {
       m_flgDataToUi = true;
       ElroRex.Counter? c = Counter;
+      if (c != null && !c.GetCost().IsValid()) { c.FirstCostCreate(); }  //未作成の概算は作成する（岩塊別の概算も作られる）
       ElroRex.Icost? t = Target;
-      if (t != null && !t.GetCost().IsValid()) { t.FirstCostCreate(); }  //未作成の概算は作成する
+      if (t != null && !t.GetCost().IsValid()) { t.FirstCostCreate(); }
       labelCounter.Text = c == null ? "対策工が選択されていません" : c.GetTypeName();
       //岩塊
       comboBoxStone.Items.Clear();
