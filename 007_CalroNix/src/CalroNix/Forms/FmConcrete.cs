@@ -117,7 +117,7 @@ public partial class FmConcrete : Form
         DataToUi();
 
         // 強度変更列の設定
-        Sheet.SetActiveCell(C行番号, C設計基準強度);
+        Sheet.SetActiveCell(Sheet.ActiveRowIndex, C設計基準強度);
 
         // レイアウトの初期化
         this.FmConcrete_Resize(sender, e);
