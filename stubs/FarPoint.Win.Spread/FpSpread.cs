@@ -608,6 +608,9 @@ namespace FarPoint.Win.Spread
             return base.IsInputKey(keyData);
         }
 
+        /// <summary>A typed character goes to the active cell, not to the form as a menu access key.</summary>
+        protected override bool IsInputChar(char charCode) => !char.IsControl(charCode) || base.IsInputChar(charCode);
+
         /// <summary>The grid does what the key means first (moves, clears, pastes …), then raises KeyDown.</summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
